@@ -1,0 +1,23 @@
+using System;
+using System.Text;
+
+namespace Ralmevik.TELDAREL.Cps.DTO
+{
+    /// <summary>
+    /// Radio name together with its length byte.
+    /// </summary>
+    class UeDeviceName
+    {
+        public byte NameLen { get; set; }
+
+        public String RadioName { get; set; }
+
+
+        public void SetName(String name)
+        {
+            this.RadioName = name;
+            var nameBytes = Encoding.ASCII.GetBytes(name);
+            var nLen = nameBytes.Length;
+        }
+    }
+}

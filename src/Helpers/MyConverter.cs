@@ -1,0 +1,54 @@
+using System.Runtime.InteropServices;
+ 
+
+namespace Ralmevik.TELDAREL.Cps.Helpers
+{
+    /// <summary>
+    /// Converts between marshalable structs and their raw byte images through unmanaged memory,
+    /// using the layout Marshal reports for T.
+    /// </summary>
+    public static class MyConverter
+    {
+        public static byte[] StructureToByte<T>(T structure)
+        {
+            var size = Marshal.SizeOf(typeof(T));
+            var buffer = new byte[size];
+            var ptr = Marshal.AllocHGlobal(size);
+            try
+            {
+                // The third argument true destroys whatever the freshly allocated block holds
+                // before writing; the block is not initialized, so this relies on the struct
+                // having no fields that need cleanup.
+                Marshal.StructureToPtr(structure,ptr,true);
+                Marshal.Copy(ptr,buffer,0,size);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(ptr);
+            }
+            return buffer;
+        }
+
+        /// <summary>
+        /// dataBuffer must hold at least Marshal.SizeOf(T) bytes, otherwise Marshal.Copy throws;
+        /// any extra bytes are ignored.
+        /// </summary>
+        public static T ByteToStructure<T>(byte[] dataBuffer 	)
+        {
+            object structure = null;
+            var size = Marshal.SizeOf(typeof(T));
+
+            var allocIntPtr = Marshal.AllocHGlobal(size);
+            try
+            {
+                Marshal.Copy(dataBuffer, 0, allocIntPtr, size);
+                structure = Marshal.PtrToStructure(allocIntPtr, typeof (T));
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(allocIntPtr);               
+            }
+            return (T) structure;
+        }
+    }
+}

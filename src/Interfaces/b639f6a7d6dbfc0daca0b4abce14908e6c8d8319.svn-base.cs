@@ -1,0 +1,10 @@
+namespace Ralmevik.TELDAREL.Cps.Interfaces
+{
+    public interface ILanguageChangeAble
+    {
+        /// <summary>
+        /// Implementers apply the given language's strings to their visible text.
+        /// </summary>
+        void ChangeLanguage(Core.I18n lang);
+    }
+}
