@@ -1,7 +1,5 @@
-using Ralmevik.TELDAREL.Cps.Controls;
 using Ralmevik.TELDAREL.Cps.Data;
 using Ralmevik.TELDAREL.Cps.DTO;
-using Ralmevik.TELDAREL.Cps.Tasks;
 
 namespace Ralmevik.TELDAREL.Cps
 {

@@ -1,5 +1,4 @@
 using Ralmevik.TELDAREL.Cps.Interfaces;
-using Ralmevik.TELDAREL.Cps.Versions;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -9,7 +9,7 @@ namespace Ralmevik.TELDAREL.Cps.DTO
     /// Wraps the raw channel struct; every property except Name reads and writes the struct, so
     /// ToBytes reflects edits.
     /// </summary>
-    unsafe public class ChannelInfo
+    public class ChannelInfo
     {
         private ChannelInfoStruct _si;
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Ralmevik.TELDAREL.Cps.Data.Modules;
-using Ralmevik.TELDAREL.Cps.Data.Modules.MenuModules;
-using Ralmevik.TELDAREL.Cps.Data.Modules.RoamingModules;
 using Ralmevik.TELDAREL.Cps.Helpers;
 
 namespace Ralmevik.TELDAREL.Cps.Data {

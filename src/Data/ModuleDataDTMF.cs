@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Ralmevik.TELDAREL.Cps.DTO;
+using Ralmevik.TELDAREL.Cps.Data.Modules;
 using Ralmevik.TELDAREL.Cps.Helpers;
 using System.Text;
 

@@ -1,4 +1,5 @@
 using System;
+using Ralmevik.TELDAREL.Cps.Data.Modules;
 using System.Collections.Generic;
 using System.Linq;
 using Ralmevik.TELDAREL.Cps.DTO;

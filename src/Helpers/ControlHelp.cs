@@ -3,13 +3,13 @@ using Ralmevik.TELDAREL.Cps.Interfaces;
 
 namespace Ralmevik.TELDAREL.Cps.Helpers
 {
-    class ControlHelp
+    static class ControlHelp
     {
         /// <summary>
         /// Visits only the direct children. Nested controls change language only if a child passes
         /// the call on.
         /// </summary>
-        public static void ControlI18n(Control control, I18n i18n)
+        public static void ControlI18n(this Control control, I18n i18n)
         {
             for (var i = 0; i < control.Controls.Count; i++)
             {

@@ -5,6 +5,6 @@ namespace Ralmevik.TELDAREL.Cps.Interfaces
         /// <summary>
         /// Implementers apply the given language's strings to their visible text.
         /// </summary>
-        void ChangeLanguage(Core.I18n lang);
+        void ChangeLanguage(I18n lang);
     }
 }

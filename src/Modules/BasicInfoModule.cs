@@ -1,10 +1,8 @@
 using Ralmevik.TELDAREL.Cps.Interfaces;
-using Ralmevik.TELDAREL.Cps.Models;
 using Ralmevik.TELDAREL.Cps.UI;
 using WeifenLuo.WinFormsUI.Docking;
 using Ralmevik.TELDAREL.Cps.Data;
 using Ralmevik.TELDAREL.Cps.Core;
-using Ralmevik.TELDAREL.Cps.Devices;
 
 namespace Ralmevik.TELDAREL.Cps.Modules
 {

@@ -1,4 +1,5 @@
 using Ralmevik.TELDAREL.Cps.Core;
+using Ralmevik.TELDAREL.Cps.Interfaces;
 using Ralmevik.TELDAREL.Cps.Pages;
 
 using System;

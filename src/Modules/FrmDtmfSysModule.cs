@@ -7,11 +7,9 @@ using System.Windows.Forms;
 
 using Ralmevik.TELDAREL.Cps.Core;
 using Ralmevik.TELDAREL.Cps.Data;
-using Ralmevik.TELDAREL.Cps.InterComm;
+using Ralmevik.TELDAREL.Cps.Data.Modules;
 using Ralmevik.TELDAREL.Cps.Interfaces;
 using Ralmevik.TELDAREL.Cps.Pages;
-using Ralmevik.TELDAREL.Cps.UI.Helpers;
-using Ralmevik.TELDAREL.Cps.UI.Wins;
 
 namespace Ralmevik.TELDAREL.Cps.Modules
 {

@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Ralmevik.TELDAREL.Cps.Contracts;
 using Ralmevik.TELDAREL.Cps.Core;
 using Ralmevik.TELDAREL.Cps.Data;
 using Ralmevik.TELDAREL.Cps.Helpers;
 using Ralmevik.TELDAREL.Cps.Interfaces;
 using Ralmevik.TELDAREL.Cps.Pages;
 using Ralmevik.TELDAREL.Cps.Properties;
-using Ralmevik.TELDAREL.Cps.UI.Forms;
-using Ralmevik.TELDAREL.Cps.UI.Helpers;
 using Ralmevik.TELDAREL.Cps.UI.Ucs;
 using Ralmevik.Cps.Helpers;
 

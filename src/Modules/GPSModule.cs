@@ -1,7 +1,6 @@
 using Ralmevik.TELDAREL.Cps.Data;
 using Ralmevik.TELDAREL.Cps.Helpers;
 using Ralmevik.TELDAREL.Cps.Interfaces;
-using Ralmevik.TELDAREL.Cps.WinForms.Modules;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace Ralmevik.TELDAREL.Cps.Modules

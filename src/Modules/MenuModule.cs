@@ -1,7 +1,5 @@
 using Ralmevik.TELDAREL.Cps.Data;
 using Ralmevik.TELDAREL.Cps.Interfaces;
-using Ralmevik.TELDAREL.Cps.Resources;
-using Ralmevik.TELDAREL.Cps.WinForms.Modules;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace Ralmevik.TELDAREL.Cps.Modules

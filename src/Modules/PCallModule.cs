@@ -3,7 +3,6 @@ using Ralmevik.TELDAREL.Cps.Data;
 using Ralmevik.TELDAREL.Cps.DTO;
 using Ralmevik.TELDAREL.Cps.Helpers;
 using Ralmevik.TELDAREL.Cps.Interfaces;
-using Ralmevik.TELDAREL.Cps.WinForms.Modules.Contact;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace Ralmevik.TELDAREL.Cps.Modules

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
-using Ralmevik.TELDAREL.Cps.Configs;
 using Ralmevik.TELDAREL.Cps.Data;
 using Ralmevik.TELDAREL.Cps.Interfaces;
 using Ralmevik.TELDAREL.Cps.Pages;
 using Ralmevik.TELDAREL.Cps.UI.Ucs;
-using Ralmevik.TELDAREL.Cps.Utils;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace Ralmevik.TELDAREL.Cps.Modules

@@ -7,8 +7,6 @@ using System.Threading.Tasks;
 using System.Threading;
 using System.Windows.Forms;
 using Ralmevik.NetStream;
-using Ralmevik.TELDAREL.Cps.Commands;
-using Ralmevik.TELDAREL.Cps.Protocol.Tasks;
 using Ralmevik.TELDAREL.Cps.Protocol.News;
 
 namespace Ralmevik.TELDAREL.Cps.Core.PipeLine

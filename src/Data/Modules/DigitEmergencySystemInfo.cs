@@ -1,7 +1,5 @@
 using System;
 using Ralmevik.TELDAREL.Cps.Core;
-using Ralmevik.TELDAREL.Cps.Events;
-using Ralmevik.NetStream;
 
 namespace Ralmevik.TELDAREL.Cps.Data.Modules {
   /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Ralmevik.NetStream;
 using Ralmevik.TELDAREL.Cps.Core;
-using Ralmevik.TELDAREL.Cps.Events;
 
 namespace Ralmevik.TELDAREL.Cps.Data.Modules {
   public class DtmfInfo {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Ralmevik.TELDAREL.Cps.Core;
+using Ralmevik.TELDAREL.Cps.Interfaces;
 
 namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 {

@@ -7,9 +7,7 @@ using Ralmevik.TELDAREL.Cps.Data;
 using Ralmevik.TELDAREL.Cps.DTO;
 using Ralmevik.TELDAREL.Cps.Helpers;
 using Ralmevik.TELDAREL.Cps.Interfaces;
-using Ralmevik.TELDAREL.Cps.Common;
 using System.Text;
-using Ralmevik.TELDAREL.Protocol;
 
 namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 {

@@ -1,4 +1,3 @@
-using Ralmevik.TELDAREL.Cps.Controlers;
 using Ralmevik.TELDAREL.Cps.Core;
 using Ralmevik.TELDAREL.Cps.Data;
 using Ralmevik.TELDAREL.Cps.DTO;

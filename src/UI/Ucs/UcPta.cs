@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Ralmevik.TELDAREL.Cps.Core;
+using Ralmevik.TELDAREL.Cps.Interfaces;
 using Ralmevik.TELDAREL.Cps.Data;
-using Ralmevik.TELDAREL.Cps.Data.Constant;
 using Ralmevik.TELDAREL.Cps.DTO;
 
 namespace Ralmevik.TELDAREL.Cps.UI.Ucs
