@@ -18,6 +18,7 @@ namespace Ralmevik.TELDAREL.Cps
             // Application.ThreadException, while exceptions on other threads reach the AppDomain
             // handler below.
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += (s, e) => CurrentDomain_UnhandledException(s, new UnhandledExceptionEventArgs(e.Exception, false));
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

@@ -1,5 +1,6 @@
 using Ralmevik.TELDAREL.Cps.Data;
 using Ralmevik.TELDAREL.Cps.DTO;
+using Ralmevik.TELDAREL.Cps.Tasks;
 using System.Collections.Generic;
 
 namespace Ralmevik.TELDAREL.Cps

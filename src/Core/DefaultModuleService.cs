@@ -1,6 +1,11 @@
 using Ralmevik.TELDAREL.Cps.Interfaces;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using System.Linq;
 
 namespace Ralmevik.TELDAREL.Cps.Core
@@ -52,8 +57,18 @@ namespace Ralmevik.TELDAREL.Cps.Core
             _moduleList.Clear();
         }
 
+        /// <summary>
+        /// Shows the text of Help/urlKey beside the exe in a window of the program; Mono has no working WebBrowser.
+        /// </summary>
         public void ShowHtmlHelp(string urlKey)
         {
+            var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", urlKey);
+            if (!File.Exists(path))
+                return;
+            var text = WebUtility.HtmlDecode(Regex.Replace(File.ReadAllText(path), "<[^>]*>", string.Empty)).Trim();
+            var form = new Form { Text = Path.GetFileNameWithoutExtension(urlKey), Size = new Size(480, 320), StartPosition = FormStartPosition.CenterParent };
+            form.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, Text = text });
+            form.Show(_mainForm);
         }
 
         public IList<IModule> FindAll(Predicate<IModule> predicate)

@@ -41,6 +41,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             InitializeComponent();
             lv_Sys.UseDoubleBuffer();
             _m = module;
+            toolDescribe1.ShowHelpDec += (s, e) => App.Instance.ThrowChmHelped(e);
 
             if (_m.Data != null)
             {

@@ -108,6 +108,11 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                         break;
                     mod = new GPSModule(service, file);
                     break;
+                case "menumodule":
+                    if (!file.Data.Header.ModulesInfo[idx].Enable)
+                        break;
+                    mod = new MenuModule(service, file);
+                    break;
                 case "roamingmodule":
                     if (!file.Data.Header.ModulesInfo[idx].Enable)
                         break;

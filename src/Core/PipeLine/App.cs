@@ -134,14 +134,15 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
             }
 
             // The password trip is queued from a separate task, so this handler returns before
-            // that trip is added.
+            // that trip is added. A password the request refuses (over 8 characters) ends the task
+            // as a wrong one.
             Task.Factory.StartNew(() =>
             {
                 var passwordTrip = new UeRoundTrip(new CpsPasswordRequest(_password)) { TimeoutDely = 2000 ,BreakIfFailure =true };
                 passwordTrip.OnFinished += _passwordTrip_OnFinished;
                 this._context.Enqueue(passwordTrip);
             }
-            );
+            ).ContinueWith(t => { Status = PipeLineTaskResult.Failure; ThrowOnFinished(new PipeLineTaskFinishArgs(this, false, "Cps.Task.PwdError")); }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         private void _passwordTrip_OnFinished(object sender, EventArgs e)
@@ -176,11 +177,12 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
                         // FirstTripCallBack switches to.
                         var req = new TestWriteOneTimeRequest(CpsVer, (uint)CpsData.Length, crc, Settings.baudRateHigh);
                         // Unlike the connect and password trips, BreakIfFailure is not set. Any
-                        // failure of this trip is reported as a version error.
+                        // failure of this trip, a non-zero ErrorCode included, is reported as a
+                        // version error.
                         var finalTrip = new UeRoundTrip(req) { TimeoutDely = 2000 };
                         finalTrip.OnFinished += delegate
                         {
-                            if (finalTrip.FinishType == TripFinishType.Success)
+                            if (finalTrip.FinishType == TripFinishType.Success && (finalTrip.Reply as TestWriteOneTimeReply).ErrorCode == 0)
                             {
                                 Task.Factory.StartNew(FirstTripCallBack);
                             }
@@ -222,7 +224,8 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
             };
             nextTrip.OnFinished += (s, e) =>
             {
-                Success = nextTrip.FinishType == TripFinishType.Success;
+                var code = (nextTrip.Reply as TestWriteOneTimeDataReply)?.ErrorCode;
+                Success = nextTrip.FinishType == TripFinishType.Success && code[0] == 0 && code[1] == 0;
                 ThrowOnFinished(new PipeLineTaskFinishArgs(this, Success, "Cps.Task.WriteFinished"));
             };
             this._context.Enqueue(nextTrip);
@@ -313,13 +316,14 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
             }
 
 
+            // A password the request refuses (over 8 characters) ends the task as a wrong one.
             Task.Factory.StartNew(() => 
             {
                 var passwordTrip = new UeRoundTrip(new CpsPasswordRequest(_password)) { TimeoutDely = 1000 , BreakIfFailure = true };
                 passwordTrip.OnFinished += _passwordTrip_OnFinished;
                 this._context.Enqueue(passwordTrip);
             }
-            );
+            ).ContinueWith(t => { Status = PipeLineTaskResult.Failure; ThrowOnFinished(new PipeLineTaskFinishArgs(this, false, "Cps.Task.PwdError")); }, TaskContinuationOptions.OnlyOnFaulted);
         }
         private void _passwordTrip_OnFinished(object sender, EventArgs e)
         {
@@ -341,9 +345,11 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
                             {
                                 PwdReadCount++;
                                 // The same request object is resent, so every retry carries the
-                                // same password.
-                                trix.Reset();
-                                this._context.Enqueue(trix);
+                                // same password. It goes in a new trip: the pipeline must see this
+                                // one finished, else it waits it out and reports a timeout.
+                                var retry = new UeRoundTrip(trix.Request) { TimeoutDely = 1000, BreakIfFailure = true };
+                                retry.OnFinished += _passwordTrip_OnFinished;
+                                this._context.Enqueue(retry);
                                 return;
                             }
 
@@ -415,9 +421,8 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
             this._context.ResetPipeLineBoadrate(Settings.baudRateHigh,false);
             Thread.Sleep(1000);
             this.TotalProgress = TotalBytesToRead;
-            // Integer math: 115200 gives 30,000 ms and 57600 gives 60,000 ms. Any rate above
-            // 115200 gives 0, which Process replaces with Settings.NetwaitInterval.
-            var timeoutDelay = 30000 * (115200 / Settings.baudRateHigh);
+            // 115200 gives 30,000 ms, 57600 gives 60,000 ms and 921600 gives 3,750 ms.
+            var timeoutDelay = (int)(30000L * 115200 / Settings.baudRateHigh);
             var nextTrip = new Protocol.Trips.ReadCpsDataOneTimeTrip(new TestReadDataOneTimeRequest(), this.TotalBytesToRead)
             { TimeoutDely = timeoutDelay };
             nextTrip.OnDataRcv += _nextTrip_OnDataRcv;
@@ -733,9 +738,9 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
                     if (this._currentTrip != null)
                     {
                         var bytes = this._currentTrip.GetBytesData();
-                        _netStream.Send(bytes);
                         this._currentTrip.SendTime = DateTime.Now;
                         this._mre.Reset();
+                        _netStream.Send(bytes);
 
                         // A timeout of 0 means Settings.NetwaitInterval, and any smaller value is
                         // raised to it. A 300 ms trip therefore waits max(300, NetwaitInterval).

@@ -6,7 +6,7 @@ namespace Ralmevik.TELDAREL.Cps.Protocol.News
     public class TestReadOneTimeReply : ReplyBase
     {
         
-        public override ushort Cmd => 0x100;
+        public override ushort Cmd => 0x8100;
 
        
         /// <summary>

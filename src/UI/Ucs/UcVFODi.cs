@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Ralmevik.TELDAREL.Cps.Core;
 using Ralmevik.TELDAREL.Cps.Data;
+using Ralmevik.TELDAREL.Cps.Data.Modules;
 using Ralmevik.TELDAREL.Cps.DTO;
 using Ralmevik.TELDAREL.Cps.Interfaces;
 

@@ -1,0 +1,112 @@
+namespace Ralmevik.TELDAREL.Cps.UI.Ucs
+{
+    partial class ucPasswordSet
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.lbl_Helper = new System.Windows.Forms.Label();
+            this.lbl_Title = new System.Windows.Forms.Label();
+            this.cbox = new System.Windows.Forms.CheckBox();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.btn_Set = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // lbl_Helper
+            // 
+            this.lbl_Helper.AutoSize = true;
+            this.lbl_Helper.ForeColor = System.Drawing.SystemColors.ControlDark;
+            this.lbl_Helper.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbl_Helper.Location = new System.Drawing.Point(5, 30);
+            this.lbl_Helper.Name = "lbl_Helper";
+            this.lbl_Helper.Size = new System.Drawing.Size(152, 17);
+            this.lbl_Helper.TabIndex = 3;
+            this.lbl_Helper.Text = "这里是一行很多信息的描述";
+            this.lbl_Helper.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // lbl_Title
+            // 
+            this.lbl_Title.AutoSize = true;
+            this.lbl_Title.Location = new System.Drawing.Point(3, 5);
+            this.lbl_Title.Name = "lbl_Title";
+            this.lbl_Title.Size = new System.Drawing.Size(32, 17);
+            this.lbl_Title.TabIndex = 4;
+            this.lbl_Title.Text = "Title";
+            // 
+            // cbox
+            // 
+            this.cbox.AutoSize = true;
+            this.cbox.Location = new System.Drawing.Point(140, 3);
+            this.cbox.Name = "cbox";
+            this.cbox.Size = new System.Drawing.Size(51, 21);
+            this.cbox.TabIndex = 5;
+            this.cbox.Text = "启用";
+            this.cbox.UseVisualStyleBackColor = true;
+            // 
+            // textBox1
+            // 
+            this.textBox1.Enabled = false;
+            this.textBox1.Location = new System.Drawing.Point(200, 1);
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Size = new System.Drawing.Size(120, 23);
+            this.textBox1.TabIndex = 6;
+            // 
+            // btn_Set
+            // 
+            this.btn_Set.Enabled = false;
+            this.btn_Set.Location = new System.Drawing.Point(326, 0);
+            this.btn_Set.Name = "btn_Set";
+            this.btn_Set.Size = new System.Drawing.Size(40, 25);
+            this.btn_Set.TabIndex = 7;
+            this.btn_Set.Text = "...";
+            this.btn_Set.UseVisualStyleBackColor = true;
+            // 
+            // ucPasswordSet
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.btn_Set);
+            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.cbox);
+            this.Controls.Add(this.lbl_Helper);
+            this.Controls.Add(this.lbl_Title);
+            this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.Name = "ucPasswordSet";
+            this.Size = new System.Drawing.Size(400, 55);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+        private System.Windows.Forms.Label lbl_Helper;
+        private System.Windows.Forms.Label lbl_Title;
+        private System.Windows.Forms.CheckBox cbox;
+        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.Button btn_Set;
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Ralmevik.TELDAREL.Cps.Tests
+{
+    /// <summary>
+    /// Runs test code on one UI thread with a message loop, as the program does; message boxes
+    /// shown meanwhile are closed and their titles collected.
+    /// </summary>
+    static class Ui
+    {
+        private static readonly Form Host;
+
+        private static readonly List<string> Boxes;
+
+        static Ui()
+        {
+            // The UI thread must not touch this class's statics while the static constructor runs.
+            var ready = new ManualResetEvent(false);
+            var boxes = Boxes = new List<string>();
+            Form host = null;
+            var thread = new Thread(() =>
+            {
+                host = new Form { ShowInTaskbar = false, Opacity = 0 };
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
+                    .ForEach(f => { boxes.Add(f.Text); f.Close(); });
+                timer.Start();
+                host.Load += (s, e) => ready.Set();
+                Application.Run(host);
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            Host = host;
+        }
+
+        /// <summary>
+        /// Runs the action on the UI thread and returns the titles of the message boxes it showed.
+        /// </summary>
+        public static List<string> Run(Action action)
+        {
+            Host.Invoke((Action)(() => Boxes.Clear()));
+            Exception error = null;
+            Host.Invoke((Action)(() => { try { action(); } catch (Exception ex) { error = ex; } }));
+            if (error != null)
+                throw new Exception(error.Message, error);
+            return Host.Invoke((Func<List<string>>)(() => Boxes.ToList())) as List<string>;
+        }
+
+        /// <summary>
+        /// Lets the UI thread handle the messages queued so far.
+        /// </summary>
+        public static void Pump() => Run(Application.DoEvents);
+    }
+}
