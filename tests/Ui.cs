@@ -54,6 +54,13 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         /// <summary>
         /// Lets the UI thread handle the messages queued so far.
         /// </summary>
-        public static void Pump() => Run(Application.DoEvents);
+        public static void Pump() => Run(() =>
+        {
+            for (var i = 0; i < 5; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        });
     }
 }
