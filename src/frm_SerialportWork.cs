@@ -107,16 +107,11 @@ namespace Ralmevik.TELDAREL.Cps
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // IsOk starts false on each load; only btn_OK_Click sets it true.
+            this.IsOk = false;
             // Lang is assigned here, and the drop-down and Shown handlers read it, so they depend
             // on Load having run first.
             this.ChangeLanguage(App.Instance.ModuleService.I18N);
-        }
-        protected override void OnVisibleChanged(EventArgs e)
-        {
-            base.OnVisibleChanged(e);
-            // IsOk starts false on each show; only btn_OK_Click sets it true.
-            if (this.Visible)
-                this.IsOk = false;
         }
         private void frm_SerialportWork_Shown(object sender, EventArgs e)
         {

@@ -116,7 +116,9 @@ namespace Ralmevik.TELDAREL.Cps.Tests
 
                 var write = Await(App.Instance.WriteRadioFast(radio.Port, "", App.Instance.CurrentFile.Data.W(false)));
 
+                // The refusal comes in the write header's ErrorCode, whose failure path speaks of the version.
                 Assert.False(write.Succes, radio.Log);
+                Assert.Equal("Cps.Task.DataVersionError", write.FailureMsg);
             }
         }
 

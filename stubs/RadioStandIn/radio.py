@@ -1,4 +1,3 @@
-#!/usr/bin/env python3
 # Stands in for the radio: answers the program's read and write on its standard input and output, one end of a pty pair.
 """Frame: 0xAA, LEN (6 + payload), command (2 bytes, high first; replies add 0x8000), payload,
 XOR check over LEN, command and payload, 0xBB. Numbers go high byte first."""
@@ -86,7 +85,7 @@ def read_raw(n):
 baud = 115200
 log('image', args.image, len(image), 'bytes; password', repr(args.password))
 while True:
-    cmd, payload = read_frame(); os.environ.get("RADIO_DEBUG") and log("%.3f" % time.time(), hex(cmd), payload.hex())
+    cmd, payload = read_frame()
     if cmd == 0x0104:  # connect
         reply(cmd, b'\x00')
     elif cmd == 0x002B:  # password: 1 passes, 0 is a wrong password
