@@ -16,19 +16,25 @@ namespace Ralmevik.TELDAREL.Cps.Tests
 
         private static readonly List<string> Boxes;
 
+        private static readonly DialogResult[] Answer;
+
         static Ui()
         {
             // The UI thread must not touch this class's statics while the static constructor runs.
             var ready = new ManualResetEvent(false);
             var boxes = Boxes = new List<string>();
+            var answer = Answer = new[] { DialogResult.Cancel };
             Form host = null;
             var thread = new Thread(() =>
             {
                 host = new Form { ShowInTaskbar = false, Opacity = 0 };
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
-                    .ForEach(f => { boxes.Add(f.Text); f.Close(); });
+                    .ForEach(f => { boxes.Add(f.Text); if (answer[0] == DialogResult.Cancel) f.Close(); else f.DialogResult = answer[0]; });
                 timer.Start();
+                // Under Mono, Invoke on a control whose handle is not made yet runs on the calling
+                // thread, and Load may come before it is made: make it here, on the UI thread.
+                _ = host.Handle;
                 host.Load += (s, e) => ready.Set();
                 Application.Run(host);
             }) { IsBackground = true };
@@ -49,6 +55,15 @@ namespace Ralmevik.TELDAREL.Cps.Tests
             if (error != null)
                 throw new Exception(error.Message, error);
             return Host.Invoke((Func<List<string>>)(() => Boxes.ToList())) as List<string>;
+        }
+
+        /// <summary>
+        /// As Run, but answers the message boxes with the given button (Yes confirms a deletion).
+        /// </summary>
+        public static List<string> Run(Action action, DialogResult answer)
+        {
+            Answer[0] = answer;
+            try { return Run(action); } finally { Answer[0] = DialogResult.Cancel; }
         }
 
         /// <summary>

@@ -82,8 +82,9 @@ namespace Ralmevik.TELDAREL.Cps.Data
             BC.DualStandby = r.ReadByte();
             BC.ScanResetType = r.ReadByte();
             BC.BootSplash = r.ReadByte();
-            BC.BootSplashFirstLineDisplay = r.ReadASCIIStringEx(8, false);
-            BC.BootSplashSecondLineDisplay = r.ReadASCIIStringEx(8, false);
+            // W pads a short line with zeros; spaces are kept, as they place the text on the screen.
+            BC.BootSplashFirstLineDisplay = r.ReadASCIIStringEx(8, false).TrimEnd('\0');
+            BC.BootSplashSecondLineDisplay = r.ReadASCIIStringEx(8, false).TrimEnd('\0');
 
             BC.LedControl = r.ReadByte();
             BC.LoneWorkResponseTime = r.ReadByte();

@@ -3,6 +3,7 @@ using Ralmevik.TELDAREL.Cps.Helpers;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace Ralmevik.TELDAREL.Cps.Data
 {
@@ -91,9 +92,9 @@ namespace Ralmevik.TELDAREL.Cps.Data
             // The timestamp is a fixed 24-byte GBK field in the format that W produces.
             LastWriteTimeStampString = r.ReadStringGBK(LengthOfLastWriteTimeStampBytes, true);
             LastWriteTime = ParserTimeStringToDateTime(LastWriteTimeStampString);
-            //fill FreqValueRange
+            //fill FreqValueRange: one range per band, e.g. "400M-470M" for a single-band radio
             var arry = BasicInfo.HzRange.ToUpper().Split(',');
-            if (arry.Length == 2)
+            if (arry.Length > 0)
             {
                 FreqValueRange = new List<uint[]>();
                 foreach (var item in arry)
@@ -116,6 +117,9 @@ namespace Ralmevik.TELDAREL.Cps.Data
                         uint.TryParse(valStringPartial, out val);
                         f[1] = val;
                         FreqValueRange.Add(f);
+                        // The overall band edges in MHz, which the batch channel dialog uses as its limits.
+                        MinFreq = FreqValueRange.Min(a => a[0]);
+                        MaxFreq = FreqValueRange.Max(a => a[1]);
                     }
                 }
             }

@@ -108,7 +108,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
             // record at the same position.
             foreach(var vI in VFOInfoList)
             {
-                vI.VFOName =  BinaryStreamEx.ReadASCIIStringEx(r,SIZE_OF_VFO_NAME,true);
+                vI.VFOName =  BinaryStreamEx.ReadStringGBK(r,SIZE_OF_VFO_NAME,true);
             }            
         }
 

@@ -29,8 +29,8 @@ namespace Ralmevik.TELDAREL.Cps.Data {
       r.ReadByte();
       r.ReadByte();
 
-      // FuncValidCnt pairs are read. The pairs written are Funcs.Count, which the inserted entry
-      // below can make one more than the count.
+      // FuncValidCnt pairs are read. W writes Funcs.Count, which the inserted entry below can make
+      // one more than the count read.
       for (var i = 0; i < FuncValidCnt; i++) {
         var fi = new RadioFuncDefInfo {
           Func = r.ReadByte(),
@@ -49,7 +49,7 @@ namespace Ralmevik.TELDAREL.Cps.Data {
     }
 
     public void W(BinaryWriter w) {
-      w.Write(FuncValidCnt);
+      w.Write((byte)Funcs.Count);
       w.Write(KFValidCnt);
       w.Write((byte)0);
       w.Write((byte)0);

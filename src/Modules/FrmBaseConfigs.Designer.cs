@@ -213,6 +213,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             this.uc_PwdSet.ValueTextLangToken = null;
             this.uc_PwdSet.ValueTitle = "读写密码";
             this.uc_PwdSet.ValueTitleLangToken = null;
+            this.uc_PwdSet.OnButtonClicked += new System.EventHandler(this.Uc_PwdSet_OnButtonClicked);
             // 
             // uc_BootPwdSet
             // 

@@ -75,7 +75,8 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
         private void Uc_PwdSet_OnButtonClicked(object sender, EventArgs e)
         {
-
+            using (var fe = new frm_Password())
+                fe.ShowDialog(this);
         }
 
         private void Init()

@@ -98,7 +98,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                     {
                         Anchor = AnchorStyles.Left,
                         AutoSize = true,
-                        Text = lang.GetString($"{Module.Name}.Key.{info.KeyIndex}"),
+                        Text = $"{lang.GetString(Module.Name + ".Key")} {info.KeyIndex + 1}",
                     },
                     Short = NewCombo(shortFuncs, info.FuncIndexOfShortPress),
                     Long = NewCombo(longFuncs, info.FuncIndexOfLongPress),

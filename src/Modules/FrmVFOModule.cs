@@ -54,12 +54,6 @@ namespace Ralmevik.TELDAREL.Cps.Modules
         {
         }
 
-        private void Uc_PwdSet_OnButtonClicked(object sender, EventArgs e)
-        {
-            using (var fe = new frm_Password())
-                fe.ShowDialog(this);
-        }
-
         void Init()
         {
             uc_UpVFOMode.SetItems(VFOMode.VFOModes);

@@ -95,10 +95,10 @@ namespace Ralmevik.TELDAREL.Cps.Modules
         private void InitToken()
         {
             ucMenuResetTime.ValueTitleLangToken = Module.Name + Strs.LanguageJoinChar + nameof(ModuleDataMenu.MenuResetTime);
-            uc_ChannelEdit.ValueTitleLangToken = (_m.ModuleService.I18N.GetString(Module.Name + Strs.LanguageJoinChar + nameof(ModuleDataMenu.BitValues.ChannelEdit) + ".1")); ;
-            uc_ChannelEdit.ValueCheckboxLangToken = _m.ModuleService.I18N.GetString(Module.Name + Strs.LanguageJoinChar + "Enable");
-            uc_FreqShow.ValueTitleLangToken = (_m.ModuleService.I18N.GetString(Module.Name + Strs.LanguageJoinChar + nameof(ModuleDataMenu.BitValues.ChannelEdit) + ".2")); ;
-            uc_FreqShow.ValueCheckboxLangToken = _m.ModuleService.I18N.GetString(Module.Name + Strs.LanguageJoinChar + "Enable");
+            uc_ChannelEdit.ValueTitleLangToken = Module.Name + Strs.LanguageJoinChar + nameof(ModuleDataMenu.BitValues.ChannelEdit) + ".1";
+            uc_ChannelEdit.ValueCheckboxLangToken = Module.Name + Strs.LanguageJoinChar + "Enable";
+            uc_FreqShow.ValueTitleLangToken = Module.Name + Strs.LanguageJoinChar + nameof(ModuleDataMenu.BitValues.ChannelEdit) + ".2";
+            uc_FreqShow.ValueCheckboxLangToken = Module.Name + Strs.LanguageJoinChar + "Enable";
         }
 
         public override void ChangeLanguage(I18n lang)
