@@ -258,16 +258,16 @@ namespace Ralmevik.TELDAREL.Cps.Data
 
         public override void W(BinaryWriter w)
         {
-            w.WriteASCIIStringExWithMaxLength(this.SelfID, 5);//end \0
+            this.SelfIDLenth = (byte)w.WriteASCIIStringExWithMaxLength(this.SelfID, 5);//end \0
             w.Write(this.SelfIDLenth);
             w.Write(this.Reserved);
             w.Write(this.Reserved2);
 
-            w.WriteASCIIStringExWithMaxLength(this.KillCode, 6);//end 0
+            this.KillCodeLength = (byte)w.WriteASCIIStringExWithMaxLength(this.KillCode, 6);//end 0
             w.Write(this.KillCodeLength);
             w.Write(this.Reserved3);
 
-            w.WriteASCIIStringExWithMaxLength(this.WakeCode, 6);//end \0
+            this.WakeCodeLength = (byte)w.WriteASCIIStringExWithMaxLength(this.WakeCode, 6);//end \0
             w.Write(this.WakeCodeLength);
             w.Write(this.Reserved4);
             w.Write(this.Delimiter);

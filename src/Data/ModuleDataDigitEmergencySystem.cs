@@ -140,7 +140,8 @@ namespace Ralmevik.TELDAREL.Cps.Data
 			bool succ = false;
 
 			//从1开始查找第一个不在列表中出现的index
-			for (byte i = 1; i <= this.MAX_SYS_NUM; i++)
+			// R tells the kinds apart by index: 1-4 analog, 5 up digital.
+			for (byte i = (byte)(anaOrDig == 1 ? 1 : 5); i <= (anaOrDig == 1 ? 4 : this.MAX_SYS_NUM); i++)
 			{
 				if (!this.SystemInfoList.Exists(a => a.Index == i))
 				{

@@ -94,6 +94,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
             for (int i = 0; i < this.EncryptInfo.EncList.Count; i++)
             {
                 var c = this.EncryptInfo.EncList[i];
+                c.Len = (byte)c.Content.GetASCIIBytesLength(this.ENC_INFO_LEN);
                 w.Write(c.Index);
                 w.Write(c.Len);
                 w.Write(c.Reserved1);

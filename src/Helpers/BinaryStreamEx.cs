@@ -73,12 +73,13 @@ namespace Ralmevik.TELDAREL.Cps.Helpers
         }
         /// <summary>
         /// The field takes maxLength bytes by seeking past the rest. For example, "AB" with 8
-        /// writes 2 bytes and seeks 6. Null or empty returns 0 without seeking.
+        /// writes 2 bytes and seeks 6. Null or empty writes nothing and seeks maxLength.
         /// </summary>
         public static int WriteASCIIStringExWithMaxLength(this BinaryWriter w, string txt, int maxLength)
         {
             if (String.IsNullOrEmpty(txt))
             {
+                w.Seek(maxLength, SeekOrigin.Current);
                 return 0;
             }
             var bytes = Encoding.ASCII.GetBytes(txt);

@@ -381,6 +381,8 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             if (dgv_DtmfEnc.CurrentCell.ColumnIndex == 1)
             {
                 dgvTxt = (DataGridViewTextBoxEditingControl)e.Control;
+                // Mono keeps the column's MaxInputLength from the editing control.
+                dgvTxt.MaxLength = Col_DtmfEnc.MaxInputLength;
                 dgvTxt.SelectAll();
 
                 dgvTxt.KeyPress += Cells_KeyPress;

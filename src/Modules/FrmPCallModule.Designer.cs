@@ -84,8 +84,10 @@ namespace Ralmevik.TELDAREL.Cps.Modules {
             this.dgv_Contact.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Contact_CellContentClick);
             this.dgv_Contact.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_Contact_CellFormatting);
             this.dgv_Contact.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgv_Contact_CellPainting);
+            this.dgv_Contact.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgv_Contact_CurrentCellDirtyStateChanged);
             this.dgv_Contact.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_Contact_DataError);
             this.dgv_Contact.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgv_Contact_EditingControlShowing);
+            this.dgv_Contact.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dgv_Contact_MouseClick);
             this.dgv_Contact.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgv_Contact_RowPostPaint);
             // 
             // colIndex

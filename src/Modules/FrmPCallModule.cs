@@ -282,6 +282,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 }
                 catch { }
                 dgvNum.SelectAll();
+                dgvNum.KeyPress += DgvNum_KeyPress;
             }
         }
         private void DgvNum_KeyPress(object sender, KeyPressEventArgs e)
@@ -292,7 +293,8 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 return;
             }
             var a = sender as DataGridViewTextBoxEditingControl;
-            var str = a.Text;
+            // The limit applies to the text as it would be with this key typed over the selection.
+            var str = e.KeyChar == 8 ? a.Text : a.Text.Remove(a.SelectionStart, a.SelectionLength).Insert(a.SelectionStart, e.KeyChar.ToString());
             if (string.IsNullOrEmpty(str))
             {
                 a.Text = "1";

@@ -140,6 +140,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 _m.Data.EncryptInfo.EnhanceEncList.ForEach(item =>
                 {
                     item.Content = item.Content.Length < inputLen ? item.Content : item.Content.Substring(0, inputLen);
+                    item.Len = (byte)item.Content.Length;
                     for (int i = 0; i < 8; i++)
                     {
                         var remind = item.Content.Length - i * 8;
@@ -212,6 +213,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                         {
                             oneBetter.IsShow = true;
                             oneBetter.Content = t.BetterContent;
+                            oneBetter.Len = (byte)t.BetterContent.Length;
                             for (int i = 0; i < 8; i++)
                             {
                                 // A key under 8 characters is parsed whole into EnContent[0], and
@@ -332,6 +334,8 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             {
                 dgvTxt = (DataGridViewTextBoxEditingControl)e.Control;
                 dgvTxt.KeyPress += CodeSimple_KeyPress;
+                // Mono keeps the column's MaxInputLength from the editing control.
+                dgvTxt.MaxLength = colCodeSimple.MaxInputLength;
                 dgvTxt.LostFocus += (obj, ex) =>
                 {
                     var ctl = obj as DataGridViewTextBoxEditingControl;
@@ -379,10 +383,10 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             const BindingFlags eventFieldBindingFlags = BindingFlags.Static
                   | BindingFlags.NonPublic;
             var type = typeof(Control);
-            // This reads Control's private Events list and its static "Event"+name key field. A
-            // name with no such field gives null, and GetValue then throws.
+            // This reads Control's private Events list and its static "Event"+name key field (Mono
+            // names it name+"Event"). A name with no such field gives null, and GetValue then throws.
             var events = (EventHandlerList)type.GetProperty("Events", allBindingFlags).GetValue(pControl, null);
-            var eventField = typeof(Control).GetField("Event" + pEventName, eventFieldBindingFlags);
+            var eventField = typeof(Control).GetField("Event" + pEventName, eventFieldBindingFlags) ?? typeof(Control).GetField(pEventName + "Event", eventFieldBindingFlags);
             var eventDelegate = events[eventField.GetValue(pControl)];
             if (eventDelegate == null)
             {

@@ -193,11 +193,12 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 if (valid)
                     return;
                 var str = this.txt_WaitTime.Text.Trim();
-                if (Regex.IsMatch(str, @"^[+-]?\d*[.]?\d*$"))
+                // An emptied box, as while typing a new value, keeps the stored wait time.
+                if (str.Length > 0 && Regex.IsMatch(str, @"^[+-]?\d*[.]?\d*$"))
                 {
                     var si = lv_Scanlists.GetSelectedTag<RoamingListInfo>();
                     if (si == null) return;
-                    // Text the pattern allows but Int16 cannot parse throws, for example "", "-",
+                    // Text the pattern allows but Int16 cannot parse throws, for example "-",
                     // "1.5" or "40000". The message box shows the error and the stored wait time
                     // is left unchanged.
                     var val = Convert.ToInt16(str);
