@@ -178,10 +178,11 @@ namespace Ralmevik.TELDAREL.Cps
 
             if (!cb_UseSame.Checked)
             {
-                var hzMax = (decimal)(num_TxFreq.ValueMin * 1000000);
+                // Frequencies and steps are compared in Hz: the inputs are in MHz and kHz.
+                var hzMax = (decimal)(num_TxFreq.ValueMax * 1000000);
 
                 var stepTx = (uint)(num_TxStep.Value * 1000);
-                var tx = (uint)(num_TxFreq.Value * 1000);
+                var tx = (uint)(num_TxFreq.Value * 1000000);
 
                 int limitCountTx = canCreate;
                 // A zero step repeats the same frequency, so that side is limited only by free
@@ -192,7 +193,7 @@ namespace Ralmevik.TELDAREL.Cps
                 }
 
                 var stepRx = (uint)(num_RxStep.Value * 1000);
-                var rx = (uint)(num_RxFreq.Value * 1000);
+                var rx = (uint)(num_RxFreq.Value * 1000000);
                 int limitCountRx = canCreate;
 
                 if (stepRx != 0)
@@ -200,7 +201,7 @@ namespace Ralmevik.TELDAREL.Cps
                     limitCountRx = (int)((hzMax - rx) / stepRx);
                 }
 
-                canCreate = Math.Min(limitCountTx, limitCountRx);
+                canCreate = Math.Min(canCreate, Math.Min(limitCountTx, limitCountRx));
             }
 
             num_Count.ValueMax = canCreate;

@@ -107,8 +107,6 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 cd.TxFreq = r.ReadUInt32();
                 cd.TxContactsIndex = r.ReadUInt16();
                 cd.PttStrategy = r.ReadByte();
-                // On write, the Reserved field goes into this position instead of NScambler, so
-                // the value read here is not written back.
                 cd.NScambler = r.ReadByte();
                 cd.CC = r.ReadByte();
                 cd.Slot = r.ReadByte();
@@ -225,7 +223,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
                     w.Write(item.TxFreq);
                     w.Write(item.TxContactsIndex);
                     w.Write(item.PttStrategy);
-                    w.Write(item.Reserved);
+                    w.Write(item.NScambler);
                     w.Write(item.CC);
                     w.Write(item.Slot);
                     w.Write(item.Polite);

@@ -42,10 +42,12 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 BindData();
             }
 
-            // Rebinds whenever application data changes, not only on activation.
+            // Rebinds whenever application data changes, not only on activation. A page closed
+            // with its file stays subscribed, and does nothing.
             App.Instance.DataChangeToUI += delegate
             {
-                BindData();
+                if (!IsDisposed)
+                    BindData();
             };
         }
 
@@ -120,10 +122,10 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             }
 
             this.lv_Scanlists.EndUpdate();
-            if (selIndex > 0 && this.lv_Scanlists.Items.Count > selIndex)
+            if (selIndex > -1 && this.lv_Scanlists.Items.Count > selIndex)
                 this.lv_Scanlists.Items[selIndex].Selected = true;
 
-            lbl_ListInfo.Text = $"{list.Count} / {_m.Data.MAX_SCAN_CHANNEL}";
+            lbl_ListInfo.Text = $"{list.Count} / {_m.Data.MAX_SCAN_LIST_LEN}";
         }
 
         private void lv_Scanlists_SelectedIndexChanged(object sender, EventArgs e)
@@ -307,6 +309,8 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 _m.Data.Remove(item);
             }
 
+            // Nothing is selected afterwards, so clearing the name below renames no other list.
+            lv_Scanlists.SelectedItems.Clear();
             BindData();
             lv_Channels.Items.Clear();
             txt_Name.Text = "";

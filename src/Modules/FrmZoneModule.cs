@@ -138,10 +138,12 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             dgv_Channel2.UseDoubleBuffer();
             _m = m;
 
-            // Any data change pushed by App rebinds the page.
+            // Any data change pushed by App rebinds the page. A page closed with its file stays
+            // subscribed, and does nothing.
             App.Instance.DataChangeToUI += delegate
             {
-                BindData();
+                if (!IsDisposed)
+                    BindData();
             };
             BindData();
         }
@@ -249,6 +251,10 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             dgv1_addchs.Clear();
             dgv2_removechs.Clear();
 
+            // The current zones are stored as zone Indexes and shown as positions in the list. The
+            // positions are taken first, since filling a combo selects its first zone.
+            int upPos = source.FindIndex(z => z.Index == _m.Data.UpCurrentZoneIndex);
+            int downPos = source.FindIndex(z => z.Index == _m.Data.DownCurrentZoneIndex);
             if (source.Count > 0)
             {
                 var names = new List<string>();
@@ -260,9 +266,8 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 uc_UpCurrentZone.SetItems(names);
                 uc_DownCurrentZone.SetItems(names);
             }
-            // The combo index is taken as a position in ZoneInfoList.
-            uc_UpCurrentZone.SetDDLValue(_m.Data.UpCurrentZoneIndex);
-            uc_DownCurrentZone.SetDDLValue(_m.Data.DownCurrentZoneIndex);
+            uc_UpCurrentZone.SetDDLValue(upPos);
+            uc_DownCurrentZone.SetDDLValue(downPos);
             #endregion
         }
 
@@ -524,6 +529,27 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             catch (Exception ex)
             {
                 MessageBoxEx.Exception("G.Exception", "发生了未处理的异常", ex);
+            }
+        }
+
+        /// <summary>
+        /// A zone chosen in a current-zone combo is stored by its Index.
+        /// </summary>
+        private void uc_UpCurrentZone_SelectIndexChanged(object sender, EventArgs e)
+        {
+            int pos = uc_UpCurrentZone.GetDDLValueIdx(uc_UpCurrentZone.Value as string);
+            if (pos < _m.Data.ZoneInfoList.Count)
+            {
+                _m.Data.UpCurrentZoneIndex = _m.Data.ZoneInfoList[pos].Index;
+            }
+        }
+
+        private void uc_DownCurrentZone_SelectIndexChanged(object sender, EventArgs e)
+        {
+            int pos = uc_DownCurrentZone.GetDDLValueIdx(uc_DownCurrentZone.Value as string);
+            if (pos < _m.Data.ZoneInfoList.Count)
+            {
+                _m.Data.DownCurrentZoneIndex = _m.Data.ZoneInfoList[pos].Index;
             }
         }
 
@@ -1486,6 +1512,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             this.uc_UpCurrentZone.TabIndex = 2;
             this.uc_UpCurrentZone.ValueTextLangToken = null;
             this.uc_UpCurrentZone.ValueTitleLangToken = null;
+            this.uc_UpCurrentZone.SelectIndexChanged += new EventHandler(this.uc_UpCurrentZone_SelectIndexChanged);
             // 
             // uc_DownCurrentZone
             // 
@@ -1497,6 +1524,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             this.uc_DownCurrentZone.TabIndex = 3;
             this.uc_DownCurrentZone.ValueTextLangToken = null;
             this.uc_DownCurrentZone.ValueTitleLangToken = null;
+            this.uc_DownCurrentZone.SelectIndexChanged += new EventHandler(this.uc_DownCurrentZone_SelectIndexChanged);
             // 
             // FrmZoneModule
             // 

@@ -309,7 +309,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 		private void mm_Clone_Click(object sender, EventArgs e)
 		{
 			if (_m.MData == null) return;
-			if (_m.MData.ChannelList.Count >= _m.MData.MAX_CHANNEL_NUM)
+			if (_m.MData.ChannelList.FindAll(a => a.Available).Count >= _m.MData.MAX_CHANNEL_NUM)
 			{
 				MessageBoxEx.Warn("G.Warn", "ChannelModule.ChannelCreatWarning", _m.MData.MAX_CHANNEL_NUM.ToString());
 				return;
@@ -319,7 +319,12 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 			if (_curChannelInfo == null)
 				return;
 		
-			_m.MData.CreateByClone(_curChannelInfo);
+			// The copy takes the free slot, and its default name, that CreateNew finds.
+			var c = _m.MData.CreateByClone(_curChannelInfo);
+			var slot = _m.MData.CreateNew(c.Type);
+			c.Index = slot.Index;
+			c.Name = slot.Name;
+			_m.MData.ChannelList[c.Index] = c;
 			BindData();
 		}
 
@@ -802,8 +807,9 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 			var selrows = dgv_Channels.SelectedRows;
 			if (list == null || list.Count <= 0) return;
 
-			// At least one available channel must remain after the checked ones are deleted.
-			if (listDel.Count > list.Count - 1)
+			// At least one available channel must remain after the checked ones, or with none
+			// checked the selected ones, are deleted.
+			if ((listDel.Count == 0 ? selrows.Count : listDel.Count) > list.Count - 1)
 			{
 				MessageBoxEx.Warn("G.Warn", "ChannelModule.DelChannelWarn");
 				return;

@@ -389,7 +389,8 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             }
 
             //note:要判断汉字或非汉字情况
-            if (Encoding.GetEncoding("GBK").GetBytes(name).Length > 32)
+            // The limit is the file's name field (ValueMaxLen, CHAN_NAME_LEN) in GBK bytes.
+            if (Encoding.GetEncoding("GBK").GetBytes(name).Length > txt_Name.ValueMaxLen)
             {
                 MessageBoxEx.Warn("ChannelModule.Editor.NameLenError", "ChannelModule.Editor.Warn");
                 return;

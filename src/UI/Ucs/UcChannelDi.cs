@@ -584,11 +584,12 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 return;
             }
 
-            // The limit is counted in GBK bytes, not characters: a Chinese character takes 2 bytes
-            // and an ASCII character 1. So 32 bytes allow 16 Chinese characters or 32 English
-            // ones. For example, "通道A1" is 2+2+1+1 = 6 bytes. A rejected name returns before any
-            // field of the channel is written.
-            if (Encoding.GetEncoding("GBK").GetBytes(name).Length > 32)
+            // The limit is the file's name field (ValueMaxLen, CHAN_NAME_LEN) counted in GBK bytes,
+            // not characters: a Chinese character takes 2 bytes and an ASCII character 1. So 16
+            // bytes allow 8 Chinese characters or 16 English ones. For example, "通道A1" is
+            // 2+2+1+1 = 6 bytes. A rejected name returns before any field of the channel is
+            // written.
+            if (Encoding.GetEncoding("GBK").GetBytes(name).Length > txt_Name.ValueMaxLen)
             {
                 MessageBoxEx.Warn("ChannelModule.Editor.NameLenError", "ChannelModule.Editor.Warn");
                 return;

@@ -14,7 +14,13 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         public ucComboBoxNormal()
         {
             InitializeComponent();
+            comboBox1.SelectedIndexChanged += (s, e) => SelectIndexChanged?.Invoke(this, e);
         }
+
+        /// <summary>
+        /// Raised when the selected item changes, also when it is changed from code.
+        /// </summary>
+        public event EventHandler SelectIndexChanged;
         #endregion
 
 

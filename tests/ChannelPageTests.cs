@@ -1,0 +1,222 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Ralmevik.TELDAREL.Cps.Core;
+using Ralmevik.TELDAREL.Cps.Modules;
+using Ralmevik.TELDAREL.Cps.UI.Ucs;
+using Xunit;
+
+namespace Ralmevik.TELDAREL.Cps.Tests
+{
+    /// <summary>
+    /// What a mouse does that has no public call: a click on a grid cell, and the parts of a page
+    /// reached only on screen (its popup editors and context menus).
+    /// </summary>
+    static class Mouse
+    {
+        /// <summary>
+        /// Raises CellClick then CellContentClick, as a click on the cell's content does.
+        /// </summary>
+        public static void Click(DataGridView grid, int column, int row)
+        {
+            foreach (var name in new[] { "OnCellClick", "OnCellContentClick" })
+                typeof(DataGridView).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+        }
+
+        public static T Field<T>(object page, string name) => (T)page.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+    }
+
+    public class ChannelPageTests : PageTestBase
+    {
+        private static string Text(string key) => App.Instance.ModuleService.I18N.GetString(key);
+
+        private static ToolStripItem Tool(Control page, string name) => Find<ToolStrip>(page, "toolStrip1").Items[name];
+
+        [Fact]
+        public void NewChannelsAreGroupedByTypeAndEditedInTheirEditors()
+        {
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            Ui.Run(() =>
+            {
+                var create = (ToolStripDropDownButton)Tool(page, "mm_CreateChannel");
+                new[] { "mm_CreateA", "mm_CreateDMR", "mm_CreatePDT" }.ToList().ForEach(n => create.DropDownItems[n].PerformClick());
+                Assert.Equal(new[] { 4, 2, 3 }, Find<TreeView>(page, "treeView1").Nodes.Cast<TreeNode>().Select(n => n.Nodes.Count));
+                Assert.Equal("9 / 16", Find<Label>(page, "label1").Text);
+
+                var grid = Find<DataGridView>(page, "dgv_Channels");
+                Mouse.Click(grid, 0, 6);
+                var an = Mouse.Field<UcChannelAn>(page, "_ucAn");
+                Find<ucTextPresentation>(an, "txt_Name").Value = "Repeater A";
+                Find<ucNumberPresentation>(an, "uc_Tx").Value = 145.5m;
+                Find<ucNumberPresentation>(an, "uc_Rx").Value = 145.1m;
+                Find<ComboBox>(Find<uc_TxCtcssCdcss>(an, "uc_TxCtcssCdcss"), "cbb_Main").SelectedIndex = 1;
+                Find<ComboBox>(Find<uc_TxCtcssCdcss>(an, "uc_TxCtcssCdcss"), "cbb_Sub").Text = "88.5";
+                Find<ComboBox>(Find<uc_TxCtcssCdcss>(an, "uc_RxCtcssCdcss"), "cbb_Main").SelectedIndex = 3;
+                Find<ucCheck>(an, "uc_Power").ValueOn = false;
+                Find<Button>(an, "btn_OK").PerformClick();
+
+                Mouse.Click(grid, 0, 7);
+                var di = Mouse.Field<UcChannelDi>(page, "_ucDi");
+                Assert.Equal("3 / 3", Find<Label>(di, "lbl_Cnt").Text);
+                Find<ucTextPresentation>(di, "txt_Name").Value = "DMR Local";
+                Find<ucNumberPresentation>(di, "uc_Tx").Value = 431.5m;
+                Find<ucNumberPresentation>(di, "uc_Rx").Value = 438.9m;
+                Find<ucComboBoxPresentation>(di, "uc_DefCall").SetDDLIndex(1);
+                Find<ucTrackBarPresentation>(di, "uc_CC").Value = 7;
+                Find<ucTrackBarPresentation>(di, "uc_Slot").Value = 2;
+                // Prev and Next keep the edits; Close drops what is typed after them.
+                Find<Button>(di, "btn_Prev").PerformClick();
+                Assert.Equal("DMR TS2", Find<ucTextPresentation>(di, "txt_Name").Value);
+                Find<Button>(di, "btn_Next").PerformClick();
+                Assert.Equal("DMR Local", Find<ucTextPresentation>(di, "txt_Name").Value);
+                Find<Button>(di, "btn_Prev").PerformClick();
+                Find<ucTextPresentation>(di, "txt_Name").Value = "Dropped";
+                Find<Button>(di, "btn_Close").PerformClick();
+
+                Mouse.Click(grid, 0, 8);
+                Find<ucTextPresentation>(di, "txt_Name").Value = "PDT Net";
+                Find<ucTrackBarPresentation>(di, "uc_CC").Value = 3;
+                Find<Button>(di, "btn_OK").PerformClick();
+            });
+
+            var ch = SaveAndReopen().Ch.ChannelList;
+            Assert.Equal(new object[] { "Repeater A", 145500000u, 145100000u, (byte)1, (ushort)885, (byte)2, (byte)1, (ushort)19, (byte)0 },
+                new object[] { ch[6].Name, ch[6].TxFreq, ch[6].RxFreq, ch[6].AnalogTxCtdcsType, ch[6].AnalogTxCtdcs, ch[6].AnalogRxCtdcsType, ch[6].AnalogRxDcsInvert, ch[6].AnalogRxCtdcs, ch[6].Power });
+            Assert.Equal(new object[] { "DMR Local", (byte)3, 431500000u, 438900000u, (ushort)1, (byte)7, (byte)2 },
+                new object[] { ch[7].Name, ch[7].Type, ch[7].TxFreq, ch[7].RxFreq, ch[7].TxContactsIndex, ch[7].CC, ch[7].Slot });
+            Assert.Equal("DMR TS2", ch[4].Name);
+            Assert.Equal(new object[] { "PDT Net", (byte)2, (byte)3 }, new object[] { ch[8].Name, ch[8].Type, ch[8].CC });
+        }
+
+        [Fact]
+        public void TheEditorRefusesAnEmptyOrTooLongNameAndResetsAFrequencyOutsideTheBands()
+        {
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            var grid = Find<DataGridView>(page, "dgv_Channels");
+            UcChannelAn an = null;
+            foreach (var name in new[] { " ", "中继台中继台中继台" })
+            {
+                var boxes = Ui.Run(() =>
+                {
+                    Mouse.Click(grid, 0, 0);
+                    an = Mouse.Field<UcChannelAn>(page, "_ucAn");
+                    Find<ucTextPresentation>(an, "txt_Name").Value = name;
+                    Find<Button>(an, "btn_OK").PerformClick();
+                });
+                Assert.Equal(new[] { Text("ChannelModule.Editor.NameLenError") }, boxes);
+            }
+            Ui.Run(() =>
+            {
+                Mouse.Click(grid, 0, 0);
+                Find<ucNumberPresentation>(an, "uc_Rx").Value = 520m;
+                Assert.Equal(400m, Find<ucNumberPresentation>(an, "uc_Rx").Value);
+            });
+            Assert.Equal("UHF ANA 1", Data.Ch.ChannelList[0].Name);
+        }
+
+        [Fact]
+        public void DeletingTickedOrSelectedChannelsKeepsOneRenumbersAndCleansZonesAndScanLists()
+        {
+            Show<FrmZoneModule>("ZoneModule");
+            Show<FrmScanListModule>("ScanListModule");
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            var grid = Find<DataGridView>(page, "dgv_Channels");
+            Ui.Run(() =>
+            {
+                Mouse.Click(grid, 1, 1);
+                Mouse.Click(grid, 1, 3);
+                Tool(page, "btnDel").PerformClick();
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "UHF ANA 1", "VHF ANA 1", "DMR TS2", "PDT 1" }, Data.Ch.ChannelList.Where(c => c.Available).Select(c => c.Name));
+            Assert.Equal(new ushort[] { 0, 2, 3 }, Data.Zn.ZoneInfoList[0].ChannelList);
+            Assert.Equal(new ushort[] { 0 }, Data.Sl.List[0].Channels);
+
+            var boxes = Ui.Run(() =>
+            {
+                grid.SelectAll();
+                Tool(page, "btnDel").PerformClick();
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { Text("G.Warn") }, boxes);
+            Ui.Run(() =>
+            {
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                Tool(page, "btnDel").PerformClick();
+            }, DialogResult.Yes);
+
+            var data = SaveAndReopen();
+            Assert.Equal(new[] { "VHF ANA 1", "DMR TS2", "PDT 1" }, data.Ch.ChannelList.Where(c => c.Available).Select(c => c.Name));
+            Assert.Equal(new ushort[] { 1, 2 }, data.Zn.ZoneInfoList[0].ChannelList);
+            Assert.Empty(data.Sl.List[0].Channels);
+        }
+
+        [Fact]
+        public void DeleteAllKeepsTheFirstChannel()
+        {
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            Ui.Run(() => Tool(page, "btn_DelAll").PerformClick(), DialogResult.Yes);
+
+            var data = SaveAndReopen();
+            Assert.Equal(new[] { "UHF ANA 1" }, data.Ch.ChannelList.Where(c => c.Available).Select(c => c.Name));
+            Assert.Equal(new ushort[] { 0 }, data.Zn.ZoneInfoList[0].ChannelList);
+            Assert.Equal(new ushort[] { 0 }, data.Sl.List[0].Channels);
+        }
+
+        [Fact]
+        public void CloneCopiesTheSelectedChannelIntoAFreeSlot()
+        {
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            var boxes = Ui.Run(() =>
+            {
+                var grid = Find<DataGridView>(page, "dgv_Channels");
+                grid.ClearSelection();
+                grid.Rows[3].Selected = true;
+                Mouse.Field<ContextMenuStrip>(page, "ctx_Menu").Items["ctx_Clone"].PerformClick();
+            });
+            Assert.Empty(boxes);
+
+            var c = SaveAndReopen().Ch.ChannelList[6];
+            Assert.Equal(new object[] { true, "Channel 7", (byte)3, 439125000u, (byte)1 }, new object[] { c.Available, c.Name, c.Type, c.RxFreq, c.Slot });
+        }
+
+        [Fact]
+        public void BatchCreateStepsTheFrequenciesOfTheLastChannel()
+        {
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            decimal start = 0, max = 0;
+            var boxes = Ui.Run(() =>
+            {
+                page.BeginInvoke((Action)(() =>
+                {
+                    var f = Application.OpenForms.OfType<frm_ChannelMutiCreate>().Single();
+                    var count = Find<ucNumberPresentation>(f, "num_Count");
+                    start = Find<ucNumberPresentation>(f, "num_TxFreq").Value;
+                    Find<ucComboBoxPresentation>(f, "uc_ChannelType").SetDDLIndex(1);
+                    Find<ucTextPresentation>(f, "txt_Name").Value = "Batch";
+                    Find<Button>(f, "btn_Tx125").PerformClick();
+                    Find<Button>(f, "btn_Rx25").PerformClick();
+                    max = count.ValueMax;
+                    // Past the last slot there is room for 0 channels; then an index that is taken.
+                    Find<ucNumberPresentation>(f, "num_StartIndex").Value = 16;
+                    Find<Button>(f, "btn_OK").PerformClick();
+                    Find<ucNumberPresentation>(f, "num_StartIndex").Value = 5;
+                    Find<Button>(f, "btn_OK").PerformClick();
+                    Find<ucNumberPresentation>(f, "num_StartIndex").Value = 6;
+                    count.Value = 3;
+                    Find<Button>(f, "btn_OK").PerformClick();
+                }));
+                Tool(page, "btn_BatchAdd").PerformClick();
+            });
+            Assert.Equal(409.75m, start);
+            Assert.Equal(10, max);
+            Assert.Equal(new[] { Text("G.Warn"), Text("G.Warn"), Text("G.Info") }, boxes);
+
+            var made = SaveAndReopen().Ch.ChannelList.Skip(6).Take(4).ToList();
+            Assert.Equal(new[] { "Batch 7", "Batch 8", "Batch 9" }, made.Where(c => c.Available).Select(c => c.Name));
+            Assert.Equal(new uint[] { 409762500, 409775000, 409787500 }, made.Take(3).Select(c => c.TxFreq));
+            Assert.Equal(new uint[] { 409775000, 409800000, 409825000 }, made.Take(3).Select(c => c.RxFreq));
+            Assert.All(made.Take(3), c => Assert.Equal(3, c.Type));
+        }
+    }
+}
