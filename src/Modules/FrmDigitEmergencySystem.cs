@@ -54,10 +54,12 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             uc_RevertChannel.SelectIndexChanged += (s, e) => { GetCurrentItemValue(); };
             uc_ImpoliteRetries.ValueChanged += (s, e) => { GetCurrentItemValue(); };
 
-            // Any application-wide data change rebuilds the list of systems.
+            // Any application-wide data change rebuilds the list of systems; a page closed with its
+            // file stays subscribed, and does nothing.
             App.Instance.DataChangeToUI += (s, e) =>
             {
-                BindData();
+                if (!IsDisposed)
+                    BindData();
             };
 
             txt_Name.OnTextBoxTextChanged += Txt_Name_OnTextBoxTextChanged;

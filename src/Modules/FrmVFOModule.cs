@@ -42,8 +42,8 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             InitToken();
             flowLayoutPanel3.FlowDirection = FlowDirection.LeftToRight;
 
-            // Rebinds whenever the application reports changed data.
-            App.Instance.DataChangeToUI += (s, e) => { BindUi(); };
+            // Rebinds whenever the application reports changed data, unless closed with its file.
+            App.Instance.DataChangeToUI += (s, e) => { if (!IsDisposed) BindUi(); };
 
             // MData can be null here; BindUi also returns early on null, so binding later through
             // DataChangeToUI still works.

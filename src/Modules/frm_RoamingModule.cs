@@ -29,9 +29,11 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             if (_m.MData != null)
                 BindData();
 
+            // A page closed with its file stays subscribed, and does nothing.
             App.Instance.DataChangeToUI += (s, e) =>
             {
-                BindData();
+                if (!IsDisposed)
+                    BindData();
             };
         }
 
