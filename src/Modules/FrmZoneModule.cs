@@ -535,21 +535,16 @@ namespace Ralmevik.TELDAREL.Cps.Modules
         /// <summary>
         /// A zone chosen in a current-zone combo is stored by its Index.
         /// </summary>
-        private void uc_UpCurrentZone_SelectIndexChanged(object sender, EventArgs e)
+        private void uc_CurrentZone_SelectIndexChanged(object sender, EventArgs e)
         {
-            int pos = uc_UpCurrentZone.GetDDLValueIdx(uc_UpCurrentZone.Value as string);
+            var combo = (ucComboBoxNormal)sender;
+            int pos = combo.GetDDLValueIdx(combo.Value as string);
             if (pos < _m.Data.ZoneInfoList.Count)
             {
-                _m.Data.UpCurrentZoneIndex = _m.Data.ZoneInfoList[pos].Index;
-            }
-        }
-
-        private void uc_DownCurrentZone_SelectIndexChanged(object sender, EventArgs e)
-        {
-            int pos = uc_DownCurrentZone.GetDDLValueIdx(uc_DownCurrentZone.Value as string);
-            if (pos < _m.Data.ZoneInfoList.Count)
-            {
-                _m.Data.DownCurrentZoneIndex = _m.Data.ZoneInfoList[pos].Index;
+                if (combo == uc_UpCurrentZone)
+                    _m.Data.UpCurrentZoneIndex = _m.Data.ZoneInfoList[pos].Index;
+                else
+                    _m.Data.DownCurrentZoneIndex = _m.Data.ZoneInfoList[pos].Index;
             }
         }
 
@@ -1512,7 +1507,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             this.uc_UpCurrentZone.TabIndex = 2;
             this.uc_UpCurrentZone.ValueTextLangToken = null;
             this.uc_UpCurrentZone.ValueTitleLangToken = null;
-            this.uc_UpCurrentZone.SelectIndexChanged += new EventHandler(this.uc_UpCurrentZone_SelectIndexChanged);
+            this.uc_UpCurrentZone.SelectIndexChanged += new EventHandler(this.uc_CurrentZone_SelectIndexChanged);
             // 
             // uc_DownCurrentZone
             // 
@@ -1524,7 +1519,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             this.uc_DownCurrentZone.TabIndex = 3;
             this.uc_DownCurrentZone.ValueTextLangToken = null;
             this.uc_DownCurrentZone.ValueTitleLangToken = null;
-            this.uc_DownCurrentZone.SelectIndexChanged += new EventHandler(this.uc_DownCurrentZone_SelectIndexChanged);
+            this.uc_DownCurrentZone.SelectIndexChanged += new EventHandler(this.uc_CurrentZone_SelectIndexChanged);
             // 
             // FrmZoneModule
             // 
