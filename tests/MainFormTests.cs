@@ -7,32 +7,16 @@ using Xunit;
 
 namespace Ralmevik.TELDAREL.Cps.Tests
 {
-    public class MainFormTests : IDisposable
+    public class MainFormTests : PageTestBase
     {
-        private MainForm _form;
-
-        private readonly string _template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Default.accps");
-
-        public MainFormTests()
-        {
-            Ui.Run(() =>
-            {
-                Settings.Load();
-                _form = new MainForm(new string[0]);
-                _form.Show();
-            });
-        }
-
-        public void Dispose() => Ui.Run(() => _form.Close());
-
-        private TreeView Tree => (TreeView)_form.Controls.Find("tvModules", true)[0];
+        private TreeView Tree => (TreeView)Form.Controls.Find("tvModules", true)[0];
 
         private static string Temp(string name) => Path.Combine(Path.GetTempPath(), "cps-test-" + name + Settings.FileExt);
 
         [Fact]
         public void OpeningTheTemplateListsEveryModuleUnderItsCaption()
         {
-            Ui.Run(() => _form.OpenFile(_template));
+            Ui.Run(() => Form.OpenFile(Template));
 
             var modules = App.Instance.ModuleService.GetAll();
             Assert.Equal(18, modules.Count);
@@ -43,33 +27,26 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         [Fact]
         public void AnEditSurvivesSaveAsAndReopen()
         {
-            var path = Temp("saveas");
-            Ui.Run(() =>
-            {
-                _form.OpenFile(_template);
-                App.Instance.CurrentFile.Data.Ch.ChannelList[0].Name = "Edited";
-                Assert.True(_form.SaveFile(path));
-                _form.OpenFile(path);
-            });
+            Ui.Run(() => Data.Ch.ChannelList[0].Name = "Edited");
 
-            Assert.Equal("Edited", App.Instance.CurrentFile.Data.Ch.ChannelList[0].Name);
+            Assert.Equal("Edited", SaveAndReopen().Ch.ChannelList[0].Name);
         }
 
         [Fact]
         public void SavingOverTheTemplateIsRefused()
         {
-            var before = File.ReadAllBytes(_template);
+            var before = File.ReadAllBytes(Template);
             bool saved = true;
             var boxes = Ui.Run(() =>
             {
-                _form.OpenFile(_template);
+                Form.OpenFile(Template);
                 App.Instance.CurrentFile.Data.Ch.ChannelList[0].Name = "Edited";
-                saved = _form.SaveFile(null);
+                saved = Form.SaveFile(null);
             });
 
             Assert.False(saved);
             Assert.Single(boxes);
-            Assert.Equal(before, File.ReadAllBytes(_template));
+            Assert.Equal(before, File.ReadAllBytes(Template));
         }
 
         [Fact]
@@ -78,7 +55,7 @@ namespace Ralmevik.TELDAREL.Cps.Tests
             var path = Temp("bad");
             File.WriteAllText(path, "not an image");
 
-            var boxes = Ui.Run(() => _form.OpenFile(path));
+            var boxes = Ui.Run(() => Form.OpenFile(path));
 
             Assert.Single(boxes);
             Assert.Null(App.Instance.CurrentFile);
@@ -88,13 +65,12 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         [Fact]
         public void ALanguageSwitchChangesTheModuleCaptions()
         {
-            Ui.Run(() => _form.OpenFile(_template));
             var i18n = App.Instance.ModuleService.I18N;
             var other = i18n.Langs.First(l => l != i18n.CurrentLang).Name;
             var module = App.Instance.ModuleService.GetAll()[0];
             var before = module.Caption;
 
-            Ui.Run(() => _form.ChangeLanguage(other));
+            Ui.Run(() => Form.ChangeLanguage(other));
 
             Assert.NotEqual(before, module.Caption);
             Assert.Equal(module.Caption, Tree.Nodes[1].Text);
