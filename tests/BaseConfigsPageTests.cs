@@ -69,6 +69,28 @@ namespace Ralmevik.TELDAREL.Cps.Tests
             // An empty first line keeps the second line and the fields after it in place.
             Assert.Equal("|HELLO|1|10", $"{bc.BootSplashFirstLineDisplay}|{bc.BootSplashSecondLineDisplay}|{bc.LedControl}|{bc.LoneWorkResponseTime}");
         }
+
+        [Fact]
+        public void BootLinesTakeNoMoreThanTheirFileSlotHolds()
+        {
+            var page = Show<FrmBaseConfigs>("BaseConfigsModule");
+            var first = Find<TextBox>(Find<ucTextPresentation>(page, "uc_BootFirstDisplay"), "textBox1");
+            var second = Find<TextBox>(Find<ucTextPresentation>(page, "uc_BootSecondDisplay"), "textBox1");
+            string shown = null;
+            Ui.Run(() =>
+            {
+                first.SelectAll();
+                Typing.Type(first, "HELLO-WORLD-12");
+                second.SelectAll();
+                Typing.Type(second, "0123456789");
+                shown = $"{first.Text} {second.Text}";
+            });
+
+            var bc = SaveAndReopen().Get<ModuleDataBasicConfig>(2).BC;
+            // The boxes stop at the 8 bytes of the file's slots, so what they show is what is kept.
+            Assert.Equal("HELLO-WO 01234567", shown);
+            Assert.Equal(shown, $"{bc.BootSplashFirstLineDisplay} {bc.BootSplashSecondLineDisplay}");
+        }
     }
 
     public class BaseConfigsDataTests

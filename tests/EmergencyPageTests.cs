@@ -45,5 +45,24 @@ namespace Ralmevik.TELDAREL.Cps.Tests
             Assert.Equal("PMR446 CH1", revert);
             Assert.Equal(1, edited.RevertChannel);
         }
+
+        [Fact]
+        public void ALanguageSwitchKeepsTheSelectedSystemsAlarmType()
+        {
+            var page = Show<FrmDigitEmergencySystem>("DigitEmergencySystemModule");
+            var create = ((ToolStripDropDownButton)Find<ToolStrip>(page, "toolStrip1").Items["btn_Create"]).DropDownItems;
+            Ui.Run(() =>
+            {
+                create["模拟报警系统ToolStripMenuItem"].PerformClick();
+                Find<ListView>(page, "lv_Sys").Items[0].Selected = true;
+                // "Normal" (1); a new system starts with 0.
+                Find<ComboBox>(Find<ucComboBoxPresentation>(page, "uc_Type"), "comboBox1").SelectedIndex = 1;
+                var lang = Settings.LangDef;
+                Form.ChangeLanguage(lang == "en" ? "zh-cn" : "en");
+                Form.ChangeLanguage(lang);
+            });
+
+            Assert.Equal(1, SaveAndReopen().Get<ModuleDataDigitEmergencySystem>().SystemInfoList[0].Type);
+        }
     }
 }

@@ -47,5 +47,55 @@ namespace Ralmevik.TELDAREL.Cps.Tests
             Assert.Equal(64, info.EnhanceEncList[2].Len);
             Assert.Equal(Enumerable.Repeat(new[] { 0x01234567u, 0x89ABCDEFu }, 4).SelectMany(w => w), info.EnhanceEncList[2].EnContent);
         }
+
+        [Fact]
+        public void EscapeOrAnEmptyBoxKeepsAKey()
+        {
+            var page = Show<frm_MimaListModule>("MimaListModule");
+            var grid = Find<DataGridView>(page, "dgv_Keys");
+            Ui.Run(() =>
+            {
+                foreach (var column in new[] { "colContent", "colCodeSimple" })
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells[column];
+                    grid.BeginEdit(true);
+                    Typing.Type((TextBox)grid.EditingControl, "12345ABCDE");
+                    grid.EndEdit();
+                }
+                // The basic key's editor is left with Escape, the enhanced key's left empty.
+                grid.CurrentCell = grid.Rows[0].Cells["colContent"];
+                grid.BeginEdit(true);
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Escape });
+                grid.CurrentCell = grid.Rows[0].Cells["colCodeSimple"];
+                grid.BeginEdit(true);
+                grid.EndEdit();
+            });
+
+            var info = SaveAndReopen().Get<Data.ModuleDataEncrypt>().EncryptInfo;
+            Assert.Equal(("12345ABCDE", 10), (info.EncList[0].Content, info.EncList[0].Len));
+            Assert.Equal((10, 0x12345ABCu), (info.EnhanceEncList[0].Len, info.EnhanceEncList[0].EnContent[0]));
+        }
+
+        [Fact]
+        public void AReopenedEnhancedKeyIsCutToItsFirstDigitsOnASwitchToArc4()
+        {
+            var page = Show<frm_MimaListModule>("MimaListModule");
+            Ui.Run(() =>
+            {
+                Find<ComboBox>(Find<ucComboBoxPresentation>(page, "ucEncryptAlg"), "comboBox1").SelectedIndex = 1;
+                var grid = Find<DataGridView>(page, "dgv_Keys");
+                grid.CurrentCell = grid.Rows[0].Cells["colCodeSimple"];
+                grid.BeginEdit(true);
+                Typing.Type((TextBox)grid.EditingControl, string.Concat(Enumerable.Repeat("0123456789ABCDEF", 4)));
+                grid.EndEdit();
+            });
+            SaveAndReopen();
+
+            page = Show<frm_MimaListModule>("MimaListModule");
+            Ui.Run(() => Find<ComboBox>(Find<ucComboBoxPresentation>(page, "ucEncryptAlg"), "comboBox1").SelectedIndex = 0);
+
+            var key = SaveAndReopen().Get<Data.ModuleDataEncrypt>().EncryptInfo.EnhanceEncList[0];
+            Assert.Equal((10, 0x01234567u, 0x89u), (key.Len, key.EnContent[0], key.EnContent[1]));
+        }
     }
 }

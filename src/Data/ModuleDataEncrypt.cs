@@ -71,10 +71,9 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 for (int j = 0; j < 8; j++)
                 {
                     c.EnContent[j] = r.ReadUInt32();
-                    // Zero words are left out of the display string, and the rest are written
-                    // without leading zeros, so Content cannot be parsed back into EnContent
-                    // reliably.
-                    sb += c.EnContent[j] != 0 ? c.EnContent[j].ToString("X") : "";
+                    // Content holds the Len hex digits the words were parsed from: 8 per word, the
+                    // rest in the last one, leading zeros and zero words included.
+                    sb += c.Len > j * 8 ? c.EnContent[j].ToString("X" + Math.Min(8, c.Len - j * 8)) : "";
                 }
 
                 c.Content = sb;

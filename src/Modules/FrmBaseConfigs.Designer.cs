@@ -994,7 +994,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             this.uc_BootFirstDisplay.TabIndex = 98;
             this.uc_BootFirstDisplay.Value = "";
             this.uc_BootFirstDisplay.ValueHelpeText = "";
-            this.uc_BootFirstDisplay.ValueMaxLen = 16;
+            this.uc_BootFirstDisplay.ValueMaxLen = 8;
             this.uc_BootFirstDisplay.ValueReadOnly = false;
             this.uc_BootFirstDisplay.ValueTextLangToken = null;
             this.uc_BootFirstDisplay.ValueTitle = "开机画面第一行";
@@ -1012,7 +1012,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             this.uc_BootSecondDisplay.TabIndex = 97;
             this.uc_BootSecondDisplay.Value = "";
             this.uc_BootSecondDisplay.ValueHelpeText = "";
-            this.uc_BootSecondDisplay.ValueMaxLen = 16;
+            this.uc_BootSecondDisplay.ValueMaxLen = 8;
             this.uc_BootSecondDisplay.ValueReadOnly = false;
             this.uc_BootSecondDisplay.ValueTextLangToken = null;
             this.uc_BootSecondDisplay.ValueTitle = "开机画面第二行";

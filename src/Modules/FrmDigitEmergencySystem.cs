@@ -135,12 +135,15 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             this.lv_Sys.Columns[1].Text = lang.GetString("DigitEmergencySystemModule.ColumnText.SysName");
             this.lv_Sys.Columns[2].Text = lang.GetString("DigitEmergencySystemModule.ColumnText.SysType");
             // Order matters here. The shared lists are retranslated, Init reloads them into the
-            // combos, the current system is rebound so the combos select the new items, and the
-            // rows are rebuilt with the new type labels.
+            // combos (under _isBinding, so the cleared combos write nothing back), the current
+            // system is rebound so the combos select the new items, and the rows are rebuilt
+            // with the new type labels.
             this.lv_Sys.SelectedItems.Clear();
             EmergencyTypes.ForEach(a => a.ChangeLanguage(lang));
             EmergencyModes.ForEach(a => a.ChangeLanguage(lang));
+            _isBinding = true;
             Init();
+            _isBinding = false;
             BindSelectedSys();
             BindData();
         }

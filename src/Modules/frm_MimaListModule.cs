@@ -356,11 +356,12 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 return;
             }
 
-            // Every keystroke is written straight into the cell value, not only on commit.
-            dgvTxt.TextChanged += textControl_TextChanged;
             // Editing starts from an empty box. If it is left empty, dgv_Keys_CellValidating
             // cancels the edit and the cell keeps its old value.
+            dgvTxt.TextChanged -= textControl_TextChanged;
             dgvTxt.Clear();
+            // Every keystroke is written straight into the cell value, not only on commit.
+            dgvTxt.TextChanged += textControl_TextChanged;
             dgvTxt.SelectAll();
         }
 
@@ -427,10 +428,12 @@ namespace Ralmevik.TELDAREL.Cps.Modules
         private void dgv_Keys_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             string formattedValue = e.FormattedValue.ToString();
-            // An empty entry in either key column is rolled back, not stored.
+            // An empty entry in either key column is rolled back, not stored; the validation is
+            // cancelled too, as Mono would otherwise still commit the empty text.
             if ((colContent.Index == e.ColumnIndex || colCodeSimple.Index == e.ColumnIndex) && string.IsNullOrEmpty(formattedValue))
             {
                 dgv_Keys.CancelEdit();
+                e.Cancel = true;
             }
         }
 
