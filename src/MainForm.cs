@@ -193,7 +193,8 @@ namespace Ralmevik.TELDAREL.Cps
         }
 
         /// <summary>
-        /// Shows the task's progress, then its end; a failure frees the port.
+        /// Shows the task's progress, then its end; a failure frees the port, and a failed read
+        /// closes the empty file it started.
         /// </summary>
         private void Watch(PipeLineTask task, string okKey, string failKey)
         {
@@ -207,6 +208,8 @@ namespace Ralmevik.TELDAREL.Cps
                     return;
                 }
                 App.Instance.CancelCurrentProcess();
+                if (task is PipeLineCpsDataReadTask)
+                    CloseFile();
                 MessageBoxEx.Warn("G.Warn", string.IsNullOrEmpty(e.FailureMsg) ? failKey : e.FailureMsg);
             });
         }

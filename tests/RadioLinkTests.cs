@@ -1,14 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Ralmevik.TELDAREL.Cps.Core;
 using Ralmevik.TELDAREL.Cps.Core.PipeLine;
 using Ralmevik.TELDAREL.Cps.Protocol;
 using Ralmevik.TELDAREL.Cps.Protocol.News;
+using Ralmevik.TELDAREL.Cps.UI.Ucs;
 using Xunit;
 
 namespace Ralmevik.TELDAREL.Cps.Tests
@@ -137,6 +140,75 @@ namespace Ralmevik.TELDAREL.Cps.Tests
                 var next = Await(App.Instance.ReadRadioFast(radio.Port, "1234"));
 
                 Assert.True(next.Succes, next.FailureMsg + radio.Log);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Reads through the main window's Radio menu and its port dialog, against the radio stand-in.
+    /// </summary>
+    public class MainFormRadioTests : PageTestBase
+    {
+        private TreeView Tree => (TreeView)Form.Controls.Find("tvModules", true)[0];
+
+        private static string Text(string key) => App.Instance.ModuleService.I18N.GetString(key);
+
+        private void Click(string menu, string item) => ((ToolStripMenuItem)((MenuStrip)Form.Controls.Find("menuStrip", true)[0]).Items[menu]).DropDownItems[item].PerformClick();
+
+        /// <summary>
+        /// Radio > Read with the port and password given in the port dialog; returns the titles of
+        /// the message boxes up to the read's end.
+        /// </summary>
+        private List<string> Read(string port, string password) => Ui.Run(() =>
+        {
+            USBMonitor.PortNameList = new[] { port };
+            Form.BeginInvoke((Action)(() =>
+            {
+                var dialog = frm_SerialportWork.Instance;
+                Find<ucComboBoxPresentation>(dialog, "uc_ComNames").SetItems(new[] { port });
+                Find<ucTextPresentation>(dialog, "uc_Pwd").Value = password;
+                Find<Button>(dialog, "btn_OK").PerformClick();
+            }));
+            Click("mnuRadio", "mnuRead");
+            Ui.AwaitBox();
+        });
+
+        [Fact]
+        public void AFailedReadLeavesNoFileSoSaveAndWriteDoNothing()
+        {
+            var data = Path.GetDirectoryName(Template);
+            var files = Directory.GetFiles(data).Length;
+            using (var radio = new RadioStandIn("--image", Template, "--password", "1234"))
+            {
+                var failed = Read(radio.Port, "9999");
+                var after = Ui.Run(() =>
+                {
+                    Click("mnuFile", "mnuSave");
+                    Click("mnuRadio", "mnuWrite");
+                });
+
+                Assert.Equal(new[] { Text("G.Warn") }, failed);
+                Assert.Empty(after);
+                Assert.Null(App.Instance.CurrentFile);
+                Assert.Equal(1, Tree.Nodes.Count);
+                Assert.Equal(files, Directory.GetFiles(data).Length);
+            }
+        }
+
+        [Fact]
+        public void AReadOnAPortThatCannotBeOpenedFailsAndALaterReadThereWorks()
+        {
+            using (var radio = new RadioStandIn("--image", Template, "--password", "1234"))
+            {
+                // The port goes away, as when the radio is unplugged, and then comes back.
+                File.Move(radio.Port, radio.Port + ".gone");
+                var failed = Read(radio.Port, "1234");
+                File.Move(radio.Port + ".gone", radio.Port);
+                var read = Read(radio.Port, "1234");
+
+                Assert.Equal(new[] { Text("G.Warn") }, failed);
+                Assert.Equal(new[] { Text("G.Info") }, read);
+                Assert.Equal(19, Tree.Nodes.Count);
             }
         }
     }

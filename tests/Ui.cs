@@ -67,6 +67,20 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         }
 
         /// <summary>
+        /// Called within Run: lets the UI thread handle messages until a message box has shown or 30 s
+        /// have passed.
+        /// </summary>
+        public static void AwaitBox()
+        {
+            var end = DateTime.Now.AddSeconds(30);
+            while (Boxes.Count == 0 && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
         /// Lets the UI thread handle the messages queued so far.
         /// </summary>
         public static void Pump() => Run(() =>

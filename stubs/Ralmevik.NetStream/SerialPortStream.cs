@@ -58,10 +58,13 @@ namespace Ralmevik.NetStream
         }
 
         /// <summary>
-        /// Writes the data in chunks and reports each chunk to it once written.
+        /// Writes the data in chunks and reports each chunk to it once written. On a port that is not
+        /// open it writes nothing, so the trip waits out its timeout.
         /// </summary>
         public void Send(IBytesData data)
         {
+            if (!_port.IsOpen)
+                return;
             var bytes = data.Data;
             for (int offset = 0; offset < bytes.Length; offset += ChunkSize)
             {
