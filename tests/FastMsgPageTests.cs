@@ -61,5 +61,17 @@ namespace Ralmevik.TELDAREL.Cps.Tests
             Ui.Run(() => Find<ToolStrip>(page, "toolStrip1").Items["mm_Clear"].PerformClick(), DialogResult.Yes);
             Assert.Empty(SaveAndReopen().Msg.MsgList);
         }
+
+        [Fact]
+        public void AMessageIsAddedAfterClearingWithALaterRowCurrent()
+        {
+            Click("mm_Create");
+            Ui.Run(() => Grid.CurrentCell = Grid.Rows[1].Cells["colMsg"]);
+            Click("mm_Clear", DialogResult.Yes);
+            Click("mm_Create");
+
+            Assert.Equal("1 / 8", Find<Label>(_page, "label1").Text);
+            Assert.Single(SaveAndReopen().Msg.MsgList);
+        }
     }
 }

@@ -33,5 +33,26 @@ namespace Ralmevik.TELDAREL.Cps.Tests
             Assert.Equal(new short[] { 3, 4 }, list.Channels);
             Assert.Equal(45, list.WaitTime);
         }
+
+        [Fact]
+        public void TheFirstListStaysSelectedAndEditableAfterALanguageSwitch()
+        {
+            var page = Show<frm_RoamingModule>("RoamingModule");
+            var wait = Find<TextBox>(page, "txt_WaitTime");
+            Ui.Run(() =>
+            {
+                Find<ListView>(page, "lv_Scanlists").Items[0].Selected = true;
+                var lang = Settings.LangDef;
+                Form.ChangeLanguage(lang == "en" ? "zh-cn" : "en");
+                Form.ChangeLanguage(lang);
+                Find<ListView>(page, "lv_Channels").Items[1].Checked = true;
+                wait.SelectAll();
+                Typing.Type(wait, "7");
+            });
+
+            var list = SaveAndReopen().Get<ModuleDataRoaming>().List[0];
+            Assert.Equal(new short[] { 4 }, list.Channels);
+            Assert.Equal(7, list.WaitTime);
+        }
     }
 }

@@ -65,7 +65,9 @@ namespace Ralmevik.TELDAREL.Cps.Core
             var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", urlKey);
             if (!File.Exists(path))
                 return;
-            var text = WebUtility.HtmlDecode(Regex.Replace(File.ReadAllText(path), "<[^>]*>", string.Empty)).Trim();
+            // The head (its title repeats the heading) is dropped, and each heading, paragraph or break ends a line.
+            var html = Regex.Replace(Regex.Replace(File.ReadAllText(path), "<head>.*?</head>", string.Empty, RegexOptions.Singleline), @"</(h\d|p)>|<br[^>]*>", "\r\n");
+            var text = WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]*>", string.Empty)).Trim();
             var form = new Form { Text = Path.GetFileNameWithoutExtension(urlKey), Size = new Size(480, 320), StartPosition = FormStartPosition.CenterParent };
             form.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, Text = text });
             form.Show(_mainForm);

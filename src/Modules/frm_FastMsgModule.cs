@@ -69,12 +69,14 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 return;
             }
             // Clearing first makes the grid rebuild its rows. A plain List raises no change
-            // events, so setting the same list again would not show added or removed items. An
-            // empty list leaves the grid unbound.
+            // events, so setting the same list again would not show added or removed items, and
+            // its position, refreshed here, could point past the end. An empty list leaves the
+            // grid unbound.
             dgv_Msg.DataSource = null;
             List<FastMsg> lstMsg = _m.Data.MsgList;
             if (lstMsg!=null&& lstMsg.Count > 0)
             {
+                ((CurrencyManager)dgv_Msg.BindingContext[lstMsg]).Refresh();
                 dgv_Msg.DataSource = lstMsg;
             }
             this.label1.Text =

@@ -98,7 +98,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                     lv_Scanlists.Items.Add(i);
                 });
             lv_Scanlists.EndUpdate();
-            if (si > 0 && lv_Scanlists.Items.Count > si)
+            if (si >= 0 && lv_Scanlists.Items.Count > si)
             {
                 lv_Scanlists.Items[si].Selected = true;
                 // Rows are added in MData.List order, so a row position doubles as a list
