@@ -218,5 +218,93 @@ namespace Ralmevik.TELDAREL.Cps.Tests
             Assert.Equal(new uint[] { 409775000, 409800000, 409825000 }, made.Take(3).Select(c => c.RxFreq));
             Assert.All(made.Take(3), c => Assert.Equal(3, c.Type));
         }
+
+        [Fact]
+        public void UntickedPoliteCallIsSaved()
+        {
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            Ui.Run(() =>
+            {
+                Mouse.Click(Find<DataGridView>(page, "dgv_Channels"), 0, 3);
+                var di = Mouse.Field<UcChannelDi>(page, "_ucDi");
+                Find<ucCheck>(di, "uc_Polite").ValueOn = false;
+                Find<Button>(di, "btn_OK").PerformClick();
+            });
+            Assert.Equal(1, SaveAndReopen().Ch.ChannelList[3].Polite);
+        }
+
+        [Fact]
+        public void ACloneKeepsTheFieldsOfItsSource()
+        {
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            var source = Data.Ch.ChannelList[3];
+            source.PttStrategy = 1;
+            source.SignalType = 1;
+            source.NScambler = 2;
+            source.Roaming = 1;
+            source.OffsetDir = 1;
+            source.Step = 3;
+            source.LoneWork = 1;
+            source.OffsetFrequenry = 600000;
+            source.BitEncrypt.Read(0x1D);
+            Ui.Run(() =>
+            {
+                var grid = Find<DataGridView>(page, "dgv_Channels");
+                grid.ClearSelection();
+                grid.Rows[3].Selected = true;
+                Mouse.Field<ContextMenuStrip>(page, "ctx_Menu").Items["ctx_Clone"].PerformClick();
+            });
+
+            var c = SaveAndReopen().Ch.ChannelList[6];
+            Assert.Equal(new object[] { (byte)1, (byte)1, (byte)2, (byte)1, (byte)1, (byte)3, (byte)1, 600000u, (byte)0x1D },
+                new object[] { c.PttStrategy, c.SignalType, c.NScambler, c.Roaming, c.OffsetDir, c.Step, c.LoneWork, c.OffsetFrequenry, c.BitEncrypt.ToByte() });
+        }
+
+        [Fact]
+        public void TheTreesEditItemOpensTheEditorOfTheNodesChannel()
+        {
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            Ui.Run(() =>
+            {
+                var tree = Find<TreeView>(page, "treeView1");
+                tree.SelectedNode = tree.Nodes.Find("n_4", true).Single();
+                Mouse.Field<ContextMenuStrip>(page, "ctx_Menu").Items["ctx_Open"].PerformClick();
+                var di = Mouse.Field<UcChannelDi>(page, "_ucDi");
+                Assert.Equal("DMR TS2", Find<ucTextPresentation>(di, "txt_Name").Value);
+                Find<ucTextPresentation>(di, "txt_Name").Value = "DMR Site";
+                Find<Button>(di, "btn_OK").PerformClick();
+            });
+            Assert.Equal("DMR Site", SaveAndReopen().Ch.ChannelList[4].Name);
+        }
+
+        [Fact]
+        public void DeletingAChannelMovesScanListPriorityAndTransmitChannelsWithTheirChannels()
+        {
+            var scan = Show<FrmScanListModule>("ScanListModule");
+            Ui.Run(() =>
+            {
+                // Scan list 1 holds channels 0, 1 and 3: priority 1 and transmit on 3, priority 2 on 1.
+                Find<ListView>(scan, "lv_Scanlists").Items[0].Selected = true;
+                var settings = Find<uc_ScanListSettings>(scan, "uc_ScanListSettings1");
+                foreach (var (name, member) in new[] { ("uc_Priority1", 2), ("uc_Priority2", 1), ("uc_Tx", 2) })
+                {
+                    var p = Find<uc_ScanListModePriority>(settings, name);
+                    Find<ComboBox>(p, "ddl_Main").SelectedIndex = 1;
+                    Find<ComboBox>(p, "ddl_Sub").SelectedIndex = member;
+                }
+            });
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            Ui.Run(() =>
+            {
+                var grid = Find<DataGridView>(page, "dgv_Channels");
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                Tool(page, "mm_Remove").PerformClick();
+            });
+
+            // Channel 3 is now 2; the priority on the deleted channel is unset, as in a new list.
+            var l = SaveAndReopen().Sl.List[0];
+            Assert.Equal(new[] { 1, 2, 0, 0, 1, 2 }, new[] { l.PriorMode1, l.PriorMode1ChannelIndex, l.PriorMode2, l.PriorMode2ChannelIndex, l.TxDesignedMode, l.TxDesignedChannelIndex }.Select(v => (int)v));
+        }
     }
 }

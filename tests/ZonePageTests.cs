@@ -88,5 +88,21 @@ namespace Ralmevik.TELDAREL.Cps.Tests
             page = Show<FrmZoneModule>("ZoneModule");
             Ui.Run(() => Assert.Equal("Zone 2", Find<ucComboBoxNormal>(page, "uc_UpCurrentZone").Value));
         }
+
+        [Fact]
+        public void ANewZoneIsCountedAndOfferedAsCurrentWhileAZoneIsSelected()
+        {
+            var page = Show<FrmZoneModule>("ZoneModule");
+            Ui.Run(() =>
+            {
+                Find<ListView>(page, "lv_main").Items[0].Selected = true;
+                Tool(page, "btn_Create");
+                Assert.Equal("2 / " + Data.Zn.MAX_ZONE_NUM, Find<Label>(page, "lbl_Zones").Text);
+                Find<ComboBox>(Find<ucComboBoxNormal>(page, "uc_DownCurrentZone"), "comboBox1").SelectedIndex = 1;
+            });
+
+            var data = SaveAndReopen();
+            Assert.Equal(data.Zn.ZoneInfoList[1].Index, data.Zn.DownCurrentZoneIndex);
+        }
     }
 }

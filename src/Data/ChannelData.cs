@@ -60,11 +60,6 @@ namespace Ralmevik.TELDAREL.Cps.Data
             BitEncrypt = new BitValuesEncrypt();
         }
 
-        /// <summary>
-        /// The copy omits PttStrategy, SignalType, NScambler, Roaming, OffsetDir, Step, Talk,
-        /// LoneWork, OffsetFrequenry and the encryption flags, so those fields start at their
-        /// defaults in the clone.
-        /// </summary>
         public ChannelData DeepClone()
         {
             var c = new ChannelData()
@@ -76,6 +71,9 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 RxFreq = this.RxFreq,
                 TxFreq = this.TxFreq,
                 TxContactsIndex = this.TxContactsIndex,
+                PttStrategy = this.PttStrategy,
+                SignalType = this.SignalType,
+                NScambler = this.NScambler,
                 CC = this.CC,
                 Slot = this.Slot,
                 Polite = this.Polite,
@@ -97,6 +95,12 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 PttIdIdx = this.PttIdIdx,
                 Reserved = this.Reserved,
                 RxGroupListIndex = RxGroupListIndex,
+                Roaming = this.Roaming,
+                OffsetDir = this.OffsetDir,
+                Step = this.Step,
+                Talk = this.Talk,
+                LoneWork = this.LoneWork,
+                OffsetFrequenry = this.OffsetFrequenry,
                 Available = Available,
             };
             // Reserved2Bytes was already set to a new array above, so this fills the clone's own
@@ -104,6 +108,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
             System.Array.Copy(Reserved2Bytes,c.Reserved2Bytes,2);
 
             c.BValues1.Read(BValues1.ToByte());         
+            c.BitEncrypt.Read(BitEncrypt.ToByte());
                        
             return c;
         }

@@ -231,25 +231,8 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             }
 
             lv_main.EndUpdate();
-            // Restoring the previous selection returns early. The zone count label, the
-            // current-zone combos and the grid reset below run only when nothing was selected or
-            // the old index is now past the end.
-            if (prevSelIndex > -1 && lv_main.Items.Count > prevSelIndex)
-            {
-                lv_main.Items[prevSelIndex].Selected = true;
-                return;
-            }
             // Three zones show as "3 / " followed by MAX_ZONE_NUM.
             lbl_Zones.Text = $"{source.Count} / {_m.Data.MAX_ZONE_NUM}";
-
-            #region 综合展示
-
-            dgv_Channel1.DataSource = null;
-            dgv_Channel2.DataSource = null;
-            dgv1_chs.Clear();
-            dgv2_chs.Clear();
-            dgv1_addchs.Clear();
-            dgv2_removechs.Clear();
 
             // The current zones are stored as zone Indexes and shown as positions in the list. The
             // positions are taken first, since filling a combo selects its first zone.
@@ -268,6 +251,23 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             }
             uc_UpCurrentZone.SetDDLValue(upPos);
             uc_DownCurrentZone.SetDDLValue(downPos);
+
+            // Restoring the previous selection returns early. The grid reset below runs only when
+            // nothing was selected or the old index is now past the end.
+            if (prevSelIndex > -1 && lv_main.Items.Count > prevSelIndex)
+            {
+                lv_main.Items[prevSelIndex].Selected = true;
+                return;
+            }
+
+            #region 综合展示
+
+            dgv_Channel1.DataSource = null;
+            dgv_Channel2.DataSource = null;
+            dgv1_chs.Clear();
+            dgv2_chs.Clear();
+            dgv1_addchs.Clear();
+            dgv2_removechs.Clear();
             #endregion
         }
 

@@ -395,6 +395,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 			for (int i = 0; i < _m.CpsFile.Data.Sl.List.Count; i++)
 			{
 				_m.CpsFile.Data.Sl.List[i].Channels.Remove(_curChannelInfo.Index);
+				MoveScanChannels(_m.CpsFile.Data.Sl.List[i], _curChannelInfo.Index, null);
 			}
 
             for (int i = 0; i < _m.CpsFile.Data.Roaming.List.Count; i++)
@@ -426,6 +427,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 								s.Channels[j] = o;
 							}
 						}
+						MoveScanChannels(s, c.Index, o);
 					}
 
 					foreach (ZoneInfo z in _m.CpsFile.Data.Zn.ZoneInfoList)
@@ -462,6 +464,33 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 			_curChannelInfo = null;
 			BindData();
 		
+		}
+
+		/// <summary>
+		/// Moves a scan list's priority and transmit channels from index from to index to, as its
+		/// members move. For a deleted channel (to null) they are unset as in a new list, index 0
+		/// and, where fixed on it, mode 0, so they do not pass to the channel taking its number.
+		/// </summary>
+		private static void MoveScanChannels(ScanListInfo s, ushort from, ushort? to)
+		{
+			if (s.PriorMode1ChannelIndex == from)
+			{
+				if (to == null && s.PriorMode1 == 1)
+					s.PriorMode1 = 0;
+				s.PriorMode1ChannelIndex = to ?? 0;
+			}
+			if (s.PriorMode2ChannelIndex == from)
+			{
+				if (to == null && s.PriorMode2 == 1)
+					s.PriorMode2 = 0;
+				s.PriorMode2ChannelIndex = to ?? 0;
+			}
+			if (s.TxDesignedChannelIndex == from)
+			{
+				if (to == null && s.TxDesignedMode == 1)
+					s.TxDesignedMode = 0;
+				s.TxDesignedChannelIndex = to ?? 0;
+			}
 		}
 
 		/// <summary>
@@ -506,6 +535,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 			for (int i = 0; i < _m.CpsFile.Data.Sl.List.Count; i++)
 			{
 				_m.CpsFile.Data.Sl.List[i].Channels.Remove(tempIndex);
+				MoveScanChannels(_m.CpsFile.Data.Sl.List[i], tempIndex, null);
 			}
 			for (int i = 0; i < _m.CpsFile.Data.Roaming.List.Count; i++)
 			{
@@ -532,6 +562,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 								s.Channels[j] = o;
 							}
 						}
+						MoveScanChannels(s, c.Index, o);
 					}
 
 					foreach (ZoneInfo z in _m.CpsFile.Data.Zn.ZoneInfoList)
@@ -601,6 +632,16 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 		private void ctx_Del_Click(object sender, EventArgs e)
 		{
 			DelTreeViewCurrent();
+		}
+
+		/// <summary>
+		/// Opens the editor for the channel of the selected tree node, as its row's Edit cell does.
+		/// </summary>
+		private void ctx_Open_Click(object sender, EventArgs e)
+		{
+			var row = dgv_Channels.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.DataBoundItem == treeView1.SelectedNode?.Tag);
+			if (row != null)
+				dgv_Channels_CellContentClick(dgv_Channels, new DataGridViewCellEventArgs(0, row.Index));
 		}
 
 		#region ==========信道属性窗口控制==========
@@ -852,6 +893,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 				for (int j = 0; j < _m.CpsFile.Data.Sl.List.Count; j++)
 				{
 					_m.CpsFile.Data.Sl.List[j].Channels.Remove(listDel[i].Index);
+					MoveScanChannels(_m.CpsFile.Data.Sl.List[j], listDel[i].Index, null);
 				}
 				for (int x = 0; x < _m.CpsFile.Data.Roaming.List.Count; x++)
 				{
@@ -879,6 +921,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 								s.Channels[j] = o;
 							}
 						}
+						MoveScanChannels(s, c.Index, o);
 					}
 
 					foreach (ZoneInfo z in _m.CpsFile.Data.Zn.ZoneInfoList)
@@ -1094,6 +1137,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 			this.ctx_Open.Name = "ctx_Open";
 			this.ctx_Open.Size = new Size(232, 22);
 			this.ctx_Open.Text = "编辑";
+			this.ctx_Open.Click += new EventHandler(this.ctx_Open_Click);
 			// 
 			// ctx_Clone
 			// 

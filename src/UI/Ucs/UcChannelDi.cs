@@ -714,7 +714,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 
             _ci.Power = (byte)(uc_Power.ValueOn ? 1 : 0);
             _ci.LoneWork = (byte)(uc_LoneWork.ValueOn ? 1 : 0);
-            _ci.Polite = 0;
+            _ci.Polite = (byte)(uc_Polite.ValueOn ? 0 : 1);
 
             if (uc_EmergencySys.Value != null)
             {
