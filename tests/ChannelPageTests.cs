@@ -116,6 +116,19 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         }
 
         [Fact]
+        public void TheEditorOpensWholeInsideItsPopup()
+        {
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            Ui.Run(() => Mouse.Click(Find<DataGridView>(page, "dgv_Channels"), 0, 0));
+            Ui.Run(() =>
+            {
+                var popup = Mouse.Field<PopupControl.Popup>(page, "_popup1");
+                var ok = Find<Button>(popup.Content, "btn_OK");
+                Assert.True(popup.ClientRectangle.Contains(popup.RectangleToClient(ok.RectangleToScreen(ok.ClientRectangle))));
+            });
+        }
+
+        [Fact]
         public void DeletingTickedOrSelectedChannelsKeepsOneRenumbersAndCleansZonesAndScanLists()
         {
             Show<FrmZoneModule>("ZoneModule");

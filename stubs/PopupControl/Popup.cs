@@ -19,6 +19,9 @@ namespace PopupControl
             Padding = Padding.Empty;
             Margin = Padding.Empty;
             Size = content.Size;
+            // Show parents the content here, and a content that takes a larger font from its parent
+            // scales past the size copied above: the drop-down has the content's own font.
+            Font = content.Font;
             Items.Add(new ToolStripControlHost(content)
             {
                 AutoSize = false,
@@ -44,6 +47,9 @@ namespace PopupControl
 
         protected override void OnClosing(ToolStripDropDownClosingEventArgs e)
         {
+            // Mono closes a drop-down that holds the keyboard when Alt goes down; the popup stays
+            // open and lets go of the keyboard, so Alt and a mnemonic reach the editor.
+            e.Cancel |= e.CloseReason == ToolStripDropDownCloseReason.Keyboard && ModifierKeys.HasFlag(Keys.Alt);
             base.OnClosing(e);
             _closing = !e.Cancel;
         }
@@ -60,7 +66,28 @@ namespace PopupControl
         /// </summary>
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            return keyData == Keys.Escape && base.ProcessDialogKey(keyData);
+            // Mono's drop-down takes Escape only while it holds the keyboard, which Alt ends.
+            if (keyData == Keys.Escape && !base.ProcessDialogKey(keyData))
+                Close(ToolStripDropDownCloseReason.Keyboard);
+            return keyData == Keys.Escape;
+        }
+
+        /// <summary>
+        /// Alt and a mnemonic presses its button, as in a dialog; Alt with any other key is taken here
+        /// too, as Mono would hand it to ToolStripManager.ProcessMenuKey, which fails outside a Form.
+        /// Keys without Alt come here first while the popup holds the keyboard, and go on to the editor.
+        /// </summary>
+        protected override bool ProcessDialogChar(char charCode)
+        {
+            if (!ModifierKeys.HasFlag(Keys.Alt))
+                return false;
+            for (var c = Content.GetNextControl(null, true); c != null; c = Content.GetNextControl(c, true))
+                if (c is Button button && button.CanSelect && IsMnemonic(charCode, button.Text))
+                {
+                    button.PerformClick();
+                    break;
+                }
+            return true;
         }
     }
 }
