@@ -70,6 +70,29 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         }
 
         [Fact]
+        public void TheLastRowIsAddedAndRemovedByTickAndBothGridsStayShown()
+        {
+            var page = Show<FrmZoneModule>("ZoneModule");
+            Ui.Run(() =>
+            {
+                var free = Find<DataGridView>(page, "dgv_Channel1");
+                var chosen = Find<DataGridView>(page, "dgv_Channel2");
+                Tool(page, "btn_Create");
+                Find<ListView>(page, "lv_main").Items[1].Selected = true;
+                // A click on a tick makes its row current, here the last of free channels 1 to 5.
+                free.CurrentCell = free.Rows[4].Cells[0];
+                Mouse.Click(free, 0, 4);
+                Tool(page, "btn_AddItems");
+                chosen.CurrentCell = chosen.Rows[1].Cells[0];
+                Mouse.Click(chosen, 0, 1);
+                Tool(page, "btn_RemoveItems");
+                Assert.Equal(new[] { 5, 1 }, new[] { free.Rows.Count, chosen.Rows.Count });
+            });
+
+            Assert.Equal(new ushort[] { 0 }, SaveAndReopen().Zn.ZoneInfoList[1].ChannelList);
+        }
+
+        [Fact]
         public void TheCurrentZonesAreSavedAsZoneIndexes()
         {
             var page = Show<FrmZoneModule>("ZoneModule");

@@ -653,8 +653,9 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             // 
             // uc_ScanListSettings1
             // 
-            this.uc_ScanListSettings1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.uc_ScanListSettings1.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.uc_ScanListSettings1.AutoScroll = true;
+            this.uc_ScanListSettings1.AutoSize = true;
             this.uc_ScanListSettings1.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.uc_ScanListSettings1.Location = new Point(3, 4);
             this.uc_ScanListSettings1.Margin = new Padding(3, 4, 3, 4);

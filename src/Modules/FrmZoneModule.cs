@@ -318,12 +318,16 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 }
             }
             // An empty list is never bound, so DataSource stays null and the grid shows no rows.
+            // The same lists are bound again, so their positions, refreshed here, could point past
+            // the end.
             if (dgv1_chs != null && dgv1_chs.Count > 0)
             {
+                ((CurrencyManager)dgv_Channel1.BindingContext[dgv1_chs]).Refresh();
                 dgv_Channel1.DataSource = dgv1_chs;
             }
             if (dgv2_chs != null && dgv2_chs.Count > 0)
             {
+                ((CurrencyManager)dgv_Channel2.BindingContext[dgv2_chs]).Refresh();
                 dgv_Channel2.DataSource = dgv2_chs;
             }
 

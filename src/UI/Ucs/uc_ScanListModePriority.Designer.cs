@@ -68,6 +68,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             this.groupBox1.Controls.Add(this.ddl_Main);
             this.groupBox1.Controls.Add(this.lbl_Main);
             this.groupBox1.Controls.Add(this.lbl_Sub);
+            this.groupBox1.AutoSize = true;
             this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBox1.Location = new System.Drawing.Point(0, 0);
             this.groupBox1.Name = "groupBox1";
@@ -80,6 +81,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoSize = true;
             this.Controls.Add(this.groupBox1);
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
