@@ -129,6 +129,21 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         }
 
         [Fact]
+        public void ANewAnalogChannelHasNarrowChannelSpacing()
+        {
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            Ui.Run(() =>
+            {
+                ((ToolStripDropDownButton)Tool(page, "mm_CreateChannel")).DropDownItems["mm_CreateA"].PerformClick();
+                Mouse.Click(Find<DataGridView>(page, "dgv_Channels"), 0, 6);
+                var an = Mouse.Field<UcChannelAn>(page, "_ucAn");
+                Assert.Equal("12.5K", Find<ucComboBoxPresentation>(an, "uc_BandWidth").Value?.ToString());
+                Find<Button>(an, "btn_OK").PerformClick();
+            });
+            Assert.Equal(0, SaveAndReopen().Ch.ChannelList[6].AnalogBandWidth);
+        }
+
+        [Fact]
         public void DeletingTickedOrSelectedChannelsKeepsOneRenumbersAndCleansZonesAndScanLists()
         {
             Show<FrmZoneModule>("ZoneModule");

@@ -36,7 +36,7 @@ namespace Ralmevik.TELDAREL.Cps.Tests
             Drop(data.Ch.ChannelList[2]);
 
             var c = data.Ch.CreateNew(1);
-            Assert.Equal(new object[] { (ushort)2, "Channel 3", (byte)2, (byte)1 }, new object[] { c.Index, c.Name, c.AnalogBandWidth, c.Power });
+            Assert.Equal(new object[] { (ushort)2, "Channel 3", (byte)0, (byte)1 }, new object[] { c.Index, c.Name, c.AnalogBandWidth, c.Power });
             Assert.Equal(6, data.Ch.CreateNew(3).Index);
         }
 

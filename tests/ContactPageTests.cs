@@ -60,6 +60,24 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         }
 
         [Fact]
+        public void ThePopupEditorKeepsTheNameToItsSlotInTheFile()
+        {
+            Ui.Run(() =>
+            {
+                Mouse.Click(Grid, 1, 0);
+                var editor = Mouse.Field<ucContact>(_page, "_ucEditor");
+                var name = Find<TextBox>(editor, "txt_Name");
+                name.Clear();
+                // The name slot holds 16 bytes, as the grid's name column allows.
+                Typing.Type(name, "ABCDEFGHIJKLMNOPQRST");
+                Assert.Equal("ABCDEFGHIJKLMNOP", name.Text);
+                Find<Button>(editor, "btn_OK").PerformClick();
+                Assert.Equal("ABCDEFGHIJKLMNOP", Grid.Rows[0].Cells["colName"].Value);
+            });
+            Assert.Equal("ABCDEFGHIJKLMNOP", SaveAndReopen().Ct.L[0].Name);
+        }
+
+        [Fact]
         public void SelectedContactsAreDeletedAndTheRestCleared()
         {
             Click("mm_C1");

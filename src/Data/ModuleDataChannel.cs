@@ -308,7 +308,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 c.Name = "Channel " + (index + 1) + " Channel " + (index + 1);
             }
             if (c.Type == 1)
-                c.AnalogBandWidth = 2; //窄带 12.5 
+                c.AnalogBandWidth = 0; //窄带 12.5 
             c.Power = 1;//中功率
 
             ChannelList[index] = c;

@@ -49,6 +49,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 // This caps the character count. The tighter byte limit is enforced separately in
                 // Cells_KeyPress.
                 colName.MaxInputLength = (int)_m.Data.PHONE_NAME_LEN;
+                _ucEditor.MaxNameBytes = _m.Data.PHONE_NAME_LEN;
                 BindData();
             }
 

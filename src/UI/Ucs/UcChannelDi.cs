@@ -127,6 +127,8 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             // the counter, while chs is used for name checks and emergency revert lookups.
             Channels = cs;
             chs = Chs;
+            // The editor opens at the top of its panels, however far they were scrolled last time.
+            tabPage1.AutoScrollPosition = flowLayoutPanel1.AutoScrollPosition = Point.Empty;
             BindChannel(Channels[index], index);
         }
 

@@ -17,7 +17,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 
         public const uint MaxNumber = 16776415;
 
-        public const uint MaxNameBytes = 32;
+        public uint MaxNameBytes { get; set; } = 32;
 
         private PCallInfo _contact;
 
@@ -120,9 +120,10 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         }
 
         /// <summary>
-        /// Keeps the name within 32 GBK bytes. Example: 17 Chinese characters take 34 bytes, so the
-        /// name is cut back to the first 32 bytes. Setting Text raises this event again, and the
-        /// shorter text then passes.
+        /// Keeps the name within MaxNameBytes GBK bytes, which the page sets to the file's name slot
+        /// (PHONE_NAME_LEN, 16). Example: nine Chinese characters take 18 bytes, so the name is cut
+        /// back to the first 16 bytes. Setting Text raises this event again, and the shorter text
+        /// then passes.
         /// </summary>
         private void txt_Name_TextChanged(object sender, EventArgs e)
         {
