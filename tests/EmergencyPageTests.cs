@@ -47,6 +47,24 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         }
 
         [Fact]
+        public void AnEmptiedNameIsSavedAsSysAndItsIndex()
+        {
+            var page = Show<FrmDigitEmergencySystem>("DigitEmergencySystemModule");
+            var create = ((ToolStripDropDownButton)Find<ToolStrip>(page, "toolStrip1").Items["btn_Create"]).DropDownItems;
+            var list = Find<ListView>(page, "lv_Sys");
+            Ui.Run(() =>
+            {
+                create["模拟报警系统ToolStripMenuItem"].PerformClick();
+                list.Items[0].Selected = true;
+                Find<ucTextPresentation>(page, "txt_Name").Value = "";
+                Find<ComboBox>(Find<ucComboBoxPresentation>(page, "uc_Type"), "comboBox1").SelectedIndex = 1;
+            });
+
+            var system = SaveAndReopen().Get<ModuleDataDigitEmergencySystem>().SystemInfoList[0];
+            Assert.Equal("sys " + system.Index, system.Name);
+        }
+
+        [Fact]
         public void ALanguageSwitchKeepsTheSelectedSystemsAlarmType()
         {
             var page = Show<FrmDigitEmergencySystem>("DigitEmergencySystemModule");

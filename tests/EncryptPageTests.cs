@@ -77,6 +77,28 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         }
 
         [Fact]
+        public void AKeyTypedIntoAndErasedToEmptyStaysAsItWas()
+        {
+            var page = Show<frm_MimaListModule>("MimaListModule");
+            var grid = Find<DataGridView>(page, "dgv_Keys");
+            Ui.Run(() =>
+            {
+                foreach (var keys in new[] { "12345ABCDE", "1\b" })
+                    foreach (var column in new[] { "colContent", "colCodeSimple" })
+                    {
+                        grid.CurrentCell = grid.Rows[0].Cells[column];
+                        grid.BeginEdit(true);
+                        Typing.Type((TextBox)grid.EditingControl, keys);
+                        grid.EndEdit();
+                    }
+            });
+
+            var info = SaveAndReopen().Get<Data.ModuleDataEncrypt>().EncryptInfo;
+            Assert.Equal(("12345ABCDE", 10), (info.EncList[0].Content, info.EncList[0].Len));
+            Assert.Equal((10, 0x12345ABCu), (info.EnhanceEncList[0].Len, info.EnhanceEncList[0].EnContent[0]));
+        }
+
+        [Fact]
         public void AReopenedEnhancedKeyIsCutToItsFirstDigitsOnASwitchToArc4()
         {
             var page = Show<frm_MimaListModule>("MimaListModule");

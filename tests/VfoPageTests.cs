@@ -42,6 +42,19 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         }
 
         [Fact]
+        public void UntickedPoliteCallIsSaved()
+        {
+            var page = Show<FrmVFOModule>("VFOModule");
+            Ui.Run(() =>
+            {
+                BaseConfigsPageTests.Pick(Find<ucComboBoxPresentation>(page, "uc_DownVFOMode"), 1);
+                Find<ucCheck>(page, "uc_Polite").ValueOn = false;
+            });
+
+            Assert.Equal(1, SaveAndReopen().Get<ModuleDataVFO>(18).VFOInfoList[1].Polite);
+        }
+
+        [Fact]
         public void ASingleBandRadioKeepsFrequenciesInItsBandOnly()
         {
             var image = DataLayoutTests.Template();

@@ -441,7 +441,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             }
             var controlValue = txt_Name.Value.Trim();
 
-            sys.Name = controlValue;
+            sys.Name = string.IsNullOrEmpty(controlValue) ? "sys " + sys.Index : controlValue;
             var t = uc_Type.Value as LangchangeAbleText<byte>;
             sys.Type = t == null ? (byte)0 : t.Value;
 

@@ -19,6 +19,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
     {
         private readonly MimaListModule _m;
         private Encrpyt _curEnc;
+        private object _keyBeforeEdit;
 
         private static readonly List<LangchangeAbleText<byte>> EncryptTypes = new List<LangchangeAbleText<byte>>
         {
@@ -359,6 +360,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             // Editing starts from an empty box. If it is left empty, dgv_Keys_CellValidating
             // cancels the edit and the cell keeps its old value.
             dgvTxt.TextChanged -= textControl_TextChanged;
+            _keyBeforeEdit = dgv_Keys.CurrentCell.Value;
             dgvTxt.Clear();
             // Every keystroke is written straight into the cell value, not only on commit.
             dgvTxt.TextChanged += textControl_TextChanged;
@@ -428,10 +430,12 @@ namespace Ralmevik.TELDAREL.Cps.Modules
         private void dgv_Keys_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             string formattedValue = e.FormattedValue.ToString();
-            // An empty entry in either key column is rolled back, not stored; the validation is
-            // cancelled too, as Mono would otherwise still commit the empty text.
+            // An empty entry in either key column puts back the key from before the edit, which
+            // the keystrokes have already overwritten; the validation is cancelled too, as Mono
+            // would otherwise still commit the empty text.
             if ((colContent.Index == e.ColumnIndex || colCodeSimple.Index == e.ColumnIndex) && string.IsNullOrEmpty(formattedValue))
             {
+                dgv_Keys[e.ColumnIndex, e.RowIndex].Value = _keyBeforeEdit;
                 dgv_Keys.CancelEdit();
                 e.Cancel = true;
             }

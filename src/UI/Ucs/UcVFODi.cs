@@ -412,7 +412,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 _vi.RxGroupListIndex = 0;
             }
 
-            _vi.Polite = 0;
+            _vi.Polite = (byte)(uc_Polite.ValueOn ? 0 : 1);
 
             if (uc_EmergencySys.Value != null)
             {
