@@ -211,6 +211,24 @@ namespace Ralmevik.TELDAREL.Cps.Tests
                 Assert.Equal(19, Tree.Nodes.Count);
             }
         }
+
+        [Fact]
+        public void AReadWhoseRadioGoesAwayFailsAndALaterReadThereWorks()
+        {
+            using (var radio = new RadioStandIn("--image", Template, "--password", "1234"))
+            using (var back = new RadioStandIn("--image", Template, "--password", "1234"))
+            {
+                // The radio goes away once it has taken the password, as when its cable is pulled, and then comes back.
+                Task.Run(() => { while (!radio.Log.Contains("password accepted")) Thread.Sleep(10); radio.Kill(); });
+                var failed = Read(radio.Port, "1234");
+                File.Move(back.Port, radio.Port);
+                var read = Read(radio.Port, "1234");
+
+                Assert.Equal(new[] { Text("G.Warn") }, failed);
+                Assert.Equal(new[] { Text("G.Info") }, read);
+                Assert.Equal(19, Tree.Nodes.Count);
+            }
+        }
     }
 
     /// <summary>
@@ -259,7 +277,16 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         public void Dispose()
         {
             App.Instance.CancelCurrentProcess();
-            _process.Kill();
+            Kill();
+        }
+
+        /// <summary>
+        /// Ends socat alone, as when the radio's cable is pulled, and its port goes with it.
+        /// </summary>
+        public void Kill()
+        {
+            if (!_process.HasExited)
+                _process.Kill();
             _process.WaitForExit();
             File.Delete(Port);
         }

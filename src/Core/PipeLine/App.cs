@@ -764,10 +764,10 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
                 }
                 catch (Exception)
                 {
-                    // Any exception stops the loop for good. The queued trips stay, and only Start
-                    // runs Process again.
-                    this._stoped = true;
-                    break;
+                    // A send that fails, as when the radio goes away, ends the trip as a timeout, so
+                    // its task ends and frees the port. The loop goes on with the next trip.
+                    this._currentTrip?.SetReply(null, this);
+                    this._currentTrip = null;
                 }
             }
         }
