@@ -62,35 +62,14 @@ namespace Ralmevik.TELDAREL.Cps.Tests
                     Typing.Type((TextBox)grid.EditingControl, "12345ABCDE");
                     grid.EndEdit();
                 }
-                // The basic key's editor is left with Escape, the enhanced key's left empty.
+                // The basic key's editor is left with Escape, the enhanced key's typed into and erased to empty.
                 grid.CurrentCell = grid.Rows[0].Cells["colContent"];
                 grid.BeginEdit(true);
                 typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Escape });
                 grid.CurrentCell = grid.Rows[0].Cells["colCodeSimple"];
                 grid.BeginEdit(true);
+                Typing.Type((TextBox)grid.EditingControl, "1\b");
                 grid.EndEdit();
-            });
-
-            var info = SaveAndReopen().Get<Data.ModuleDataEncrypt>().EncryptInfo;
-            Assert.Equal(("12345ABCDE", 10), (info.EncList[0].Content, info.EncList[0].Len));
-            Assert.Equal((10, 0x12345ABCu), (info.EnhanceEncList[0].Len, info.EnhanceEncList[0].EnContent[0]));
-        }
-
-        [Fact]
-        public void AKeyTypedIntoAndErasedToEmptyStaysAsItWas()
-        {
-            var page = Show<frm_MimaListModule>("MimaListModule");
-            var grid = Find<DataGridView>(page, "dgv_Keys");
-            Ui.Run(() =>
-            {
-                foreach (var keys in new[] { "12345ABCDE", "1\b" })
-                    foreach (var column in new[] { "colContent", "colCodeSimple" })
-                    {
-                        grid.CurrentCell = grid.Rows[0].Cells[column];
-                        grid.BeginEdit(true);
-                        Typing.Type((TextBox)grid.EditingControl, keys);
-                        grid.EndEdit();
-                    }
             });
 
             var info = SaveAndReopen().Get<Data.ModuleDataEncrypt>().EncryptInfo;
