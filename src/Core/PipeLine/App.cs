@@ -513,8 +513,8 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
             }
             this.SuccessProgress += 1;
             this.ThrowOnTripFinished(trip);
-            // Completion is raised only when the trip that finishes last has BreakIfFailure unset.
-            if (this.FinishedProgress == this.TotalProgress && trip.BreakIfFailure != true)
+            // Completion is raised when the trip that finishes last has not ended the task.
+            if (this.FinishedProgress == this.TotalProgress)
             {
                 Status = PipeLineTaskResult.Success;
                 this.ThrowOnFinished(new PipeLineTaskFinishArgs(this, true));
@@ -616,13 +616,15 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
         {
             if (e.Package is ReplyBase)
             {
-                this._lastReply = e.Package as ReplyBase;
+                var reply = e.Package as ReplyBase;
+                this._lastReply = reply;
                 // A reply that arrives with no trip in flight is only kept in _lastReply, and
                 // Process clears that after the next trip.
-                if (this._currentTrip == null)
+                var current = this._currentTrip;
+                if (current == null)
                     return;
-                this._currentTrip.SetReply(_lastReply, this);
-                if (_currentTrip.Finished)
+                current.SetReply(reply, this);
+                if (current.Finished)
                 {
                     this._mre.Set();
                 }
@@ -673,18 +675,24 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
         }
         public void Enqueue(UeRoundTrip task)
         {
-            this._tripQueue.Enqueue(task);
+            lock (this._tripQueue)
+            {
+                this._tripQueue.Enqueue(task);
+            }
         }
 
         public void AppendTrip(UeRoundTrip trip, bool firstPrority)
         {
-            if (firstPrority)
+            lock (this._tripQueue)
             {
-                this._tripQueue0.Enqueue(trip);
-            }
-            else
-            {
-                this._tripQueue.Enqueue(trip);
+                if (firstPrority)
+                {
+                    this._tripQueue0.Enqueue(trip);
+                }
+                else
+                {
+                    this._tripQueue.Enqueue(trip);
+                }
             }
         }
 
@@ -693,15 +701,18 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
         /// </summary>
         private UeRoundTrip Dequeue()
         {
-            if (this._tripQueue0.Count > 0)
+            lock (this._tripQueue)
             {
-                return this._tripQueue0.Dequeue();
+                if (this._tripQueue0.Count > 0)
+                {
+                    return this._tripQueue0.Dequeue();
+                }
+                else if (this._tripQueue.Count > 0)
+                {
+                    return this._tripQueue.Dequeue();
+                }
+                return null;
             }
-            else if (this._tripQueue.Count > 0)
-            {
-                return this._tripQueue.Dequeue();
-            }
-            return null;
         }
 
         public bool IsBusy { get; private set; }
@@ -716,8 +727,11 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
         public void Stop()
         {
             this._stoped = true;
-            this._tripQueue.Clear();
-            this._tripQueue0.Clear();
+            lock (this._tripQueue)
+            {
+                this._tripQueue.Clear();
+                this._tripQueue0.Clear();
+            }
         }
 
         /// <summary>
