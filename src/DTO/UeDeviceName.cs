@@ -18,6 +18,7 @@ namespace Ralmevik.TELDAREL.Cps.DTO
             this.RadioName = name;
             var nameBytes = Encoding.ASCII.GetBytes(name);
             var nLen = nameBytes.Length;
+            this.NameLen = (byte)nLen;
         }
     }
 }
