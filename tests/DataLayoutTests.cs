@@ -22,6 +22,8 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         public void ReadThenWriteGivesBackTheTemplateButTheWriteTime()
         {
             var image = Template();
+            // Vibrate for calls and for important signalling: bits 0 and 1 of the basic-config byte 20.
+            image[576 + 4 + 136 + 20] = 3;
             var written = new DataLayout(image).W(true);
 
             Assert.Equal(image.Length, written.Length);

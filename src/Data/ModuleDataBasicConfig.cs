@@ -19,6 +19,8 @@ namespace Ralmevik.TELDAREL.Cps.Data
 
         public BasicSettingStuct BC { get; private set; }
 
+        private byte vibrateRaw;
+
 
         public ModuleDataBasicConfig(DataLayoutModuleInfo dmi) : base(dmi)
         {
@@ -52,7 +54,8 @@ namespace Ralmevik.TELDAREL.Cps.Data
             BC.SqLevel = r.ReadByte();//14 开启发射时SQ值
             BC.VoiceRecordSwitch = r.ReadByte() == 0x01;//15 录音开关 01录音 00 关闭
             BC.KeyTone = r.ReadByte()==0x01;//16  01 开启 00 关闭
-            BC.VibrateSwitch = r.ReadByte() == 0x01;//17振动开关 bit0电台呼叫，bit1重要信令 0关闭 1开启
+            vibrateRaw = r.ReadByte();
+            BC.VibrateSwitch = vibrateRaw != 0x00;//17振动开关 bit0电台呼叫，bit1重要信令 0关闭 1开启
             BC.ChannelAccessRule = r.ReadByte();//18 无线信道访问策略
             BC.RemoteTone = r.ReadByte();//19
             BC.KeyLock = r.ReadByte();//20 键盘锁定使能
@@ -135,7 +138,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
             w.Write(BC.SqLevel);
             w.WriteBoolEx(BC.VoiceRecordSwitch);//1
             w.Write(BC.KeyTone);//1
-            w.WriteBoolEx(BC.VibrateSwitch);//bit0电台呼叫，bit1重要信令 0关闭 1开启
+            w.Write(BC.VibrateSwitch ? (vibrateRaw != 0x00 ? vibrateRaw : (byte)0x01) : (byte)0x00);//bit0电台呼叫，bit1重要信令 0关闭 1开启
             w.Write(BC.ChannelAccessRule);
             w.Write(BC.RemoteTone);
             w.Write(BC.KeyLock);
