@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Ralmevik.TELDAREL.Cps.Data;
@@ -98,6 +99,18 @@ namespace Ralmevik.TELDAREL.Cps.Tests
             var back = new DataLayout(data.W(true));
 
             Assert.Equal("甚高频A", back.Get<ModuleDataVFO>(18).VFOInfoList[0].VFOName);
+        }
+
+        [Fact]
+        public void EachBandEdgeIsReadWhateverItsNumberOfDigits()
+        {
+            var image = DataLayoutTests.Template();
+            var at = Encoding.ASCII.GetString(image).IndexOf("400M-470M,136M-174M");
+            Encoding.ASCII.GetBytes("88M-108M,400M-470M\0").CopyTo(image, at);
+
+            var bands = new DataLayout(image).Bi.FreqValueRange;
+
+            Assert.Equal(new[] { "88-108", "400-470" }, bands.Select(b => $"{b[0]}-{b[1]}"));
         }
     }
 }

@@ -103,8 +103,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
                     if (vs.Length == 2)
                     {
                         uint[] f = new uint[2];
-                        // The "M" position found in the lower bound is also used to cut the upper
-                        // bound, so both bounds must have the same number of digits; for example,
+                        // Each bound is cut at its own "M" position; for example,
                         // "400M-480M" gives 400 and 480. A part with no "M" makes Substring throw.
                         var index = vs[0].IndexOf("M");
                         var valStringPartial = vs[0].Substring(0, index);
@@ -113,7 +112,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
                         uint.TryParse(valStringPartial, out val);
                         f[0] = val;
                         val = 0;
-                        valStringPartial = vs[1].Substring(0, index);
+                        valStringPartial = vs[1].Substring(0, vs[1].IndexOf("M"));
                         uint.TryParse(valStringPartial, out val);
                         f[1] = val;
                         FreqValueRange.Add(f);
