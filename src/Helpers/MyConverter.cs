@@ -16,10 +16,9 @@ namespace Ralmevik.TELDAREL.Cps.Helpers
             var ptr = Marshal.AllocHGlobal(size);
             try
             {
-                // The third argument true destroys whatever the freshly allocated block holds
-                // before writing; the block is not initialized, so this relies on the struct
-                // having no fields that need cleanup.
-                Marshal.StructureToPtr(structure,ptr,true);
+                // The third argument false leaves the freshly allocated block untouched before
+                // writing; the block is not initialized, so there is nothing in it to clean up.
+                Marshal.StructureToPtr(structure,ptr,false);
                 Marshal.Copy(ptr,buffer,0,size);
             }
             finally
