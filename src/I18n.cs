@@ -137,7 +137,8 @@ namespace Ralmevik.TELDAREL.Cps
             if (l == null) return;
             l.Sort();
             var content = JsonConvert.SerializeObject(l);
-            // File.WriteAllText does not create the I18N folder, so the folder must already exist.
+            // File.WriteAllText does not create the I18N folder, so it is created here when missing.
+            Directory.CreateDirectory(LangDir2);
             File.WriteAllText(Path.Combine(LangDir2, $"{name}{Ext}"), content);
         }
         #endregion
@@ -304,9 +305,9 @@ namespace Ralmevik.TELDAREL.Cps
 
         public static List<KeyFunc> GetAllItems(I18n i18)
         {
-            // This overwrites Name on the shared KeyFunc objects, so every later caller sees the
-            // last translation, or the key where none exists.
-            return Dics.Values.ToList().Select(a => { a.Name = i18.GetString(a.Key); return a; }).ToList();
+            // Copies are returned so the shared KeyFunc objects keep their default names, which
+            // are used where no translation exists.
+            return Dics.Values.ToList().Select(a => { var t = i18.CurrentLang.Get(a.Key); return new KeyFunc() { Value = a.Value, Name = t == null ? a.Name : t.Text }; }).ToList();
         }
     }
 
