@@ -84,12 +84,15 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             Byte[] buff = _gbk.GetBytes(ControlValue);
             // The limit counts GBK bytes, not characters: two bytes per Chinese character, one per
             // ASCII letter. With a limit of 16, ten Chinese characters (20 bytes) are cut to their
-            // first 16 bytes and decoded back into the box.
+            // first eight characters (16 bytes) and written back into the box.
             if (buff.Length > _m.Data.SYS_NAME_LEN)
             {
-                var tmp = new byte[_m.Data.SYS_NAME_LEN];
-                Array.Copy(buff, tmp, tmp.Length);
-                ControlValue = _gbk.GetString(tmp);
+                int cut = ControlValue.Length;
+                while (cut > 0 && _gbk.GetByteCount(ControlValue.Substring(0, cut)) > _m.Data.SYS_NAME_LEN)
+                {
+                    cut--;
+                }
+                ControlValue = ControlValue.Substring(0, cut);
                 txt_Name.Value = ControlValue;
                 // Rewriting the value moves the caret, so put it back at the end of the shortened
                 // text.
