@@ -100,10 +100,12 @@ namespace Ralmevik.TELDAREL.Cps.Modules
         {
             // Clearing first forces a rebind. Assigning the same list instance again would not
             // refresh the texts that ChangeLanguage has just changed.
+            _isPttBinding = true;
             coBox_PttTxMode.DataSource = null;
             coBox_PttIDMode.DataSource = null;
             coBox_PttTxMode.DataSource = PttTxModes;
             coBox_PttIDMode.DataSource = PttIDModes;
+            _isPttBinding = false;
 
             uc_Delimiter.SetItems(DeliGroupCharacter);
             uc_GroupCode.SetItems(DeliGroupCharacter);
@@ -331,22 +333,23 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
         private void CollectDtmfBasicValue()
         {
+            if (_m.Data == null) return;
             _m.Data.SelfID = uc_SelfID.Value;
             _m.Data.KillCode = uc_KillCode.Value;
             _m.Data.WakeCode = uc_WakeCode.Value;
             _m.Data.AutoResetTime = (byte)uc_AutoResetTime.Value;
-            // Each combo must hold one of the LangchangeAbleText<byte> items set in BindUiData.
-            // DtmfBasicDisp selects them from the data.
+            // Each combo normally holds one of the LangchangeAbleText<byte> items set in BindUiData.
+            // DtmfBasicDisp selects them from the data; a combo without a selection leaves its value as it is.
             var a = uc_Delimiter.Value as LangchangeAbleText<byte>;
-            _m.Data.Delimiter = a.Value;
+            if (a != null) _m.Data.Delimiter = a.Value;
             var b = uc_GroupCode.Value as LangchangeAbleText<byte>;
-            _m.Data.GroupCode = b.Value;
+            if (b != null) _m.Data.GroupCode = b.Value;
             var c = uc_DecResponse.Value as LangchangeAbleText<byte>;
-            _m.Data.DecResponse = c.Value;
+            if (c != null) _m.Data.DecResponse = c.Value;
             var d = uc_KWCode.Value as LangchangeAbleText<byte>;
-            _m.Data.KWCode = d.Value;
+            if (d != null) _m.Data.KWCode = d.Value;
             var e = uc_KillType.Value as LangchangeAbleText<byte>;
-            _m.Data.KillType = e.Value;
+            if (e != null) _m.Data.KillType = e.Value;
         }
 
         /// <summary>
