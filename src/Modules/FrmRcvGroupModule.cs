@@ -165,11 +165,11 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             if (e.Item.Checked)
             {
                 // A contact is added only when it is not already a member and the list is below
-                // MAX_RX_GRP_LIST_MEMBER; otherwise the tick is undone, and setting Checked raises
-                // this handler again through the unchecked branch.
+                // MAX_RX_GRP_LIST_MEMBER; an existing member keeps its tick, otherwise the tick is
+                // undone, and setting Checked raises this handler again through the unchecked branch.
                 if (!o1 && rg.IndexOfPhoneList.Count < _m.Data.MAX_RX_GRP_LIST_MEMBER)
                     rg.IndexOfPhoneList.Add(ct.Idx);
-                else e.Item.Checked = false;
+                else if (!o1) e.Item.Checked = false;
             }
             else
             {
