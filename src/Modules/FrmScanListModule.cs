@@ -202,13 +202,14 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             if (e.Item.Checked)
             {
                 // A channel is added only if it is not already in the list and the list is below
-                // MAX_SCAN_CHANNEL. Otherwise the box is unchecked again.
+                // MAX_SCAN_CHANNEL. A channel already in the list stays checked; otherwise the box
+                // is unchecked again.
                 if (!isExist && si.Channels.Count < _m.Data.MAX_SCAN_CHANNEL)
                 {
                     si.Channels.Add(chn.Index);
                     _scanListChannels.Add(chn);
                 }
-                else
+                else if (!isExist)
                     e.Item.Checked = false;
             }
             else
