@@ -285,7 +285,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
 
             var v2 = this.uc_MsgTransfFormat.Value as MsgTransfFormatInfo;
-            mData.MsgTransfFormat = v2.Msg;
+            mData.MsgTransfFormat = v2?.Msg ?? mData.MsgTransfFormat;
         }
 
         
