@@ -248,6 +248,7 @@ namespace Ralmevik.TELDAREL.Cps
                 ChannelModule_DiRoamingVisable = settingsChannelModuleModule["DiRoaming"].BoolValue;
                 ChannelModule_DiPrivateConfirmVisable = settingsChannelModuleModule["DiPrivateConfirm"].BoolValue;
                 ChannelModule_DiDirectTDMAVisable = settingsChannelModuleModule["DiDirectTDMA"].BoolValue;
+                ChannelModule_DiSlotVisable = settingsChannelModuleModule["DiSlot"].BoolValue;
                 ChannelModule_DiRcvGroupIndexVisable = settingsChannelModuleModule["DiRcvGroupIndex"].BoolValue;
                 ChannelModule_DiPowerVisable = settingsChannelModuleModule["DiPower"].BoolValue;
                 ChannelModule_DiPoliteVisable = settingsChannelModuleModule["DiPolite"].BoolValue;
