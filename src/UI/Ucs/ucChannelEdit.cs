@@ -38,6 +38,8 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         {
             uc_ChannelEditShow.Checked = (v & 1) == 1;
             uc_FreqShow.Checked = ((v >> 1) & 1) == 1;
+            uc_ChannelEditShow.Enabled = enableFlag;
+            uc_FreqShow.Enabled = enableFlag;
         }
 
         /// <summary>
