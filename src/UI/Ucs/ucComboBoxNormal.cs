@@ -193,7 +193,8 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             String txt = comboBox1.Text.ToUpper();
             if (comboBox1.Text == "")
             {
-                comboBox1.SelectedIndex = 0;
+                if (comboBox1.Items.Count > 0)
+                    comboBox1.SelectedIndex = 0;
                 return;
             }
             if (comboBox1.Items.IndexOf(comboBox1.Text) == -1)
