@@ -27,8 +27,8 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         {
             InitializeComponent();
 
-            // Which boxes show depends on two settings. When both are off, no branch runs and all
-            // four keep the designer's default of visible.
+            // Which boxes show depends on two settings. When the key-lock setting is off, all
+            // four are hidden.
             if (Settings.BasicSettingModule_KeyLockVisable && !Settings.BasicSettingModule_ChennelKeyLockVisable)
             {
                 cb_1.Visible = true;
@@ -44,7 +44,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 cb_3.Visible = true;
                 cb_4.Visible = true;
             }
-            else if (!Settings.BasicSettingModule_KeyLockVisable && Settings.BasicSettingModule_ChennelKeyLockVisable)
+            else
             {
                 cb_1.Visible = false;
                 cb_2.Visible = false;
