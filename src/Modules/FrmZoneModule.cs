@@ -485,9 +485,12 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             byte[] bname = _gbk.GetBytes(name);
             if (bname.Length > _m.Data.ZONE_NAME_LEN)
             {
-                byte[] bname2 = new byte[_m.Data.ZONE_NAME_LEN];
-                Array.Copy(bname, bname2, bname2.Length);
-                name = _gbk.GetString(bname2);
+                int cut = name.Length;
+                while (cut > 0 && _gbk.GetByteCount(name.Substring(0, cut)) > _m.Data.ZONE_NAME_LEN)
+                {
+                    cut--;
+                }
+                name = name.Substring(0, cut);
                 // Assigning Text raises TextChanged again. The second pass is already within the
                 // byte limit, so it falls through to update the zone without truncating again.
                 txt_Name.Text = name;

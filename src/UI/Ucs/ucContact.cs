@@ -122,7 +122,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         /// <summary>
         /// Keeps the name within MaxNameBytes GBK bytes, which the page sets to the file's name slot
         /// (PHONE_NAME_LEN, 16). Example: nine Chinese characters take 18 bytes, so the name is cut
-        /// back to the first 16 bytes. Setting Text raises this event again, and the shorter text
+        /// back to the first eight characters (16 bytes); a character is never split. Setting Text raises this event again, and the shorter text
         /// then passes.
         /// </summary>
         private void txt_Name_TextChanged(object sender, EventArgs e)
@@ -131,9 +131,12 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             var bts = this._gbk.GetBytes(txt);
             if (bts.Length > MaxNameBytes)
             {
-                var bts32 = new byte[MaxNameBytes];
-                Array.Copy(bts, bts32, bts32.Length);
-                txt = this._gbk.GetString(bts32);
+                int cut = txt.Length;
+                while (cut > 0 && this._gbk.GetByteCount(txt.Substring(0, cut)) > MaxNameBytes)
+                {
+                    cut--;
+                }
+                txt = txt.Substring(0, cut);
                 this.txt_Name.Text = txt;
                 this.txt_Name.SelectionStart = this.txt_Name.Text.Length;
             }
