@@ -187,7 +187,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             {
                 return;
             }
-            _m.Data.EncryptInfo.EncryptAlgID = (ucEncryptAlg.Value as LangchangeAbleText<byte>).Value;
+            _m.Data.EncryptInfo.EncryptAlgID = (ucEncryptAlg.Value as LangchangeAbleText<byte>)?.Value ?? _m.Data.EncryptInfo.EncryptAlgID;
             EncryptList.ForEach(t =>
             {
                 var one = _m.Data.EncryptInfo.EncList.FirstOrDefault(s => s.Index == t.Index);
