@@ -309,7 +309,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 return;
             }
             
-            if (val > 16776415)
+            if (val > ucContact.MaxNumber)
             {
                 a.Text = "16776415";
                 e.Handled = true;

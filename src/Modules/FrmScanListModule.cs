@@ -142,7 +142,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             // list.
             _isNeedRefeshSettings = false;
 
-            var chnData = _m.CpsFile.Data.Get<ModuleDataChannel>(7);
+            var chnData = _m.CpsFile.Data.Get<ModuleDataChannel>(ModuleDataType.Channel);
             if (chnData == null) return;
 
             // Only available channels are listed, and the checked ones are collected in

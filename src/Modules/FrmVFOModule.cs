@@ -364,7 +364,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
         private void uc_Tx_ValueChanged(object sender, EventArgs e)
         {
             var flag = false;
-            var bi = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>((byte)1);
+            var bi = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(ModuleDataType.BasicInfo);
             if (App.Instance.CurrentFile.Data.Bi.FreqValueRange.Count > 0)
                 foreach (var freq in bi.FreqValueRange)
                 {
