@@ -177,26 +177,26 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             info.VFOInfoList[0].OffsetFrequenry = (uint)(uc_OffsetFreqA.Value * 1000000);
             info.VFOInfoList[1].OffsetFrequenry = (uint)(uc_OffsetFreqB.Value * 1000000);
 
-            var v1 = uc_UpVFOMode.Value as VFOMode;
+            var upMode = uc_UpVFOMode.Value as VFOMode;
             // With no mode selected the preset is saved as analog (1), the same fallback the mode
             // drop-down handlers use.
-            info.VFOInfoList[0].Type = v1 == null ? (byte)1 : v1.Value;
+            info.VFOInfoList[0].Type = upMode == null ? (byte)1 : upMode.Value;
 
-            var v2 = uc_DownVFOMode.Value as VFOMode;
-            info.VFOInfoList[1].Type = v2 == null ? (byte)1 : v2.Value;
+            var downMode = uc_DownVFOMode.Value as VFOMode;
+            info.VFOInfoList[1].Type = downMode == null ? (byte)1 : downMode.Value;
 
-            var v3 = uc_cbbOffsetDirA.Value as VFOOffsetDir;
+            var offsetDirA = uc_cbbOffsetDirA.Value as VFOOffsetDir;
             // No selection is saved as code 0, the first entry of each list.
-            info.VFOInfoList[0].OffsetDir = v3 == null ? (byte)0 : v3.Value;
+            info.VFOInfoList[0].OffsetDir = offsetDirA == null ? (byte)0 : offsetDirA.Value;
 
-            var v4 = uc_cbbOffsetDirB.Value as VFOOffsetDir;
-            info.VFOInfoList[1].OffsetDir = v4 == null ? (byte)0 : v4.Value;
+            var offsetDirB = uc_cbbOffsetDirB.Value as VFOOffsetDir;
+            info.VFOInfoList[1].OffsetDir = offsetDirB == null ? (byte)0 : offsetDirB.Value;
 
-            var v5 = uc_cbbStepA.Value as VFOStep;
-            info.VFOInfoList[0].Step = v5 == null ? (byte)0 : v5.Value;
+            var stepA = uc_cbbStepA.Value as VFOStep;
+            info.VFOInfoList[0].Step = stepA == null ? (byte)0 : stepA.Value;
 
-            var v6 = uc_cbbStepB.Value as VFOStep;
-            info.VFOInfoList[1].Step = v6 == null ? (byte)0 : v6.Value;
+            var stepB = uc_cbbStepB.Value as VFOStep;
+            info.VFOInfoList[1].Step = stepB == null ? (byte)0 : stepB.Value;
 
             // Only the panel matching the saved mode writes its fields; edits in the other mode's
             // panel are not saved, and a Type other than 1 or 3 writes none.
@@ -363,16 +363,16 @@ namespace Ralmevik.TELDAREL.Cps.Modules
         /// </summary>
         private void uc_Tx_ValueChanged(object sender, EventArgs e)
         {
-            var flag = false;
+            var inRange = false;
             var bi = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(ModuleDataType.BasicInfo);
             if (App.Instance.CurrentFile.Data.Bi.FreqValueRange.Count > 0)
                 foreach (var freq in bi.FreqValueRange)
                 {
                     if (((ucNumberPresentation)sender).Value >= freq[0] && ((ucNumberPresentation)sender).Value <= freq[1])
-                        flag = true;
+                        inRange = true;
                 }
 
-            if (!flag)
+            if (!inRange)
             {
                 ((ucNumberPresentation)sender).Value = 400;
             }
@@ -393,10 +393,10 @@ namespace Ralmevik.TELDAREL.Cps.Modules
         /// </summary>
         private void uc_UpVFOMode_SelectIndexChanged(object sender, EventArgs e)
         {
-            var v1 = uc_UpVFOMode.Value as VFOMode;
-            var ee = v1 == null ? (byte)1 : v1.Value;
+            var mode = uc_UpVFOMode.Value as VFOMode;
+            var type = mode == null ? (byte)1 : mode.Value;
             panel1.Controls.Clear();
-            switch (ee)
+            switch (type)
             {
                 case 1:
                     panel1.Controls.Add(_ucAn1);
@@ -409,10 +409,10 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
         private void uc_DownVFOMode_SelectIndexChanged(object sender, EventArgs e)
         {
-            var v1 = uc_DownVFOMode.Value as VFOMode;
-            var ee = v1 == null ? (byte)1 : v1.Value;
+            var mode = uc_DownVFOMode.Value as VFOMode;
+            var type = mode == null ? (byte)1 : mode.Value;
             panel2.Controls.Clear();
-            switch (ee)
+            switch (type)
             {
                 case 1:
                     panel2.Controls.Add(_ucAn2);
