@@ -269,29 +269,29 @@ namespace Ralmevik.TELDAREL.Cps.Modules
         private DtmfInfo _currentSys = null;
         private DtmfEncCode _curEnc = null;
 
-        private void BindDtmfSysItem(DtmfInfo bc)
+        private void BindDtmfSysItem(DtmfInfo sys)
         {
-            if (bc == null)
+            if (sys == null)
             {
                 gb_Sys.Text = "-";
                 gb_Sys.Enabled = false;
                 return;
             }
-            _currentSys = bc;
+            _currentSys = sys;
             // Each control assignment below raises its change event, and _currentSys already
             // points at the new item. Without this flag, the handler would write the old item's
             // remaining values into the new one.
             _isBinding = true;
             gb_Sys.Enabled = true;
-            gb_Sys.Text = bc.ToString();
-            gb_Sys.Tag = bc;
-            uc_sys_SideTone.ValueOn = bc.SideTone == 1;
-            uc_sys_PreTime.Value = bc.PreTime;
-            uc_sys_CodeDur.Value = bc.DuraTime;
-            uc_sys_CodeInterval.Value = bc.IntervalTime;
+            gb_Sys.Text = sys.ToString();
+            gb_Sys.Tag = sys;
+            uc_sys_SideTone.ValueOn = sys.SideTone == 1;
+            uc_sys_PreTime.Value = sys.PreTime;
+            uc_sys_CodeDur.Value = sys.DuraTime;
+            uc_sys_CodeInterval.Value = sys.IntervalTime;
             // RetsetTime is held in tenths of a second, and the control shows seconds with one
             // decimal. A stored 30 shows as 3.0 s.
-            uc_sys_ResetTime.Value = bc.RetsetTime / 10m;
+            uc_sys_ResetTime.Value = sys.RetsetTime / 10m;
             _isBinding = false;
         }
 
@@ -340,16 +340,16 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             _m.Data.AutoResetTime = (byte)uc_AutoResetTime.Value;
             // Each combo normally holds one of the LangchangeAbleText<byte> items set in BindUiData.
             // DtmfBasicDisp selects them from the data; a combo without a selection leaves its value as it is.
-            var a = uc_Delimiter.Value as LangchangeAbleText<byte>;
-            if (a != null) _m.Data.Delimiter = a.Value;
-            var b = uc_GroupCode.Value as LangchangeAbleText<byte>;
-            if (b != null) _m.Data.GroupCode = b.Value;
-            var c = uc_DecResponse.Value as LangchangeAbleText<byte>;
-            if (c != null) _m.Data.DecResponse = c.Value;
-            var d = uc_KWCode.Value as LangchangeAbleText<byte>;
-            if (d != null) _m.Data.KWCode = d.Value;
-            var e = uc_KillType.Value as LangchangeAbleText<byte>;
-            if (e != null) _m.Data.KillType = e.Value;
+            var delimiter = uc_Delimiter.Value as LangchangeAbleText<byte>;
+            if (delimiter != null) _m.Data.Delimiter = delimiter.Value;
+            var groupCode = uc_GroupCode.Value as LangchangeAbleText<byte>;
+            if (groupCode != null) _m.Data.GroupCode = groupCode.Value;
+            var decResponse = uc_DecResponse.Value as LangchangeAbleText<byte>;
+            if (decResponse != null) _m.Data.DecResponse = decResponse.Value;
+            var kwCode = uc_KWCode.Value as LangchangeAbleText<byte>;
+            if (kwCode != null) _m.Data.KWCode = kwCode.Value;
+            var killType = uc_KillType.Value as LangchangeAbleText<byte>;
+            if (killType != null) _m.Data.KillType = killType.Value;
         }
 
         /// <summary>
@@ -480,15 +480,15 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             _isPttBinding = false;
         }
 
-        private void BindPttId(DtmfPTTID bc)
+        private void BindPttId(DtmfPTTID pttId)
         {
             gb_PttId.Enabled = true;
-            gb_PttId.Text = bc.Index.ToString();
-            coBox_Sys.SelectedIndex = bc.SysIdx;
-            coBox_PttTxMode.SelectedIndex = bc.SendMode;
-            coBox_PttIDMode.SelectedIndex = bc.Mode;
-            coBox_StartCode.SelectedIndex = bc.UpLineIdx;
-            coBox_EndCode.SelectedIndex = bc.DnLineIdx;
+            gb_PttId.Text = pttId.Index.ToString();
+            coBox_Sys.SelectedIndex = pttId.SysIdx;
+            coBox_PttTxMode.SelectedIndex = pttId.SendMode;
+            coBox_PttIDMode.SelectedIndex = pttId.Mode;
+            coBox_StartCode.SelectedIndex = pttId.UpLineIdx;
+            coBox_EndCode.SelectedIndex = pttId.DnLineIdx;
         }
 
         private void dgv_DtmfEnc_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
