@@ -110,8 +110,8 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 			lv_Channels.BeginUpdate();
 			lv_Channels.Items.Clear();
 
-			ModuleDataContact tmp_ct = _m.CpsFile.Data.Ct;
-			if (tmp_ct == null)
+			ModuleDataContact contacts = _m.CpsFile.Data.Ct;
+			if (contacts == null)
 			{
 				// BeginUpdate must always be paired with EndUpdate, including on this early exit.
 				lv_Channels.EndUpdate();
@@ -120,9 +120,9 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
 			// Only group-call contacts can be members; a row is ticked when its Idx is in the
 			// list.
-			var tmp_group = tmp_ct.L.Where(a => a.Type == PCallInfoType.GroupCall).ToList();
+			var groupCalls = contacts.L.Where(a => a.Type == PCallInfoType.GroupCall).ToList();
 
-			tmp_group.ForEach(c =>
+			groupCalls.ForEach(c =>
 			{
 				ListViewItem item = new ListViewItem(new[] { null, c.Name, Lang.GetString(c.Type.ToString()) }) { Tag = c, Checked = rg.IndexOfPhoneList.Exists(a => a == c.Idx) };
 				lv_Channels.Items.Add(item);
@@ -161,15 +161,15 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             var rg = lv_lists.GetSelectedTag<RgInfo>();
             if (rg == null) return;
 
-            var o1 = rg.IndexOfPhoneList.Exists(a => a == ct.Idx);
+            var isMember = rg.IndexOfPhoneList.Exists(a => a == ct.Idx);
             if (e.Item.Checked)
             {
                 // A contact is added only when it is not already a member and the list is below
                 // MAX_RX_GRP_LIST_MEMBER; an existing member keeps its tick, otherwise the tick is
                 // undone, and setting Checked raises this handler again through the unchecked branch.
-                if (!o1 && rg.IndexOfPhoneList.Count < _m.Data.MAX_RX_GRP_LIST_MEMBER)
+                if (!isMember && rg.IndexOfPhoneList.Count < _m.Data.MAX_RX_GRP_LIST_MEMBER)
                     rg.IndexOfPhoneList.Add(ct.Idx);
-                else if (!o1) e.Item.Checked = false;
+                else if (!isMember) e.Item.Checked = false;
             }
             else
             {
