@@ -293,25 +293,25 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 e.Handled = true;
                 return;
             }
-            var a = sender as DataGridViewTextBoxEditingControl;
+            var box = sender as DataGridViewTextBoxEditingControl;
             // The limit applies to the text as it would be with this key typed over the selection.
-            var str = e.KeyChar == 8 ? a.Text : a.Text.Remove(a.SelectionStart, a.SelectionLength).Insert(a.SelectionStart, e.KeyChar.ToString());
+            var str = e.KeyChar == 8 ? box.Text : box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, e.KeyChar.ToString());
             if (string.IsNullOrEmpty(str))
             {
-                a.Text = "1";
+                box.Text = "1";
                 e.Handled = true;
                 return;
             }
             if (!uint.TryParse(str, out var val))
             {
-                a.Text = "1";
+                box.Text = "1";
                 e.Handled = true;
                 return;
             }
             
             if (val > ucContact.MaxNumber)
             {
-                a.Text = "16776415";
+                box.Text = "16776415";
                 e.Handled = true;
             }
         }
@@ -376,17 +376,17 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
             Point point = base.PointToScreen(dgv_Contact.Location);
             // Offsets place the popup near the grid's top-left corner on screen.
-            Point arg = new Point(point.X + 75, point.Y + 34);
+            Point popupLocation = new Point(point.X + 75, point.Y + 34);
             PCallInfo allCodeCall = _m.Data.L.ToList().Find(a => a.Type == PCallInfoType.AllCall);
-            bool e1 = false;
+            bool allCallEnable = false;
             // The flag is true when the list has no all-call contact, or when this row is the
             // all-call itself.
             if (allCodeCall == null || call.Type == PCallInfoType.AllCall)
             {
-                e1 = true;
+                allCallEnable = true;
             }
-            _ucEditor.Bind(call, e1);
-            _popup1.Show(arg);
+            _ucEditor.Bind(call, allCallEnable);
+            _popup1.Show(popupLocation);
             _popup1.Closed += (s, even) =>
             {
                 dgv_Contact.Refresh();
