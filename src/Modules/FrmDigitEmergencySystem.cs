@@ -159,14 +159,14 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 return;
             }
             var contact = App.Instance.CurrentFile.Data.Ct;
-            currentChannel = new List<ChannelData>();
+            _revertChannels = new List<ChannelData>();
             // The first entry has an empty name and index 65534. This is the same value
             // GetCurrentItemValue stores when the box has no selection.
-            currentChannel.Add(new ChannelData { Name = "", Index = 65534 });
+            _revertChannels.Add(new ChannelData { Name = "", Index = 65534 });
             // Analog systems (AnaOrDig == 1, shown with the SysTypeAna label) get available Type 1
             // channels. Any other kind gets available non-Type-1 channels whose transmit contact
             // exists and is a group call. This reads _currentSys, so it must be set first.
-            List<ChannelData> anaChannel = (from a in channelModule.ChannelList
+            List<ChannelData> sysChannel = (from a in channelModule.ChannelList
                                             where a.Available == true
                                             where
                                              new Func<bool>(() =>
@@ -220,18 +220,18 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             // Analog systems always get the "current channel" entry. Other kinds get it only when
             // no non-Type-1 channel was dropped by the group-call filter. For example, with 5 such
             // channels of which 4 are group calls, the entry is left out.
-            if ((_currentSys.AnaOrDig != 1 && digChannel.Count == anaChannel.Count) || (_currentSys.AnaOrDig == 1))
+            if ((_currentSys.AnaOrDig != 1 && digChannel.Count == sysChannel.Count) || (_currentSys.AnaOrDig == 1))
             {
                 // Index 65535 is the localized "current channel" entry, placed before the real
                 // channels.
-                currentChannel.Add(new ChannelData { Name = App.Instance.ModuleService.I18N.GetString("CurrentChannel"), Index = 65535 });
-                currentChannel.AddRange(anaChannel);
-                uc_RevertChannel.SetItems(currentChannel);
+                _revertChannels.Add(new ChannelData { Name = App.Instance.ModuleService.I18N.GetString("CurrentChannel"), Index = 65535 });
+                _revertChannels.AddRange(sysChannel);
+                uc_RevertChannel.SetItems(_revertChannels);
             }
             else
             {
-                currentChannel.AddRange(anaChannel);
-                uc_RevertChannel.SetItems(currentChannel);
+                _revertChannels.AddRange(sysChannel);
+                uc_RevertChannel.SetItems(_revertChannels);
             }
 
             uc_RevertChannel.DisplayMember = "Name";
@@ -327,7 +327,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             BindSys(sys);
         }
 
-        private List<ChannelData> currentChannel;
+        private List<ChannelData> _revertChannels;
         private DigitEmergencySystemInfo _currentSys;
         private void BindSys(DigitEmergencySystemInfo sys)
         {
