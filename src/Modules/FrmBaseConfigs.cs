@@ -348,12 +348,12 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             {
                 // Power save is on but has no usable level, so 0 is written, and that reads back
                 // as off on the next load.
-                var b = uc_PowerSaveLevel.Value;
-                if (b == null)
+                var level = uc_PowerSaveLevel.Value;
+                if (level == null)
                 {
                     bc.PowerSaveLevel = 0;
                 }
-                else if(b is PowerSaveLevelInfo pl)
+                else if(level is PowerSaveLevelInfo pl)
                 {
                     bc.PowerSaveLevel = pl.Lv;
                 }
