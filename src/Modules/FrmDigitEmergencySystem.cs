@@ -362,8 +362,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 return null;
             }
             var idx = lv_Sys.SelectedIndices[0];
-            var sys = lv_Sys.Items[idx].Tag as DigitEmergencySystemInfo;
-            return sys;
+            return lv_Sys.Items[idx].Tag as DigitEmergencySystemInfo;
         }
 
         /// <summary>
@@ -453,8 +452,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
             if (uc_RevertChannel.Value != null)
             {
-                var rs = (uc_RevertChannel.Value as ChannelData);
-                sys.RevertChannel = rs.Index;
+                sys.RevertChannel = (uc_RevertChannel.Value as ChannelData).Index;
             }
             else
             {

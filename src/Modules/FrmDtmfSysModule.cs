@@ -558,8 +558,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             {
                 for (int i = 0; i < str.Length; i++)
                 {
-                    string chs = str[i].ToString();
-                    encodes[i] = Convert.ToByte(chs, 16);
+                    encodes[i] = Convert.ToByte(str[i].ToString(), 16);
                 }
             }
             catch
@@ -578,8 +577,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
             for (int i = 0; i < gb_Sys.Controls.Count; i++)
             {
-                var uc = gb_Sys.Controls[i];
-                (uc as ILanguageChangeAble)?.ChangeLanguage(Module.ModuleService.I18N);
+                (gb_Sys.Controls[i] as ILanguageChangeAble)?.ChangeLanguage(Module.ModuleService.I18N);
             }
 
             lbl_DtmfSys.Text = lang.GetString("DtmfSysModule.PTTID.DtmfSys");

@@ -414,8 +414,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
         private string GetCallTypeString(byte v)
         {
-            var key = $"PCallModule.CallType.{v}";
-            return _m.ModuleService.I18N.GetString(key);
+            return _m.ModuleService.I18N.GetString($"PCallModule.CallType.{v}");
         }
     }
 }

@@ -154,8 +154,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
         private void lv_Channels_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            var tag = e.Item.Tag;
-            var ct = tag as PCallInfo;
+            var ct = e.Item.Tag as PCallInfo;
             if (ct == null) return;
 
             var rg = lv_lists.GetSelectedTag<RgInfo>();

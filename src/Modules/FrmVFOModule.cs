@@ -248,13 +248,11 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             tabControl1.TabPages[1].Text = lang.GetString(this.Module.Name + ".TabText2");
             for (int i = 0; i < flowLayoutPanel3.Controls.Count; i++)
             {
-                var item = flowLayoutPanel3.Controls[i] as ILanguageChangeAble;
-                item?.ChangeLanguage(Module.ModuleService.I18N);
+                (flowLayoutPanel3.Controls[i] as ILanguageChangeAble)?.ChangeLanguage(Module.ModuleService.I18N);
             }
             for (int i = 0; i < flowLayoutPanel6.Controls.Count; i++)
             {
-                var item = flowLayoutPanel6.Controls[i] as ILanguageChangeAble;
-                item?.ChangeLanguage(Module.ModuleService.I18N);
+                (flowLayoutPanel6.Controls[i] as ILanguageChangeAble)?.ChangeLanguage(Module.ModuleService.I18N);
             }
 
             // The item lists are static and shared by both presets; relabeling them here, then
