@@ -683,7 +683,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 																					//Popup要显示的位置 x:+75,y:+34 可以自己调整至最佳位置
 					var location1 = new Point(location.X + 75, location.Y + 34);//Popup要显示的位置
 					// Type 1 is analogue and opens _ucAn. Types 2 and 3 (PDT, DMR) share _ucDi.
-					if (ci.Type == 1)
+					if (ci.Type == (int)ChannelTypes.ANA)
 					{
 						_ucAn.BindChannels(list, indexInList, alist);
 						_popup1_Txstr = _ucAn.uc_TxCtcssCdcss_First;
@@ -701,7 +701,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
             _popup1.Show(location1);
 					}
-					else if (ci.Type == 2 || ci.Type == 3)
+					else if (ci.Type == (int)ChannelTypes.PDT || ci.Type == (int)ChannelTypes.DMR)
 					{
 						_ucDi.BindChannels(list, indexInList, alist);
 						if (_popup1 == null || _popup1.Content != _ucDi)
