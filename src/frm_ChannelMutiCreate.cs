@@ -146,13 +146,13 @@ namespace Ralmevik.TELDAREL.Cps
             // and 3. Any other type leaves the current image.
             switch (_channelInfo.Type)
             {
-                case 1:
+                case (int)ChannelTypes.ANA:
                     pictureBox1.Image = Resources.ANA;
                     break;
-                case 2:
+                case (int)ChannelTypes.PDT:
                     pictureBox1.Image = Resources.PDT;
                     break;
-                case 3:
+                case (int)ChannelTypes.DMR:
                     pictureBox1.Image = Resources.dmr;
                     break;
                 default:
@@ -352,15 +352,15 @@ namespace Ralmevik.TELDAREL.Cps
         {
             var r = "CHL";
 
-            if (_channelInfo.Type == 1)
+            if (_channelInfo.Type == (int)ChannelTypes.ANA)
             {
                 r += " A";
             }
-            else if (_channelInfo.Type == 2)
+            else if (_channelInfo.Type == (int)ChannelTypes.PDT)
             {
                 r += " PDT";
             }
-            else if (_channelInfo.Type == 3)
+            else if (_channelInfo.Type == (int)ChannelTypes.DMR)
             {
                 r += " DMR";
             }
