@@ -70,8 +70,8 @@ namespace Ralmevik.TELDAREL.Cps
         {
             InitializeComponent();
             i18N = App.Instance.ModuleService.I18N;
-            _bi = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>((byte)1);
-            _m = App.Instance.CurrentFile.Data.Get<ModuleDataChannel>((byte)7);
+            _bi = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(ModuleDataType.BasicInfo);
+            _m = App.Instance.CurrentFile.Data.Get<ModuleDataChannel>(ModuleDataType.Channel);
             _channelInfo = channelInfo;
 
             txt_Name.Value = GetNamePrex();

@@ -125,7 +125,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             // The flag is off while the channel rows are rebuilt, so the ItemChecked handler skips
             // re-sorting.
             _isNeedRefeshSettings = false;
-            var channelData = _m.CpsFile.Data.Get<ModuleDataChannel>(7);
+            var channelData = _m.CpsFile.Data.Get<ModuleDataChannel>(ModuleDataType.Channel);
             if (channelData == null)
             {
                 lv_Channels.EndUpdate();
