@@ -131,7 +131,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 lv_Channels.EndUpdate();
                 return;
             }
-            var chs = channelData.ChannelList.FindAll(a => a.Available && a.Type == 3);
+            var chs = channelData.ChannelList.FindAll(a => a.Available && a.Type == (int)ChannelTypes.DMR);
             for (int i = 0; i < chs.Count; i++)
             {
                 // Frequencies are scaled by 10^-6 for display, so 438500000 shows as "438.500000".
