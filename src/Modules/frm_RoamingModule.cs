@@ -185,14 +185,14 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             if (_isNeedRefeshSettings) _RoamingListChannels.Sort((a, b) => a.Index.CompareTo(b.Index));
         }
 
-        bool valid;
+        bool keyRejected;
 
         private void txt_WaitTime_TextChanged(object sender, EventArgs e)
         {
             try
             {
                 // The last key press was rejected, so the text is not written back to the list.
-                if (valid)
+                if (keyRejected)
                     return;
                 var str = this.txt_WaitTime.Text.Trim();
                 // An emptied box, as while typing a new value, keeps the stored wait time.
@@ -220,9 +220,9 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             if ((e.KeyChar != 8) && !Char.IsDigit(e.KeyChar))   //且输入字符不是Back则表示：输入非法
             {
                 e.Handled = true;
-                valid = true;
+                keyRejected = true;
             }
-            else { valid = false; }
+            else { keyRejected = false; }
         }
 
         public override void ChangeLanguage(I18n lang)
