@@ -181,12 +181,12 @@ namespace Ralmevik.TELDAREL.Cps.Modules
         private void BindrowData()
         {
             //读取dgv当前选中的行
-            DataGridViewSelectedRowCollection columns = this.dgv_Msg.SelectedRows;
-            if (columns == null || columns.Count == 0)
+            DataGridViewSelectedRowCollection rows = this.dgv_Msg.SelectedRows;
+            if (rows == null || rows.Count == 0)
             {
                 return;
             }
-            FastMsg msg = columns[0].DataBoundItem as FastMsg;
+            FastMsg msg = rows[0].DataBoundItem as FastMsg;
             if (msg == null)
             {
                 return;
@@ -214,7 +214,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 dgv_Msg.Rows[e.RowIndex].Cells[1].Value = cellValue;
                 return;
             }
-            int i = 0;
+            int byteCount = 0;
             string data = dgv_Msg.Rows[e.RowIndex].Cells[1].Value.ToString();
 
             for (int j = 0; j < data.Length; j++)
@@ -223,22 +223,22 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 int iMulti = 0;
                 if (x < 0 || x > 127)
                 {
-                    i += 2;
+                    byteCount += 2;
                     iMulti = 2;
                 }
                 else
                 {
-                    i += 1;
+                    byteCount += 1;
                     iMulti = 1;
                 }
                 // Example with limit 32: fifteen non-ASCII characters make 30, then "abc" reaches
                 // 33 at "c". The GBK bytes are cut at 32, which keeps the fifteen characters and
                 // "ab".
-                if (i > colMsg.MaxInputLength)
+                if (byteCount > colMsg.MaxInputLength)
                 {
                     //获取真正的字节数组，进行字符串的截取
                     byte[] bt = Encoding.GetEncoding("GBK").GetBytes(data);
-                    dgv_Msg.Rows[e.RowIndex].Cells[1].Value = Encoding.GetEncoding("GBK").GetString(bt, 0, i - iMulti);
+                    dgv_Msg.Rows[e.RowIndex].Cells[1].Value = Encoding.GetEncoding("GBK").GetString(bt, 0, byteCount - iMulti);
                     break;
                 }
             }
