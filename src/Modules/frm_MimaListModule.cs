@@ -321,17 +321,17 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
         private void dgv_Keys_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            var curcell = dgv_Keys.CurrentCell.ColumnIndex;
+            var columnIndex = dgv_Keys.CurrentCell.ColumnIndex;
             // DataGridView reuses one editing control for every cell. Handlers from the previous
             // column are removed here so they do not pile up or apply to the wrong column.
             ClearEvent(dgvTxt, "KeyPress");
             ClearEvent(dgvTxt, "LostFocus");
-            if (colContent.Index == curcell)
+            if (colContent.Index == columnIndex)
             {
                 dgvTxt = (DataGridViewTextBoxEditingControl)e.Control;
                 dgvTxt.KeyPress += Cells_KeyPress;
             }
-            else if (colCodeSimple.Index == curcell)
+            else if (colCodeSimple.Index == columnIndex)
             {
                 dgvTxt = (DataGridViewTextBoxEditingControl)e.Control;
                 dgvTxt.KeyPress += CodeSimple_KeyPress;
