@@ -149,9 +149,9 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                         // of the text become 0. For example, 10 characters put the first 8 in
                         // EnContent[0], the last 2 in EnContent[1], and zeros in EnContent[2..7].
                         // 64 characters fill all eight words.
-                        item.EnContent[i] = (uint)(item.Content.Length > i * 8 ?
+                        item.EnContent[i] = item.Content.Length > i * 8 ?
                             (uint)long.Parse(item.Content.Substring(i * 8, (remind > UNITVALUELEN ? UNITVALUELEN : remind)),
-                            NumberStyles.HexNumber) : 0);
+                            NumberStyles.HexNumber) : 0;
                     }
                 });
                 BindData();
@@ -233,10 +233,10 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                                     // For example, 12 characters leave 4 in the second slice, so
                                     // EnContent[1] is parsed from 4 characters.
                                     var remind = t.BetterContent.Length - i * 8;
-                                    oneBetter.EnContent[i] = (uint)(t.BetterContent.Length > i * 8 ?
+                                    oneBetter.EnContent[i] = t.BetterContent.Length > i * 8 ?
                                         (uint)long.Parse(t.BetterContent.Substring(i * 8
                                             , (remind > UNITVALUELEN ? UNITVALUELEN : remind)),
-                                            NumberStyles.HexNumber) : 0);
+                                            NumberStyles.HexNumber) : 0;
                                 }
                             }
                         }
