@@ -67,7 +67,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             _m = mimaListModule;
             colContent.MaxInputLength = (int)_m.Data.ENC_INFO_LEN;
             // InitToken, called just below, replaces this with the per-algorithm limit.
-            colCodeSimple.MaxInputLength = 16;
+            colCodeSimple.MaxInputLength = MAXINPUTLEN;
             ucEncryptAlg.SelectIndexChanged += UcEncryptAlg_SelectIndexChanged;
             InitToken();
             BindData();
@@ -144,13 +144,13 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                     item.Len = (byte)item.Content.Length;
                     for (int i = 0; i < 8; i++)
                     {
-                        var remind = item.Content.Length - i * 8;
+                        var remind = item.Content.Length - i * UNITVALUELEN;
                         // Each 8-hex-character slice fills one 32-bit word, and words past the end
                         // of the text become 0. For example, 10 characters put the first 8 in
                         // EnContent[0], the last 2 in EnContent[1], and zeros in EnContent[2..7].
                         // 64 characters fill all eight words.
-                        item.EnContent[i] = item.Content.Length > i * 8 ?
-                            (uint)long.Parse(item.Content.Substring(i * 8, (remind > UNITVALUELEN ? UNITVALUELEN : remind)),
+                        item.EnContent[i] = item.Content.Length > i * UNITVALUELEN ?
+                            (uint)long.Parse(item.Content.Substring(i * UNITVALUELEN, (remind > UNITVALUELEN ? UNITVALUELEN : remind)),
                             NumberStyles.HexNumber) : 0;
                     }
                 });
@@ -232,9 +232,9 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                                 {
                                     // For example, 12 characters leave 4 in the second slice, so
                                     // EnContent[1] is parsed from 4 characters.
-                                    var remind = t.BetterContent.Length - i * 8;
-                                    oneBetter.EnContent[i] = t.BetterContent.Length > i * 8 ?
-                                        (uint)long.Parse(t.BetterContent.Substring(i * 8
+                                    var remind = t.BetterContent.Length - i * UNITVALUELEN;
+                                    oneBetter.EnContent[i] = t.BetterContent.Length > i * UNITVALUELEN ?
+                                        (uint)long.Parse(t.BetterContent.Substring(i * UNITVALUELEN
                                             , (remind > UNITVALUELEN ? UNITVALUELEN : remind)),
                                             NumberStyles.HexNumber) : 0;
                                 }
