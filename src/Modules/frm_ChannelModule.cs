@@ -266,10 +266,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 		//读取最后一行
 		private void BindLastRowData()
 		{
-			var o = _m.MData.ChannelList.FindAll(a => a.Available).Last();
-			if (o == null)
-				return;
-			var c = o as ChannelData;
+			var c = _m.MData.ChannelList.FindAll(a => a.Available).Last();
 			if (c == null) return;
 			_curChannelInfo = c;
 		}
@@ -379,7 +376,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 			// Appending an entry with Index 65535 keeps ChannelList.Count the same after the
 			// removal. The renumbering then gives that entry the last position.
 			ChannelData dmc = new ChannelData();
-			dmc.Index = (ushort)65535;
+			dmc.Index = 65535;
 			_m.MData.ChannelList.Add(dmc);
 
             // References to the deleted index are removed before renumbering. If this ran
@@ -523,7 +520,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
       
 			//增加信道空对象保护
 			ChannelData dmc = new ChannelData();
-			dmc.Index = (ushort)65535;
+			dmc.Index = 65535;
 			_m.MData.ChannelList.Add(dmc);
 
 			for (int i = 0; i < _m.CpsFile.Data.Zn.ZoneInfoList.Count; i++)
@@ -882,7 +879,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 				if (!_m.MData.ChannelList.Remove(listDel[i]))
 					return;
 				ChannelData dmc = new ChannelData();
-				dmc.Index = (ushort)65535;
+				dmc.Index = 65535;
 				_m.MData.ChannelList.Add(dmc);
 				for (int j = 0; j < _m.CpsFile.Data.Zn.ZoneInfoList.Count; j++)
 				{
