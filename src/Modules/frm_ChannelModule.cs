@@ -504,7 +504,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 			if (chd == null)
 				return;
 
-			ushort tempIndex = chd.Index;
+			ushort deletedIndex = chd.Index;
       
 			var list = _m.MData.ChannelList.FindAll(a => a.Available);
 			if (list == null || list.Count <= 0) return;
@@ -516,7 +516,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 			}
 			// The channel number is used as a position in ChannelList here. This holds because the
 			// renumbering below keeps each Index equal to its position in the list.
-			_m.MData.ChannelList.RemoveAt(tempIndex);
+			_m.MData.ChannelList.RemoveAt(deletedIndex);
       
 			//增加信道空对象保护
 			ChannelData dmc = new ChannelData();
@@ -525,18 +525,18 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
 			for (int i = 0; i < _m.CpsFile.Data.Zn.ZoneInfoList.Count; i++)
 			{
-				_m.CpsFile.Data.Zn.ZoneInfoList[i].ChannelList.Remove(tempIndex);
+				_m.CpsFile.Data.Zn.ZoneInfoList[i].ChannelList.Remove(deletedIndex);
                 _m.CpsFile.Data.Zn.ZoneInfoList[i].ChannelNum = (ushort)_m.CpsFile.Data.Zn.ZoneInfoList[i].ChannelList.Count;
             }
 
 			for (int i = 0; i < _m.CpsFile.Data.Sl.List.Count; i++)
 			{
-				_m.CpsFile.Data.Sl.List[i].Channels.Remove(tempIndex);
-				MoveScanChannels(_m.CpsFile.Data.Sl.List[i], tempIndex, null);
+				_m.CpsFile.Data.Sl.List[i].Channels.Remove(deletedIndex);
+				MoveScanChannels(_m.CpsFile.Data.Sl.List[i], deletedIndex, null);
 			}
 			for (int i = 0; i < _m.CpsFile.Data.Roaming.List.Count; i++)
 			{
-				_m.CpsFile.Data.Roaming.List[i].Channels.Remove((short)tempIndex);
+				_m.CpsFile.Data.Roaming.List[i].Channels.Remove((short)deletedIndex);
 			}
 
 			//信道重新排序
@@ -678,7 +678,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 					// location.
 					var location = this.PointToScreen(this.Parent.Location);//子容器在屏幕中的坐标
 																					//Popup要显示的位置 x:+75,y:+34 可以自己调整至最佳位置
-					var location1 = new Point(location.X + 75, location.Y + 34);//Popup要显示的位置
+					var popupLocation = new Point(location.X + 75, location.Y + 34);//Popup要显示的位置
 					// Type 1 is analogue and opens _ucAn. Types 2 and 3 (PDT, DMR) share _ucDi.
 					if (ci.Type == (int)ChannelTypes.ANA)
 					{
@@ -696,7 +696,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 						else
 							_popup1.Opened -= _popup1Opening;
 
-            _popup1.Show(location1);
+            _popup1.Show(popupLocation);
 					}
 					else if (ci.Type == (int)ChannelTypes.PDT || ci.Type == (int)ChannelTypes.DMR)
 					{
@@ -705,7 +705,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 						{
 							_popup1 = new Popup(_ucDi);
 						}
-						_popup1.Show(location1);
+						_popup1.Show(popupLocation);
 					}
 
 				}
