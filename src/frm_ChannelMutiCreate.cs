@@ -43,7 +43,7 @@ namespace Ralmevik.TELDAREL.Cps
         private ModuleDataChannel _m;
         private ModuleDataBasicInfo _bi;
 
-        byte tempType;
+        byte originalType;
 
         private IContainer components;
         private ucTextPresentation txt_Name;
@@ -76,7 +76,7 @@ namespace Ralmevik.TELDAREL.Cps
 
             txt_Name.Value = GetNamePrex();
 
-            tempType = channelInfo.Type;
+            originalType = channelInfo.Type;
 
             var lAvList = _m.ChannelList.FindAll(a => a.Available);
 
@@ -331,7 +331,7 @@ namespace Ralmevik.TELDAREL.Cps
                 // Changing the type combo writes straight into the caller's template (see
                 // uc_ChannelType_SelectIndexChanged). This restores its original type, but only on
                 // the success path.
-                _channelInfo.Type = tempType;
+                _channelInfo.Type = originalType;
 
                 // 如果是成功了就关闭窗口
                 Close();
@@ -440,9 +440,9 @@ namespace Ralmevik.TELDAREL.Cps
 
             // A prefix equal to an existing channel's name is replaced by "Channel " plus that
             // channel's 1-based index.
-            var b = lAvList.Exists(a => a.Name == name.Trim());
+            var nameExists = lAvList.Exists(a => a.Name == name.Trim());
             var channel = lAvList.Find(a => a.Name.Trim() == name.Trim());
-            if (b)
+            if (nameExists)
             {
                 txt_Name.Value = "";
                 txt_Name.Value = "Channel " + (channel.Index + 1);
