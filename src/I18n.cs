@@ -17,7 +17,7 @@ namespace Ralmevik.TELDAREL.Cps
         /// <summary>
         /// Language files are read from and saved to an I18N folder beside the executable.
         /// </summary>
-        private static string LangDir2 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "I18N");
+        private static string LangDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "I18N");
 
         /// <summary>
         /// 当前使用的语言
@@ -64,8 +64,8 @@ namespace Ralmevik.TELDAREL.Cps
         private void Init()
         {
             // With no I18N folder, Langs stays empty and every lookup returns its key.
-            if (!Directory.Exists(LangDir2)) return;
-            var ls = Directory.GetFiles(LangDir2, $"*{Ext}").ToList();
+            if (!Directory.Exists(LangDir)) return;
+            var ls = Directory.GetFiles(LangDir, $"*{Ext}").ToList();
             ls.ForEach(a =>
             {
                 // Each .lang file holds one I18NLang as JSON; a file that deserializes to null is
@@ -111,7 +111,7 @@ namespace Ralmevik.TELDAREL.Cps
 
         private void LoadLang(string lang)
         {
-            var path = Path.Combine(LangDir2, $"{lang}{Ext}");
+            var path = Path.Combine(LangDir, $"{lang}{Ext}");
             if (File.Exists(path))
             {
 
@@ -138,8 +138,8 @@ namespace Ralmevik.TELDAREL.Cps
             l.Sort();
             var content = JsonConvert.SerializeObject(l);
             // File.WriteAllText does not create the I18N folder, so it is created here when missing.
-            Directory.CreateDirectory(LangDir2);
-            File.WriteAllText(Path.Combine(LangDir2, $"{name}{Ext}"), content);
+            Directory.CreateDirectory(LangDir);
+            File.WriteAllText(Path.Combine(LangDir, $"{name}{Ext}"), content);
         }
         #endregion
     }
