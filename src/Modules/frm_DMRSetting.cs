@@ -284,8 +284,8 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             mData.EncDec.RemoMonitorDec = this.cb_RemoMonitorDec.ValueOn;
 
 
-            var v2 = this.uc_MsgTransfFormat.Value as MsgTransfFormatInfo;
-            mData.MsgTransfFormat = v2?.Msg ?? mData.MsgTransfFormat;
+            var format = this.uc_MsgTransfFormat.Value as MsgTransfFormatInfo;
+            mData.MsgTransfFormat = format?.Msg ?? mData.MsgTransfFormat;
         }
 
         
