@@ -111,28 +111,28 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             try
             {
                 DataGridViewColumn column = dgv_Channels.Columns[e.ColumnIndex];
-                OneTouchAccesInfo channel = dgv_Channels.Rows[e.RowIndex].DataBoundItem as OneTouchAccesInfo;
-                if (channel == null) return;
+                OneTouchAccesInfo slot = dgv_Channels.Rows[e.RowIndex].DataBoundItem as OneTouchAccesInfo;
+                if (slot == null) return;
 
                 switch (column.Name)
                 {
                     case "colName":
                         // For example, a slot with Index 3 shows NamePrex followed by 3.
                         // ChangeLanguage replaces the prefix.
-                        e.Value = string.Format("{0}{1}", this.NamePrex, channel.Index);
+                        e.Value = string.Format("{0}{1}", this.NamePrex, slot.Index);
                         break;
                     case "colContact":
                         // Mode 1 looks up a contact name by id and shows blank if none is found.
                         // Mode 2 shows the raw id, for example "DTMF:123". Any other mode leaves
                         // the cell empty.
-                        switch (channel.CallMode)
+                        switch (slot.CallMode)
                         {
                             case 1:
-                                PCallInfo ct = this._m.CpsFile.Data.Ct.Get(channel.ContactId);
+                                PCallInfo ct = this._m.CpsFile.Data.Ct.Get(slot.ContactId);
                                 e.Value = ct == null ? "" : ct.Name;
                                 break;
                             case 2:
-                                e.Value = string.Format("DTMF:{0}", channel.ContactId);
+                                e.Value = string.Format("DTMF:{0}", slot.ContactId);
                                 break;
                             default:
                                 e.Value = null;
@@ -140,26 +140,26 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                         }
                         break;
                     case "colAction":
-                        if (channel.CallMode == 0)
+                        if (slot.CallMode == 0)
                         {
                             e.Value = null;
                         }
                         else
                         {
-                            e.Value = GetOptActionString(channel.FuncIndex);
+                            e.Value = GetOptActionString(slot.FuncIndex);
                         }
                         break;
                     case "colMsg":
-                        if (channel.CallMode == 0)
+                        if (slot.CallMode == 0)
                         {
                             e.Value = null;
                             break;
                         }
                         // A short message is shown only for action 1; every other action shows an
                         // empty cell.
-                        if (channel.FuncIndex == 1)
+                        if (slot.FuncIndex == 1)
                         {
-                            FastMsg msg = this._m.CpsFile.Data.Msg.Get(channel.ShortMsgId);
+                            FastMsg msg = this._m.CpsFile.Data.Msg.Get(slot.ShortMsgId);
                             e.Value = msg == null ? "" : msg.Content;
                         }
                         else
@@ -170,7 +170,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                     case "colCallMode":
                         // CallMode is used as a list position, so CallModeList must keep Value 0,
                         // 1 and 2 at positions 0, 1 and 2.
-                        e.Value = CallMode.CallModeList[channel.CallMode];
+                        e.Value = CallMode.CallModeList[slot.CallMode];
                         break;
                 }
             }
@@ -190,8 +190,8 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             // Column 0 is the edit button. RowIndex -1 is the header row and is ignored.
             if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
-                OneTouchAccesInfo channel = dgv_Channels.Rows[e.RowIndex].DataBoundItem as OneTouchAccesInfo;
-                if (channel == null) return;
+                OneTouchAccesInfo slot = dgv_Channels.Rows[e.RowIndex].DataBoundItem as OneTouchAccesInfo;
+                if (slot == null) return;
 
                 var pos = this.PointToScreen(panel1.Location);
                 // The popup opens at a fixed offset from panel1's top-left corner on screen, not
@@ -199,7 +199,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 var popPos = new System.Drawing.Point(pos.X + 75, pos.Y + 34);
                 // The slot is bound before the popup is shown so that it opens with this row's
                 // values.
-                _ucAn.BindData(channel);
+                _ucAn.BindData(slot);
                 _popup1.Show(popPos);
             }
         }
