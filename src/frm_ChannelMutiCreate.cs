@@ -179,7 +179,7 @@ namespace Ralmevik.TELDAREL.Cps
             if (!cb_UseSame.Checked)
             {
                 // Frequencies and steps are compared in Hz: the inputs are in MHz and kHz.
-                var hzMax = (decimal)(num_TxFreq.ValueMax * 1000000);
+                var hzMax = num_TxFreq.ValueMax * 1000000;
 
                 var stepTx = (uint)(num_TxStep.Value * 1000);
                 var tx = (uint)(num_TxFreq.Value * 1000000);
