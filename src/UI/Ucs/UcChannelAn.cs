@@ -50,8 +50,8 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             Channels = cs;
             chs = Chs;
             // The PTT ID field shows only when module 10 of the current file is enabled.
-            ucCoPttId.Visible = App.Instance.CurrentFile.Data.Header.ModulesInfo[10].Enable;
-            var edition = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(1);
+            ucCoPttId.Visible = App.Instance.CurrentFile.Data.Header.ModulesInfo[(int)ModuleType.Macros].Enable;
+            var edition = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>((byte)ModuleType.BasicInfo);
             InitDDLs();
             Channels = cs;
             chs = Chs;
@@ -96,7 +96,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             _ci = ci;
 
             ModuleDataChannel ChannelCapacity = App.Instance.CurrentFile.Data.Get<ModuleDataChannel>(7);
-            ModuleDataBasicInfo bi = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(1);
+            ModuleDataBasicInfo bi = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>((byte)ModuleType.BasicInfo);
             
             // The length limit comes from the channel module and is also used to fill the help
             // text placeholders below.
@@ -286,7 +286,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             {
                 return;
             }
-            _scanlistData = cs.Data.Get<ModuleDataScanList>(6);
+            _scanlistData = cs.Data.Get<ModuleDataScanList>((byte)ModuleType.ScanList);
             if (_scanlistData == null)
             {
                 return;
@@ -587,7 +587,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             {
                 return;
             }
-            var diges = cs.Data.Get<ModuleDataDigitEmergencySystem>(12);
+            var diges = cs.Data.Get<ModuleDataDigitEmergencySystem>((byte)ModuleType.DigitEmergencySystem);
             if (diges == null)
             {
                 return;
@@ -797,7 +797,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         /// </summary>
         private void uc_Tx_ValueChanged(object sender, EventArgs e)
         {
-            ModuleDataBasicInfo bi = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(1);
+            ModuleDataBasicInfo bi = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>((byte)ModuleType.BasicInfo);
             bool flag = false;
             if (App.Instance.CurrentFile.Data.Bi.FreqValueRange.Count > 0)
             {

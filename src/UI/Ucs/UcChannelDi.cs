@@ -163,7 +163,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         /// <param name="index"></param>
         public void BindChannel(ChannelData ci, int index)
         {
-            ModuleDataBasicInfo MDBasicInfo = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(1);
+            ModuleDataBasicInfo MDBasicInfo = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>((byte)ModuleType.BasicInfo);
              
             _ci = ci;
 
@@ -384,7 +384,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 return;
             }
 
-            _scanlistData = file.Data.Get<ModuleDataScanList>(6);
+            _scanlistData = file.Data.Get<ModuleDataScanList>((byte)ModuleType.ScanList);
 
             if (_scanlistData == null)
             {
@@ -532,7 +532,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             {
                 return;
             }
-            ModuleDataDigitEmergencySystem _dsys = file.Data.Get<ModuleDataDigitEmergencySystem>(12);
+            ModuleDataDigitEmergencySystem _dsys = file.Data.Get<ModuleDataDigitEmergencySystem>((byte)ModuleType.DigitEmergencySystem);
             if (_dsys == null)
             {
                 return;
@@ -735,7 +735,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 return;
             }
 
-            if (App.Instance.CurrentFile.Data.Get<ModuleDataDigitEmergencySystem>(12) == null)
+            if (App.Instance.CurrentFile.Data.Get<ModuleDataDigitEmergencySystem>((byte)ModuleType.DigitEmergencySystem) == null)
             {
                 return;
             }
@@ -1017,7 +1017,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         private void uc_Tx_ValueChanged(object sender, EventArgs e)
         {
             bool flag = false;
-            ModuleDataBasicInfo MDBasicInfo = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(1);
+            ModuleDataBasicInfo MDBasicInfo = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>((byte)ModuleType.BasicInfo);
 
             // Tx and Rx share this handler through sender. The value is accepted when it lies
             // inside any [item[0], item[1]] range, with both ends inclusive. When it lies in none,

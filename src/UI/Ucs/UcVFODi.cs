@@ -61,7 +61,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         /// </summary>
         public void BindVFOs(VFOInfo vi)
         {
-            App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(1);
+            App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>((byte)ModuleType.BasicInfo);
 
             this._vi = vi;
             App.Instance.CurrentFile.Data.Get<ModuleDataChannel>(7);
@@ -197,7 +197,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 return;
             }
 
-            _scanlistData = file.Data.Get<ModuleDataScanList>(6);
+            _scanlistData = file.Data.Get<ModuleDataScanList>((byte)ModuleType.ScanList);
             if (_scanlistData == null)
             {
                 return;
@@ -320,7 +320,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 return;
             }
 
-            ModuleDataDigitEmergencySystem enpt = file.Data.Get<ModuleDataDigitEmergencySystem> (12);
+            ModuleDataDigitEmergencySystem enpt = file.Data.Get<ModuleDataDigitEmergencySystem>((byte)ModuleType.DigitEmergencySystem);
             if (enpt == null)
             {
                 return;
