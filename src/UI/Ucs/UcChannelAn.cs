@@ -198,18 +198,18 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                     this.uc_TxCtcssCdcss.SetValue(0, ci.AnalogTxCtdcs, ValueType.Index);
                     break;
                 case 1:
-                    this.uc_TxCtcssCdcss.SetValue((byte)(ci.AnalogTxCtdcsType), ci.AnalogTxCtdcs, ValueType.OValue);
+                    this.uc_TxCtcssCdcss.SetValue(ci.AnalogTxCtdcsType, ci.AnalogTxCtdcs, ValueType.OValue);
                     // This records the sub-value text captured right after binding. Case 0 does
                     // not set it, so after a no-tone channel it still holds the previous channel's
                     // text.
                     this.uc_TxCtcssCdcss_First = this.uc_TxCtcssCdcss.uc_Sub_first;
                     break;
                 case 2:
-                    this.uc_TxCtcssCdcss.SetValue((byte)(ci.AnalogTxCtdcsType), ci.AnalogTxCtdcs, ValueType.OValue);
+                    this.uc_TxCtcssCdcss.SetValue(ci.AnalogTxCtdcsType, ci.AnalogTxCtdcs, ValueType.OValue);
                     this.uc_TxCtcssCdcss_First = this.uc_TxCtcssCdcss.uc_Sub_first;
                     break;
                 case 3:
-                    this.uc_TxCtcssCdcss.SetValue((byte)(TempTxCTDCSType), ci.AnalogTxCtdcs, ValueType.OValue);
+                    this.uc_TxCtcssCdcss.SetValue(TempTxCTDCSType, ci.AnalogTxCtdcs, ValueType.OValue);
                     this.uc_TxCtcssCdcss_First = this.uc_TxCtcssCdcss.uc_Sub_first;
                     break;
             }

@@ -261,7 +261,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             {
                 try
                 {
-                    _vi.PttIdIdx = (byte)(Convert.ToByte(ucCoPttId.Value));
+                    _vi.PttIdIdx = Convert.ToByte(ucCoPttId.Value);
                 }
                 catch
                 {
