@@ -332,8 +332,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         /// </summary>
         private void BindBandWidthInfo()
         {
-            var ar = BandWidthInfo.Values.Select(a => (object)a).ToList();
-            uc_BandWidth.SetItems(ar);
+            uc_BandWidth.SetItems(BandWidthInfo.Values.Select(a => (object)a).ToList());
         }
         /// <summary>
         /// PTT ID
@@ -466,10 +465,9 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             }
             else
             {
-                var averlamsys = uc_anaEmergencySys.Value;
                 // Any value that is not a DigitEmergencySystemInfo saves 0. Index is narrowed to
                 // byte.
-                _ci.EmergencySys = (byte)(averlamsys is DigitEmergencySystemInfo cs1 ? cs1.Index : 0);
+                _ci.EmergencySys = (byte)(uc_anaEmergencySys.Value is DigitEmergencySystemInfo cs1 ? cs1.Index : 0);
             }
 
 
@@ -536,8 +534,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 
                 var rxctdcsVal = uc_RxCtcssCdcss.GetValue();
                 var second = rxctdcsVal.Item2;
-                var first = rxctdcsVal.Item1;
-                switch (first)
+                switch (rxctdcsVal.Item1)
                 {
                     case 0://NONE
                         _ci.AnalogRxCtdcsType = 0;

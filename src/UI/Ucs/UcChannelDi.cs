@@ -704,10 +704,9 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 
             if (uc_RcvGroupIndex.Value != null)
             {
-                object o = uc_RcvGroupIndex.Value;
                 // The blank first entry is not an RgInfo, so choosing it stores 0, the same as no
                 // selection.
-                _ci.RxGroupListIndex = (ushort)((o as RgInfo)?.Index ?? 0);
+                _ci.RxGroupListIndex = (ushort)((uc_RcvGroupIndex.Value as RgInfo)?.Index ?? 0);
             }
             else
             {
@@ -720,10 +719,9 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 
             if (uc_EmergencySys.Value != null)
             {
-                object o = uc_EmergencySys.Value;
                 // A selection that is not a DigitEmergencySystemInfo, or the blank entry, stores
                 // 0.
-                _ci.EmergencySys = (byte)((o as DigitEmergencySystemInfo)?.Index ?? 0);
+                _ci.EmergencySys = (byte)((uc_EmergencySys.Value as DigitEmergencySystemInfo)?.Index ?? 0);
             }
             else
             {

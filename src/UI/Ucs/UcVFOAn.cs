@@ -191,9 +191,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 
         void BindBandWidthInfo()
         {
-            var l = BandWidthInfo.Values.Select(a => (object)a).ToList();
-
-            uc_BandWidth.SetItems(l);
+            uc_BandWidth.SetItems(BandWidthInfo.Values.Select(a => (object)a).ToList());
         }
 
         void BindPttId()
@@ -376,8 +374,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 }
                 #endregion
 
-                var t = uc_SignalType.Value;
-                var t2 = t as LangchangeAbleText<byte>;
+                var t2 = uc_SignalType.Value as LangchangeAbleText<byte>;
                 _vi.SignalType = (t2 == null ? (byte)0 : t2.Value);
             }
             catch (Exception ex)

@@ -384,8 +384,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             // both fields are reset to 0 otherwise.
             if (uc_ScanEnable.ValueOn)
             {
-                var o = uc_ScanList.Value;
-                if (o is ScanListInfo s)
+                if (uc_ScanList.Value is ScanListInfo s)
                 {
                     _vi.ScanEnable = 1;
                     _vi.ScanSelectList = s.Index;
@@ -404,8 +403,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 
             if (uc_RcvGroupIndex.Value != null)
             {
-                var o = uc_RcvGroupIndex.Value;
-                _vi.RxGroupListIndex = (ushort)(o is RgInfo i ? i.Index : 0);
+                _vi.RxGroupListIndex = (ushort)(uc_RcvGroupIndex.Value is RgInfo i ? i.Index : 0);
             }
             else
             {
@@ -416,8 +414,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 
             if (uc_EmergencySys.Value != null)
             {
-                var o = uc_EmergencySys.Value;
-                _vi.EmergencySys = (byte)(o is DigitEmergencySystemInfo i ? i.Index : 0);
+                _vi.EmergencySys = (byte)(uc_EmergencySys.Value is DigitEmergencySystemInfo i ? i.Index : 0);
             }
             else
             {

@@ -128,8 +128,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         private void txt_Name_TextChanged(object sender, EventArgs e)
         {
             var txt = this.txt_Name.Text.Trim();
-            var bts = this._gbk.GetBytes(txt);
-            if (bts.Length > MaxNameBytes)
+            if (this._gbk.GetBytes(txt).Length > MaxNameBytes)
             {
                 int cut = txt.Length;
                 while (cut > 0 && this._gbk.GetByteCount(txt.Substring(0, cut)) > MaxNameBytes)

@@ -66,8 +66,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                         }
                         break;
                 }
-                var ug = new KeyFuncDefItem(f);
-                Items.Add(ug);
+                Items.Add(new KeyFuncDefItem(f));
                 if (funcIndex == f) SelectedFuncIndex = f;
             });
 
