@@ -281,12 +281,12 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         private void BindScanlist()
         {
             // Without a file or a scan list module, the combo keeps whatever items it already had.
-            var cs = App.Instance.CurrentFile;
-            if (cs == null)
+            var file = App.Instance.CurrentFile;
+            if (file == null)
             {
                 return;
             }
-            _scanlistData = cs.Data.Get<ModuleDataScanList>((byte)ModuleType.ScanList);
+            _scanlistData = file.Data.Get<ModuleDataScanList>((byte)ModuleType.ScanList);
             if (_scanlistData == null)
             {
                 return;
@@ -438,10 +438,10 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 }
 
             }
-            var ppi = ucCoPttId.Value;
+            var pttId = ucCoPttId.Value;
             // Boxed ints are never ILanguageChangeAble, so only the numbered entries reach the
             // conversion. Null or the blank entry saves 0.
-            if (ppi == null || ppi is ILanguageChangeAble)
+            if (pttId == null || pttId is ILanguageChangeAble)
             {
                 _ci.PttIdIdx = 0;
             }
@@ -533,7 +533,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 }
 
                 var rxctdcsVal = uc_RxCtcssCdcss.GetValue();
-                var second = rxctdcsVal.Item2;
+                var rxTone = rxctdcsVal.Item2;
                 switch (rxctdcsVal.Item1)
                 {
                     case 0://NONE
@@ -544,18 +544,18 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                     case 1://CTC
                         _ci.AnalogRxCtdcsType = 1;
                         _ci.AnalogRxDcsInvert = 0;
-                        _ci.AnalogRxCtdcs = second.GetFinalValueToWrite(ValueType.OValue);
+                        _ci.AnalogRxCtdcs = rxTone.GetFinalValueToWrite(ValueType.OValue);
 
                         break;
                     case 2://CDC
                         _ci.AnalogRxCtdcsType = 2;
                         _ci.AnalogRxDcsInvert = 0;
-                        _ci.AnalogRxCtdcs = second.GetFinalValueToWrite(ValueType.OValue);
+                        _ci.AnalogRxCtdcs = rxTone.GetFinalValueToWrite(ValueType.OValue);
                         break;
                     case 3://DCS
                         _ci.AnalogRxCtdcsType = 2;
                         _ci.AnalogRxDcsInvert = 1;
-                        _ci.AnalogRxCtdcs = second.GetFinalValueToWrite(ValueType.OValue);
+                        _ci.AnalogRxCtdcs = rxTone.GetFinalValueToWrite(ValueType.OValue);
                         break;
                 }
 
@@ -579,17 +579,17 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         /// </summary>
         private void BindEmergencySys()
         {
-            var cs = App.Instance.CurrentFile;
-            if (cs == null)
+            var file = App.Instance.CurrentFile;
+            if (file == null)
             {
                 return;
             }
-            var diges = cs.Data.Get<ModuleDataDigitEmergencySystem>((byte)ModuleType.DigitEmergencySystem);
+            var diges = file.Data.Get<ModuleDataDigitEmergencySystem>((byte)ModuleType.DigitEmergencySystem);
             if (diges == null)
             {
                 return;
             }
-            var dislis = diges.SystemInfoList.Where(sys =>
+            var analogSystems = diges.SystemInfoList.Where(sys =>
              {
                  // Only systems with AnaOrDig == 1 are offered on this analog panel.
                  if (sys.AnaOrDig == 1)
@@ -601,11 +601,11 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                      return false;
                  }
              });
-            var dislic = new List<DigitEmergencySystemInfo>();
+            var items = new List<DigitEmergencySystemInfo>();
             // The blank entry has Index 0, so EmergencySys 0 selects it and choosing it saves 0.
-            dislic.Add(new DigitEmergencySystemInfo { Index = 0, Name = " " });
-            dislic.AddRange(dislis);
-            uc_anaEmergencySys.SetItems(dislic);
+            items.Add(new DigitEmergencySystemInfo { Index = 0, Name = " " });
+            items.AddRange(analogSystems);
+            uc_anaEmergencySys.SetItems(items);
         }
         /// <summary>
         /// 扫描使能
@@ -795,18 +795,18 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         private void uc_Tx_ValueChanged(object sender, EventArgs e)
         {
             ModuleDataBasicInfo bi = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>((byte)ModuleType.BasicInfo);
-            bool flag = false;
+            bool inRange = false;
             if (App.Instance.CurrentFile.Data.Bi.FreqValueRange.Count > 0)
             {
                 foreach (var item in bi.FreqValueRange)
                 {
                     if ((sender as ucNumberPresentation).Value >= item[0] && (sender as ucNumberPresentation).Value <= item[1])
                     {
-                        flag = true;
+                        inRange = true;
                     }
                 }
             }
-            if (flag)
+            if (inRange)
             {
                 return;
             }

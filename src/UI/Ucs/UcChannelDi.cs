@@ -340,15 +340,15 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             // loaded state is consistent whether or not setting ValueOn raises that event. With
             // AES mode off, the three dependent boxes are cleared, so the next save writes false
             // for them.
-            bool Enabled = this.uc_AESMode.ValueOn;
-            uc_AESAuthenticateEnable.Enabled = Enabled;
-            uc_MicConfirmed.Enabled = Enabled;
-            uc_AutoRoaming.Enabled = Enabled;
-            if (!Enabled)
+            bool aesModeOn = this.uc_AESMode.ValueOn;
+            uc_AESAuthenticateEnable.Enabled = aesModeOn;
+            uc_MicConfirmed.Enabled = aesModeOn;
+            uc_AutoRoaming.Enabled = aesModeOn;
+            if (!aesModeOn)
             {
-                uc_AESAuthenticateEnable.ValueOn = Enabled;
-                uc_MicConfirmed.ValueOn = Enabled;
-                uc_AutoRoaming.ValueOn = Enabled;
+                uc_AESAuthenticateEnable.ValueOn = aesModeOn;
+                uc_MicConfirmed.ValueOn = aesModeOn;
+                uc_AutoRoaming.ValueOn = aesModeOn;
             }
             // The help text holds {0} and {1} placeholders. With ValueMaxLen 32, it reads 16 and
             // 32. Once replaced, later calls find nothing to replace until ChangeLanguage reloads
@@ -459,14 +459,14 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 return;
             }
 
-            ModuleDataRg _rgData = file.Data.Rg;
+            ModuleDataRg rgData = file.Data.Rg;
 
-            if (_rgData == null)
+            if (rgData == null)
             {
                 return;
             }
 
-            List<object> l = (from a in _rgData.List select a).ToList<object>();
+            List<object> l = (from a in rgData.List select a).ToList<object>();
 
             l.Insert(0, new LangchangeAbleText<ushort>()
             {
@@ -489,9 +489,9 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 return;
             }
 
-            ModuleDataEncrypt _encryptData = file.Data.Enpt;
+            ModuleDataEncrypt encryptData = file.Data.Enpt;
 
-            if (_encryptData == null)
+            if (encryptData == null)
             {
                 return;
             }
@@ -508,7 +508,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             // Only encryption entries with non-empty Content are offered. Each item's Value is the
             // entry Index, which is what SecretIndex stores. The blank first item maps to 0.
             l.AddRange(
-                from a in _encryptData.EncryptInfo.EncList
+                from a in encryptData.EncryptInfo.EncList
                 where !string.IsNullOrEmpty(a.Content)
                 select new LangchangeAbleText<byte>()
                 {
@@ -532,15 +532,15 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             {
                 return;
             }
-            ModuleDataDigitEmergencySystem _dsys = file.Data.Get<ModuleDataDigitEmergencySystem>((byte)ModuleType.DigitEmergencySystem);
-            if (_dsys == null)
+            ModuleDataDigitEmergencySystem emergencyData = file.Data.Get<ModuleDataDigitEmergencySystem>((byte)ModuleType.DigitEmergencySystem);
+            if (emergencyData == null)
             {
                 return;
             }
 
             // Only systems with AnaOrDig equal to 3 are offered, after a blank entry with Index 0
             // that stands for none.
-            IEnumerable<DigitEmergencySystemInfo> q = from sys in _dsys.SystemInfoList
+            IEnumerable<DigitEmergencySystemInfo> q = from sys in emergencyData.SystemInfoList
                                                       where sys.AnaOrDig == 3
                                                       select sys;
 
@@ -739,41 +739,41 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             }
 
 
-            object b = uc_PttStrategy.Value;
-            if (b == null)
+            object selected = uc_PttStrategy.Value;
+            if (selected == null)
             {
                 _ci.PttStrategy = 0;
             }
             else
             {
-                PttStrategyInfo pc = b as PttStrategyInfo;
-                if (pc == null)
+                PttStrategyInfo strategy = selected as PttStrategyInfo;
+                if (strategy == null)
                 {
                     _ci.PttStrategy = 0;
                 }
                 else
                 {
-                    _ci.PttStrategy = pc.Value;
+                    _ci.PttStrategy = strategy.Value;
                 }
             }
 
 
-            b = ucRoaming.Value;
-            if (b == null)
+            selected = ucRoaming.Value;
+            if (selected == null)
             {
                 _ci.Roaming = 0;
             }
             else
             {
-                RoamingInfo pc = b as RoamingInfo;
+                RoamingInfo roaming = selected as RoamingInfo;
 
-                if (pc == null)
+                if (roaming == null)
                 {
                     _ci.Roaming = 0;
                 }
                 else
                 {
-                    _ci.Roaming = pc.Value;
+                    _ci.Roaming = roaming.Value;
                 }
             }
 
@@ -784,12 +784,12 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             _ci.BValues1.TalkCtrl = uc_TalkCtrl.ValueOn;
 
             _ci.OffsetFrequenry = (uint)(uc_OffsetFreqA.Value * 1000000m);
-            var va = uc_cbbOffsetDirA.Value as VFOOffsetDir;
+            var offsetDir = uc_cbbOffsetDirA.Value as VFOOffsetDir;
             // No selection stores 0 for the offset direction and for the step.
-            _ci.OffsetDir = (va == null) ? (byte)0 : va.Value;
+            _ci.OffsetDir = (offsetDir == null) ? (byte)0 : offsetDir.Value;
 
-            var vas = uc_cbbStepA.Value as VFOStep;
-            _ci.Step = (vas == null) ? (byte)0 : vas.Value;
+            var step = uc_cbbStepA.Value as VFOStep;
+            _ci.Step = (step == null) ? (byte)0 : step.Value;
 
             _ci.BitEncrypt.RandomEncryption = this.uc_RandomEncryption.ValueOn;
             _ci.BitEncrypt.MultiKeyDecryption = this.uc_MultiKeyDecryption.ValueOn;
@@ -946,8 +946,8 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         {
             string name = txt_Name.Value;
 
-            var temp = chs.Find(a => { return a.Name.Trim() == name.Trim(); });
-            if (temp != null && temp.Index != this._ci.Index)
+            var existing = chs.Find(a => { return a.Name.Trim() == name.Trim(); });
+            if (existing != null && existing.Index != this._ci.Index)
             {
                 txt_Name.Value = "";
                 // A name already used by another channel in chs is replaced with a default made
@@ -999,22 +999,22 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         /// </summary>
         private void uc_AESMode_CheckStateChanged(object sender, EventArgs e)
         {
-            bool flag = this.uc_AESMode.ValueOn;
-            uc_AESAuthenticateEnable.Enabled = flag;
-            uc_MicConfirmed.Enabled = flag;
-            uc_AutoRoaming.Enabled = flag;
+            bool aesModeOn = this.uc_AESMode.ValueOn;
+            uc_AESAuthenticateEnable.Enabled = aesModeOn;
+            uc_MicConfirmed.Enabled = aesModeOn;
+            uc_AutoRoaming.Enabled = aesModeOn;
 
-            if (!flag)
+            if (!aesModeOn)
             {
-                uc_AESAuthenticateEnable.ValueOn = flag;
-                uc_MicConfirmed.ValueOn = flag;
-                uc_AutoRoaming.ValueOn = flag;
+                uc_AESAuthenticateEnable.ValueOn = aesModeOn;
+                uc_MicConfirmed.ValueOn = aesModeOn;
+                uc_AutoRoaming.ValueOn = aesModeOn;
             }
         }
 
         private void uc_Tx_ValueChanged(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool inRange = false;
             ModuleDataBasicInfo MDBasicInfo = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>((byte)ModuleType.BasicInfo);
 
             // Tx and Rx share this handler through sender. The value is accepted when it lies
@@ -1027,12 +1027,12 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 {
                     if ((sender as ucNumberPresentation).Value >= item[0] && (sender as ucNumberPresentation).Value <= item[1])
                     {
-                        flag = true;
+                        inRange = true;
                     }
                 }
             }
 
-            if (!flag)
+            if (!inRange)
             {
                 (sender as ucNumberPresentation).Value = 400;
             }

@@ -250,10 +250,10 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             if (uc_BandWidth.Value != null && (bw 
                 = uc_BandWidth.Value as BandWidthInfo) != null)
                 _vi.AnalogBandWidth = bw.Value;
-            var pow = ucCoPttId.Value;
+            var pttId = ucCoPttId.Value;
             // An empty selection or any ILanguageChangeAble item stores 0. Only the numeric
             // entries are converted, and a failed conversion also stores 0.
-            if (pow == null || pow is ILanguageChangeAble)
+            if (pttId == null || pttId is ILanguageChangeAble)
                 _vi.PttIdIdx = 0;
             else
             {
@@ -273,12 +273,12 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 _vi.EmergencySys = emergsys.Index;
             // Unlike bandwidth, an empty or unrecognised access rule is saved as 0 rather than
             // left as loaded.
-            var ppo = uc_PttStrategy.Value;
-            if (ppo == null)
+            var strategy = uc_PttStrategy.Value;
+            if (strategy == null)
                 _vi.PttStrategy = 0;
             else
             {
-                PttStrategyInfo ps = ppo as PttStrategyInfo;
+                PttStrategyInfo ps = strategy as PttStrategyInfo;
                 if (ps != null)
                     _vi.PttStrategy = ps.Value;
                 else
@@ -374,8 +374,8 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 }
                 #endregion
 
-                var t2 = uc_SignalType.Value as LangchangeAbleText<byte>;
-                _vi.SignalType = (t2 == null ? (byte)0 : t2.Value);
+                var signalType = uc_SignalType.Value as LangchangeAbleText<byte>;
+                _vi.SignalType = (signalType == null ? (byte)0 : signalType.Value);
             }
             catch (Exception ex)
             {

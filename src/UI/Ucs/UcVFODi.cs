@@ -320,14 +320,14 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 return;
             }
 
-            ModuleDataDigitEmergencySystem enpt = file.Data.Get<ModuleDataDigitEmergencySystem>((byte)ModuleType.DigitEmergencySystem);
-            if (enpt == null)
+            ModuleDataDigitEmergencySystem emergencyData = file.Data.Get<ModuleDataDigitEmergencySystem>((byte)ModuleType.DigitEmergencySystem);
+            if (emergencyData == null)
             {
                 return;
             }
             // Only systems whose AnaOrDig equals 3 are listed, after a blank entry with Index 0
             // that means none.
-            var sysinfo = enpt.SystemInfoList.Where(sys => sys.AnaOrDig == 3);
+            var sysinfo = emergencyData.SystemInfoList.Where(sys => sys.AnaOrDig == 3);
             List<DigitEmergencySystemInfo> items = new List<DigitEmergencySystemInfo>();
             items.Add(new DigitEmergencySystemInfo
             {
@@ -429,14 +429,14 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             }
             else
             {
-                var ds = obj as PttStrategyInfo;
-                if (ds == null)
+                var strategy = obj as PttStrategyInfo;
+                if (strategy == null)
                 {
                     _vi.PttStrategy = 0;
                 }
                 else
                 {
-                    _vi.PttStrategy = ds.Value;
+                    _vi.PttStrategy = strategy.Value;
                 }
             }
 

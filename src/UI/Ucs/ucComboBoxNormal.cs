@@ -200,17 +200,17 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             if (comboBox1.Items.IndexOf(comboBox1.Text) == -1)
             {
                 //先判断是否DCS，DCS必须满足格式Dddn
-                Double str = 0;
+                Double freq = 0;
                 int length = txt.Length;
                 // DCS form is 'D', three digits 0 to 7, then 'I' or 'N', as in D023N. Only the
                 // first five characters are checked.
-                bool ddsY = txt[0] == 'D' && length >= 5;
-                if (ddsY)
+                bool isDcs = txt[0] == 'D' && length >= 5;
+                if (isDcs)
                 {
-                    ddsY = ddsY && txt[1] >= '0' && txt[1] <= '7' && txt[2] >= '0' && txt[2] <= '7' && txt[3] >= '0' && txt[3] <= '7';
-                    ddsY = ddsY && (txt[4] == 'I' || txt[4] == 'N');
+                    isDcs = isDcs && txt[1] >= '0' && txt[1] <= '7' && txt[2] >= '0' && txt[2] <= '7' && txt[3] >= '0' && txt[3] <= '7';
+                    isDcs = isDcs && (txt[4] == 'I' || txt[4] == 'N');
 
-                    if (ddsY)
+                    if (isDcs)
                     {
                         return;
                     }
@@ -226,12 +226,12 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                     {
                         // Parsed with the current culture, so the decimal separator follows the
                         // user's regional settings.
-                        str = Double.Parse(comboBox1.Text);
+                        freq = Double.Parse(comboBox1.Text);
                         // Inclusive range. For example, 60 and 255 are kept, while 59.9 or 256
                         // resets to the first item.
-                        if (str >= 60 && str <= 255)
+                        if (freq >= 60 && freq <= 255)
                         {
-                            String strFrec = str.ToString();
+                            String strFrec = freq.ToString();
                             int dotIndex = strFrec.IndexOf('.');
                             if (dotIndex == -1)
                             {
