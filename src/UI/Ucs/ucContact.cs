@@ -76,8 +76,8 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         {
             if (rb_A.Checked)
             {
-                uc_Num.Maximum = 0x00FFFFFF;
-                uc_Num.Value = 0x00FFFFFF;
+                uc_Num.Maximum = AllCallNumber;
+                uc_Num.Value = AllCallNumber;
             }
             else
             {
