@@ -184,27 +184,27 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             // invert flag set is shown as UI type 3. For example, AnalogTxCtdcsType = 2 and
             // AnalogTxDcsInvert = 1 display as 3. BindValues reverses this mapping, so the two
             // switches must stay in step.
-            if (TempTxCTDCSType > 2)
+            if (TempTxCTDCSType > (byte)CtDcsType.DCS)
             {
-                TempTxCTDCSType = 0;
+                TempTxCTDCSType = (byte)CtDcsType.None;
             }
-            if (TempTxCTDCSType == 2 && ci.AnalogTxDcsInvert == 1)
+            if (TempTxCTDCSType == (byte)CtDcsType.DCS && ci.AnalogTxDcsInvert == 1)
             {
                 TempTxCTDCSType = 3;
             }
             switch (TempTxCTDCSType)
             {
-                case 0:
+                case (byte)CtDcsType.None:
                     this.uc_TxCtcssCdcss.SetValue(0, ci.AnalogTxCtdcs, ValueType.Index);
                     break;
-                case 1:
+                case (byte)CtDcsType.CTCSS:
                     this.uc_TxCtcssCdcss.SetValue(ci.AnalogTxCtdcsType, ci.AnalogTxCtdcs, ValueType.OValue);
                     // This records the sub-value text captured right after binding. Case 0 does
                     // not set it, so after a no-tone channel it still holds the previous channel's
                     // text.
                     this.uc_TxCtcssCdcss_First = this.uc_TxCtcssCdcss.uc_Sub_first;
                     break;
-                case 2:
+                case (byte)CtDcsType.DCS:
                     this.uc_TxCtcssCdcss.SetValue(ci.AnalogTxCtdcsType, ci.AnalogTxCtdcs, ValueType.OValue);
                     this.uc_TxCtcssCdcss_First = this.uc_TxCtcssCdcss.uc_Sub_first;
                     break;
@@ -216,25 +216,25 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 
             byte TempRxCTDCSType = ci.AnalogRxCtdcsType;
 
-            if (TempRxCTDCSType > 2)
+            if (TempRxCTDCSType > (byte)CtDcsType.DCS)
             {
-                TempRxCTDCSType = 0;
+                TempRxCTDCSType = (byte)CtDcsType.None;
             }
-            if (TempRxCTDCSType == 2 && ci.AnalogRxDcsInvert == 1)
+            if (TempRxCTDCSType == (byte)CtDcsType.DCS && ci.AnalogRxDcsInvert == 1)
             {
                 TempRxCTDCSType = 3;
             }
 
             switch (TempRxCTDCSType)
             {
-                case 0:
+                case (byte)CtDcsType.None:
                     this.uc_RxCtcssCdcss.SetValue(TempRxCTDCSType, ci.AnalogRxCtdcs, ValueType.Index);
                     break;
-                case 1:
+                case (byte)CtDcsType.CTCSS:
                     this.uc_RxCtcssCdcss.SetValue(TempRxCTDCSType, ci.AnalogRxCtdcs, ValueType.OValue);
                     this.uc_RxCtcssCdcss_First = uc_RxCtcssCdcss.uc_Sub_first;
                     break;
-                case 2:
+                case (byte)CtDcsType.DCS:
                     this.uc_RxCtcssCdcss.SetValue(TempRxCTDCSType, ci.AnalogRxCtdcs, ValueType.OValue);
                     this.uc_RxCtcssCdcss_First = uc_RxCtcssCdcss.uc_Sub_first;
                     break;
@@ -500,8 +500,8 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 // with the flag 0.
                 switch (txctdcsVal.Item1)
                 {
-                    case 0://NONE
-                        _ci.AnalogTxCtdcsType = 0;
+                    case (byte)CtDcsType.None://NONE
+                        _ci.AnalogTxCtdcsType = (byte)CtDcsType.None;
                         _ci.AnalogTxCtdcs = 0;
                         _ci.AnalogTxDcsInvert = 0;
                         // Only a Tx CTC tone carries P1/P2. Every other Tx type zeroes them, so
@@ -509,22 +509,22 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                         _ci.AnalogTxCtcPara1 = 0;
                         _ci.AnalogTxCtcPara2 = 0;
                         break;
-                    case 1://CTC
-                        _ci.AnalogTxCtdcsType = 1;
+                    case (byte)CtDcsType.CTCSS://CTC
+                        _ci.AnalogTxCtdcsType = (byte)CtDcsType.CTCSS;
                         _ci.AnalogTxDcsInvert = 0;
                         _ci.AnalogTxCtdcs = txctdcsVal.Item2.GetFinalValueToWrite(ValueType.OValue);
                         _ci.AnalogTxCtcPara1 = txctdcsVal.Item2.P1;
                         _ci.AnalogTxCtcPara2 = txctdcsVal.Item2.P2;
                         break;
-                    case 2://CDC
-                        _ci.AnalogTxCtdcsType = 2;
+                    case (byte)CtDcsType.DCS://CDC
+                        _ci.AnalogTxCtdcsType = (byte)CtDcsType.DCS;
                         _ci.AnalogTxDcsInvert = 0;
                         _ci.AnalogTxCtdcs = txctdcsVal.Item2.GetFinalValueToWrite(ValueType.OValue);
                         _ci.AnalogTxCtcPara1 = 0;
                         _ci.AnalogTxCtcPara2 = 0;
                         break;
                     case 3://DCS
-                        _ci.AnalogTxCtdcsType = 2;
+                        _ci.AnalogTxCtdcsType = (byte)CtDcsType.DCS;
                         _ci.AnalogTxDcsInvert = 1;
                         _ci.AnalogTxCtdcs = txctdcsVal.Item2.GetFinalValueToWrite(ValueType.OValue);
                         _ci.AnalogTxCtcPara1 = 0;
@@ -536,24 +536,24 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 var rxTone = rxctdcsVal.Item2;
                 switch (rxctdcsVal.Item1)
                 {
-                    case 0://NONE
-                        _ci.AnalogRxCtdcsType = 0;
+                    case (byte)CtDcsType.None://NONE
+                        _ci.AnalogRxCtdcsType = (byte)CtDcsType.None;
                         _ci.AnalogRxDcsInvert = 0;
                         _ci.AnalogRxCtdcs = 0;
                         break;
-                    case 1://CTC
-                        _ci.AnalogRxCtdcsType = 1;
+                    case (byte)CtDcsType.CTCSS://CTC
+                        _ci.AnalogRxCtdcsType = (byte)CtDcsType.CTCSS;
                         _ci.AnalogRxDcsInvert = 0;
                         _ci.AnalogRxCtdcs = rxTone.GetFinalValueToWrite(ValueType.OValue);
 
                         break;
-                    case 2://CDC
-                        _ci.AnalogRxCtdcsType = 2;
+                    case (byte)CtDcsType.DCS://CDC
+                        _ci.AnalogRxCtdcsType = (byte)CtDcsType.DCS;
                         _ci.AnalogRxDcsInvert = 0;
                         _ci.AnalogRxCtdcs = rxTone.GetFinalValueToWrite(ValueType.OValue);
                         break;
                     case 3://DCS
-                        _ci.AnalogRxCtdcsType = 2;
+                        _ci.AnalogRxCtdcsType = (byte)CtDcsType.DCS;
                         _ci.AnalogRxDcsInvert = 1;
                         _ci.AnalogRxCtdcs = rxTone.GetFinalValueToWrite(ValueType.OValue);
                         break;
