@@ -39,10 +39,10 @@ namespace Ralmevik.TELDAREL.Cps.Data
             BC.ChannelHoldTime = r.ReadUInt16();// 2 自动化回释时间
             BC.PowerSaveLevel = r.ReadByte(); //6 节电 0 关闭 1 开启
             BC.VA = r.ReadByte() == 0x01;//7 声控发射开关 1开启 0 关闭
-            byte votlvl= r.ReadByte();
+            byte voxLevel= r.ReadByte();
             // Sensitivity values above 3 are clamped to 3, so an out-of-range byte from the radio
             // is written back as 3.
-            BC.VoxLevel = (byte)(votlvl <= 3 ? votlvl : 3);//8  声控发射灵敏度 1 - 3 
+            BC.VoxLevel = (byte)(voxLevel <= 3 ? voxLevel : 3);//8  声控发射灵敏度 1 - 3 
             BC.EmergenceChannel = r.ReadByte();//9 紧急频道
             BC.VoxUndetectTime = r.ReadByte();//10 声控时间（单位 0.1S）
             // The VOX hold time is capped at 10 units of 0.1 s, giving at most one second.

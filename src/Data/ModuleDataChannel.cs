@@ -170,10 +170,10 @@ namespace Ralmevik.TELDAREL.Cps.Data
             // after record 10, 990 × SIZE_OF_CHANNEL_INFORMATION bytes are skipped. If the loop
             // never reached the count, lastReadNum stays at 0 and every record is skipped a second
             // time.
-            var leftChannelByteSize = MAX_CHANNEL_NUM - lastReadNum;
-            if (leftChannelByteSize > 0)// 舍弃 
+            var leftChannelCount = MAX_CHANNEL_NUM - lastReadNum;
+            if (leftChannelCount > 0)// 舍弃 
             {
-                r.ReadBytes(leftChannelByteSize * SIZE_OF_CHANNEL_INFORMATION);
+                r.ReadBytes(leftChannelCount * SIZE_OF_CHANNEL_INFORMATION);
             }
 
             //开始读取信道名， 并赋值给上面读取的信道对象
@@ -255,9 +255,9 @@ namespace Ralmevik.TELDAREL.Cps.Data
                     w.Write(item.OffsetFrequenry);
                 }
 
-                int z_num = MAX_CHANNEL_NUM - ChannelList.Count;
+                int unwrittenCount = MAX_CHANNEL_NUM - ChannelList.Count;
                 // Seek is used here, so unwritten records keep any bytes the stream already held.
-                if (z_num > 0) w.Seek(z_num * SIZE_OF_CHANNEL_INFORMATION, SeekOrigin.Current); //舍弃
+                if (unwrittenCount > 0) w.Seek(unwrittenCount * SIZE_OF_CHANNEL_INFORMATION, SeekOrigin.Current); //舍弃
                 //开始写信道名
                 for (int i = 0; i < ChannelList.Count; i++)
                 {
@@ -272,19 +272,19 @@ namespace Ralmevik.TELDAREL.Cps.Data
             // Free-slot search starts at 1, so slot 0 is never allocated; a result of 0 means no
             // free slot was found.
             ushort index = 0;
-            int idt = 1;
+            int candidate = 1;
             var aryValid = this.ChannelList.FindAll(ui => ui.Available == true);
-            // idt can reach MAX_CHANNEL_NUM, one past the last slot; if the search gets that far,
-            // ChannelList[index] below throws.
-            while (idt <= MAX_CHANNEL_NUM)
+            // candidate can reach MAX_CHANNEL_NUM, one past the last slot; if the search gets that
+            // far, ChannelList[index] below throws.
+            while (candidate <= MAX_CHANNEL_NUM)
             {
-                var exists = aryValid.Exists(p => p.Index == idt);
+                var exists = aryValid.Exists(p => p.Index == candidate);
                 if (!exists)
                 {
-                    index = (ushort)idt;
+                    index = (ushort)candidate;
                     break;
                 }
-                idt++;
+                candidate++;
             }
             if (index == 0) return null;
 

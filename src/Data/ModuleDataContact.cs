@@ -68,7 +68,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
             ushort nextIndex = this.HeadIndex;
             // Slot offsets are taken from the start of the slot area, so each node is reached by
             // seeking rather than reading in order.
-            long o = r.BaseStream.Position;
+            long slotAreaStart = r.BaseStream.Position;
             while (nextIndex != 0)
             {
                 int i = nextIndex - 1;
@@ -81,18 +81,18 @@ namespace Ralmevik.TELDAREL.Cps.Data
 
                 // Slot i starts i * SIZE_OF_PHONECODE bytes in, e.g. index 3 with 12-byte slots
                 // starts at offset 24.
-                long p = o + i * SIZE_OF_PHONECODE;
-                r.BaseStream.Seek(p, SeekOrigin.Begin);
+                long slotStart = slotAreaStart + i * SIZE_OF_PHONECODE;
+                r.BaseStream.Seek(slotStart, SeekOrigin.Begin);
 
                 var c = new PCallInfo((ushort)(i + 1));
                 c.NextNode = r.ReadUInt16();
                 r.ReadByte();//R1
                 c.SetFlags(r.ReadByte());//需要按位解释
 
-                var t = r.ReadUInt32();//logic address,或者呼叫码
+                var rawCode = r.ReadUInt32();//logic address,或者呼叫码
                 // For example 0x01000123 gives Code 0x000123 and Type 1.
-                c.Code = t & AllCallCode;
-                var codeType = (byte)(t >> 24);
+                c.Code = rawCode & AllCallCode;
+                var codeType = (byte)(rawCode >> 24);
                 c.Type = (PCallInfoType)codeType;
 
                 //GBK 名称，实际长度可能小于 总长度，所以填充了0
@@ -211,10 +211,10 @@ namespace Ralmevik.TELDAREL.Cps.Data
             L.Remove(c);
             // Unlinks the node by pointing its predecessor at the deleted node's successor. When
             // the head is deleted, W picks the new head from L[0].
-            var next = L.FirstOrDefault(a => a.NextNode == idx);
-            if (next != null)
+            var previous = L.FirstOrDefault(a => a.NextNode == idx);
+            if (previous != null)
             {
-                next.NextNode = c.NextNode;
+                previous.NextNode = c.NextNode;
             }
         }
 

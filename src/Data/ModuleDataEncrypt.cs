@@ -61,7 +61,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
 
             for (int i = 0; i < 10; i++)
             {
-                var sb = string.Empty;
+                var hexDigits = string.Empty;
                 //EnhanceEncList
                 var c = new Encrpyt();
                 c.Index = r.ReadByte();
@@ -73,10 +73,10 @@ namespace Ralmevik.TELDAREL.Cps.Data
                     c.EnContent[j] = r.ReadUInt32();
                     // Content holds the Len hex digits the words were parsed from: 8 per word, the
                     // rest in the last one, leading zeros and zero words included.
-                    sb += c.Len > j * 8 ? c.EnContent[j].ToString("X" + Math.Min(8, c.Len - j * 8)) : "";
+                    hexDigits += c.Len > j * 8 ? c.EnContent[j].ToString("X" + Math.Min(8, c.Len - j * 8)) : "";
                 }
 
-                c.Content = sb;
+                c.Content = hexDigits;
 
                 this.EncryptInfo.EnhanceEncList.Add(c);
             }
@@ -85,10 +85,10 @@ namespace Ralmevik.TELDAREL.Cps.Data
         public override void W(BinaryWriter w)
         {
             // The reserved bytes and the pad are written as 1, not as the values read back.
-            const byte cvp = (byte)1;
+            const byte reservedValue = (byte)1;
 
             w.Write(this.EncryptInfo.EncryptAlgID);
-            w.Write(cvp);
+            w.Write(reservedValue);
 
             for (int i = 0; i < this.EncryptInfo.EncList.Count; i++)
             {
@@ -108,16 +108,16 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 }
             }
 
-            w.Write(cvp);//pad 2 bytes
-            w.Write(cvp);
+            w.Write(reservedValue);//pad 2 bytes
+            w.Write(reservedValue);
 
             for (int i = 0; i < this.EncryptInfo.EnhanceEncList.Count; i++)
             {
                 var c = this.EncryptInfo.EnhanceEncList[i];
                 w.Write(c.Index);
                 w.Write(c.Len);
-                w.Write(cvp);
-                w.Write(cvp);
+                w.Write(reservedValue);
+                w.Write(reservedValue);
                 for (int j = 0; j < c.EnContent.Length; j++)
                 {
                     w.Write(c.EnContent[j]);

@@ -34,9 +34,9 @@ namespace Ralmevik.TELDAREL.Cps.Data
         {
             MenuResetTime = r.ReadByte();
             // Each bit of this byte maps to one BitValues2 flag, bit 0 being ChannelEdit.
-            byte flag3 = r.ReadByte();
+            byte flags = r.ReadByte();
 
-            this.BitValues.Read(flag3);
+            this.BitValues.Read(flags);
 
             Reserved2 = r.ReadBytes(102);
         }

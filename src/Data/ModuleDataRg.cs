@@ -77,16 +77,16 @@ namespace Ralmevik.TELDAREL.Cps.Data
             for (int i = 0; i < ValidCnt; i++)
             {
                 ushort count = r.ReadUInt16();
-                var tmpRg = new RgInfo(r.ReadUInt16());
+                var rg = new RgInfo(r.ReadUInt16());
 
                 // 成员循环
                 for (int m = 0; m < count; m++)
                 {
                     ushort phoneIdx = r.ReadUInt16();
-                    tmpRg.IndexOfPhoneList.Add(phoneIdx);
+                    rg.IndexOfPhoneList.Add(phoneIdx);
                 }
 
-                List.Add(tmpRg);
+                List.Add(rg);
 
                 // If the limit is 16 and a group has 3 members, 13 unused slots of 2 bytes, 26
                 // bytes, are skipped.
@@ -99,10 +99,10 @@ namespace Ralmevik.TELDAREL.Cps.Data
 
             // Unused group slots take SIZE_OF_RX_GROUP bytes each, so the reader ends at the end
             // of the whole table.
-            var skipCount2 = MAX_RX_GRP_LIST_CNT - List.Count;
-            if (skipCount2 > 0)
+            var skipGroupCount = MAX_RX_GRP_LIST_CNT - List.Count;
+            if (skipGroupCount > 0)
             {
-                r.ReadBytes(skipCount2 * SIZE_OF_RX_GROUP);
+                r.ReadBytes(skipGroupCount * SIZE_OF_RX_GROUP);
             }
         }
 
@@ -131,10 +131,10 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 }
             }
 
-            var skipCount2 = MAX_RX_GRP_LIST_CNT - List.Count;
-            if (skipCount2 > 0)
+            var skipGroupCount = MAX_RX_GRP_LIST_CNT - List.Count;
+            if (skipGroupCount > 0)
             {
-                byte[] data = new byte[skipCount2 * SIZE_OF_RX_GROUP];
+                byte[] data = new byte[skipGroupCount * SIZE_OF_RX_GROUP];
                 w.Write(data);
             }
         }
@@ -153,12 +153,12 @@ namespace Ralmevik.TELDAREL.Cps.Data
             byte index = 0;
 
             // 找存在的最小index
-            int tmpIndex = 1;
-            for (; tmpIndex <= MAX_RX_GRP_LIST_CNT; tmpIndex++)
+            int candidate = 1;
+            for (; candidate <= MAX_RX_GRP_LIST_CNT; candidate++)
             {
-                if (!List.Exists(a => a.Index == tmpIndex))
+                if (!List.Exists(a => a.Index == candidate))
                 {
-                    index = (byte)tmpIndex;
+                    index = (byte)candidate;
                     break;
                 }
             }

@@ -60,21 +60,21 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 rs.ChannelTotal = r.ReadInt16();
 
                 // 做下边界控制
-                short tmpCount = rs.ChannelTotal;
+                short channelCount = rs.ChannelTotal;
                 // The stored count is clamped to 0..8 so a bad value cannot read past a list's 8
                 // slots. ChannelTotal keeps the raw value.
-                if (tmpCount > 8)
+                if (channelCount > 8)
                 {
-                    tmpCount = 8;
+                    channelCount = 8;
                 }
 
-                if (tmpCount < 0)
+                if (channelCount < 0)
                 {
-                    tmpCount = 0;
+                    channelCount = 0;
                 }
 
                 // 有效信道
-                for (int m = 0; m < tmpCount; m++)
+                for (int m = 0; m < channelCount; m++)
                 {
                     short chanIdx = r.ReadInt16();
                     rs.Channels.Add(chanIdx);
@@ -83,7 +83,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 List.Add(rs);
 
                 // 无效站点跳过
-                var skipCount = 8 - tmpCount;
+                var skipCount = 8 - channelCount;
                 r.ReadBytes(skipCount * 2);
             }
         }

@@ -226,12 +226,12 @@ namespace Ralmevik.TELDAREL.Cps.Data
             int index = 0;
 
             // 找存在的最小index
-            int tmpIndex = 1;
-            for (; tmpIndex <= MAX_SCAN_LIST_LEN; tmpIndex++)
+            int candidate = 1;
+            for (; candidate <= MAX_SCAN_LIST_LEN; candidate++)
             {
-                if (!List.Exists(a => a.Index == tmpIndex))
+                if (!List.Exists(a => a.Index == candidate))
                 {
-                    index = tmpIndex;
+                    index = candidate;
                     break;
                 }
             }
@@ -241,14 +241,14 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 return null;
             }
 
-            var rg = new DTO.ScanListInfo((byte)index)
+            var scanList = new DTO.ScanListInfo((byte)index)
             {
                 Name = "Scan List" + index
             };
 
-            List.Add(rg);
+            List.Add(scanList);
 
-            return rg;
+            return scanList;
         }
 
         public bool Remove(DTO.ScanListInfo item)

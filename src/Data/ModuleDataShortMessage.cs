@@ -100,16 +100,16 @@ namespace Ralmevik.TELDAREL.Cps.Data
             {
                 var item = new FastMsg();
                 item.Index = r.ReadByte();
-                var tmpCount = r.ReadByte();
+                var contentLength = r.ReadByte();
                 item.Reserved1 = r.ReadByte();
                 item.Reserved2 = r.ReadByte();
 
                 // 内容
-                item.Content = r.ReadStringGBK(tmpCount, true);
+                item.Content = r.ReadStringGBK(contentLength, true);
 
                 // For example, with a 64-byte budget and 10 bytes of text, 54 padding bytes are
                 // skipped.
-                int skip = MAX_MSG_INFO_LEN - tmpCount;
+                int skip = MAX_MSG_INFO_LEN - contentLength;
                 if (skip > 0)
                 {
                     r.ReadBytes(skip);
@@ -160,12 +160,12 @@ namespace Ralmevik.TELDAREL.Cps.Data
             int index = 0;
 
             // 找存在的最小index
-            int tmpIndex = 1;
-            for (; tmpIndex <= MAX_SM_LIST_LEN; tmpIndex++)
+            int candidate = 1;
+            for (; candidate <= MAX_SM_LIST_LEN; candidate++)
             {
-                if (!MsgList.Exists(a => a.Index == tmpIndex))
+                if (!MsgList.Exists(a => a.Index == candidate))
                 {
-                    index = tmpIndex;
+                    index = candidate;
                     break;
                 }
             }

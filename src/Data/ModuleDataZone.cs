@@ -188,10 +188,10 @@ namespace Ralmevik.TELDAREL.Cps.Data
             }
 
             // 剩余空区域需要跳过
-            var skipCount2 = MAX_ZONE_NUM - ZoneInfoList.Count;
-            if (skipCount2 > 0)
+            var skipZoneCount = MAX_ZONE_NUM - ZoneInfoList.Count;
+            if (skipZoneCount > 0)
             {
-                w.Seek(SIZE_OF_ZONE * skipCount2, SeekOrigin.Current);
+                w.Seek(SIZE_OF_ZONE * skipZoneCount, SeekOrigin.Current);
             }
         }
 
@@ -208,19 +208,19 @@ namespace Ralmevik.TELDAREL.Cps.Data
             }
 
             ushort index = 0;
-            bool flag = false;
+            bool found = false;
             for (ushort i = 0; i < MAX_ZONE_NUM; i++)
             {
                 if (!ZoneInfoList.Exists(a => a.Index == i))
                 {
                     index = i;
-                    flag = true;
+                    found = true;
                     break;
                 }
             }
 
             // 用来检测是否存在可用序号
-            if (!flag)
+            if (!found)
             {
                 return null;
             }
