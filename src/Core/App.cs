@@ -107,9 +107,9 @@ namespace Ralmevik.TELDAREL.Cps.Core
                 throw new ApplicationException("Profile not loaded");
 
             this.TryBuildPipeLine(portName, Settings.baudRate, true);
-            var _datatask = new PipeLineCpsDataWriteTask(pwd, 1, data);
-            _datatask.Execute(new PipeLineContext(this._pipeLine));
-            return _datatask;
+            var dataWriteTask = new PipeLineCpsDataWriteTask(pwd, 1, data);
+            dataWriteTask.Execute(new PipeLineContext(this._pipeLine));
+            return dataWriteTask;
 
         }
 

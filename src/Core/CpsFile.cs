@@ -76,17 +76,17 @@ namespace Ralmevik.TELDAREL.Cps.Core
 
             if (File.Exists(this.FilePath))
             {
-                using (var wfs = new FileStream(this.FilePath, FileMode.Open, FileAccess.Read))
+                using (var fs = new FileStream(this.FilePath, FileMode.Open, FileAccess.Read))
                 {
                     try
                     {
-                        var _bytes = new Byte[wfs.Length];
-                        wfs.Read(_bytes, 0, (int)wfs.Length);//从0开始读，    长度为fs.length
-                        var _result = this.Md5(_bytes);
+                        var fileBytes = new Byte[fs.Length];
+                        fs.Read(fileBytes, 0, (int)fs.Length);//从0开始读，    长度为fs.length
+                        var hash = this.Md5(fileBytes);
                         // A save is refused when the existing file's MD5 hash equals
                         // Settings.DefaultKey, which keeps that particular file from being
                         // overwritten.
-                        if (_result == Settings.DefaultKey)
+                        if (hash == Settings.DefaultKey)
                         {
                             MessageBoxEx.Warn("G.Warn", "Main.FileDefaultFailSave");
                             return false;

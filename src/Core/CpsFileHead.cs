@@ -83,36 +83,36 @@ namespace Ralmevik.TELDAREL.Cps.Core
             for (int i = 0; i < count; i++)
             {
                 var idx = r.ReadInt32();
-                var mn = r.ReadString();
-                var mt = r.ReadString();
+                var moduleName = r.ReadString();
+                var moduleTypeFullName = r.ReadString();
                 var enable = r.ReadBoolean();
-                this.ModuleInfoList.Add(new CpsModuleInfo(idx, mn)
+                this.ModuleInfoList.Add(new CpsModuleInfo(idx, moduleName)
                 {
-                    ModuleTypeFullName = mt,
+                    ModuleTypeFullName = moduleTypeFullName,
                     Enable = enable
                 });
             }
         }
 
-        public void W(BinaryWriter r)
+        public void W(BinaryWriter w)
         {
             var nameBytes = Encoding.ASCII.GetBytes(CopyRigthString);
-            r.Write(nameBytes);
+            w.Write(nameBytes);
 
             // Seeking past the shorter signature leaves the gap up to byte 100, which then reads
             // back as zero bytes.
-            r.BaseStream.Seek(100, SeekOrigin.Begin);
-            r.Write(Version);
-            r.Write(MechineType);
+            w.BaseStream.Seek(100, SeekOrigin.Begin);
+            w.Write(Version);
+            w.Write(MechineType);
             // The timestamp is written as yyyyMMddHHmmss using the save time, not LastUpdate.
-            r.Write(DateTime.Now.ToString("yyyyMMddHHmmss"));
-            r.Write(ModuleInfoList.Count);
+            w.Write(DateTime.Now.ToString("yyyyMMddHHmmss"));
+            w.Write(ModuleInfoList.Count);
             ModuleInfoList.ForEach(a =>
             {
-                r.Write(a.Idx);
-                r.Write(a.ModuleName);
-                r.Write(a.ModuleTypeFullName);
-                r.Write(a.Enable);
+                w.Write(a.Idx);
+                w.Write(a.ModuleName);
+                w.Write(a.ModuleTypeFullName);
+                w.Write(a.Enable);
             });
         }
     }

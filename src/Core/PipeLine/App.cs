@@ -97,8 +97,8 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
 
         private void ConnectTrip_OnFinished(object sender, EventArgs e)
         {
-            var trix = sender as UeRoundTrip;
-            if (trix.FinishType != TripFinishType.Success )
+            var trip = sender as UeRoundTrip;
+            if (trip.FinishType != TripFinishType.Success )
             {
                 _connectTimes++;
                 if (_connectTimes < 10)
@@ -115,7 +115,7 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
                     return;
                 }
             }
-            var rx = trix.Reply as CpsConnectReply;
+            var rx = trip.Reply as CpsConnectReply;
             if (!rx.Success)
             {
                 _connectTimes++;
@@ -147,11 +147,11 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
 
         private void _passwordTrip_OnFinished(object sender, EventArgs e)
         {
-            var trix = sender as UeRoundTrip;
-            switch (trix.FinishType)
+            var trip = sender as UeRoundTrip;
+            switch (trip.FinishType)
             {
                 case TripFinishType.Success:
-                    var r = trix.Reply as CpsPasswordReply;
+                    var r = trip.Reply as CpsPasswordReply;
                     // 0 means a wrong password and fails at once, with no retry on this path. 1
                     // and 2 both go on. Any other value leaves the handler without raising
                     // Finished.
@@ -276,12 +276,12 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
 
         private void ConnectTrip_OnFinished(object sender, EventArgs e)
         {
-            var trix = sender as UeRoundTrip;
-            if (trix == null)
+            var trip = sender as UeRoundTrip;
+            if (trip == null)
             {
                 return;
             }
-            if (trix.FinishType != TripFinishType.Success  )
+            if (trip.FinishType != TripFinishType.Success  )
             {
                 _connectTimes++;
                 if (_connectTimes < 10 )
@@ -297,7 +297,7 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
                     return;
                 }
             }
-            var rx = trix.Reply as CpsConnectReply;
+            var rx = trip.Reply as CpsConnectReply;
             if (!rx.Success )
             {
                 _connectTimes++;
@@ -327,15 +327,15 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
         }
         private void _passwordTrip_OnFinished(object sender, EventArgs e)
         {
-            var trix = sender as UeRoundTrip;
-            if (trix == null)
+            var trip = sender as UeRoundTrip;
+            if (trip == null)
             {
                 return;
             }
-            switch (trix.FinishType)
+            switch (trip.FinishType)
             {
                 case TripFinishType.Success:
-                    var r = trix.Reply as CpsPasswordReply;
+                    var r = trip.Reply as CpsPasswordReply;
                     switch (r.Result)
                     {
                         case 0: // Password error;
@@ -347,7 +347,7 @@ namespace Ralmevik.TELDAREL.Cps.Core.PipeLine
                                 // The same request object is resent, so every retry carries the
                                 // same password. It goes in a new trip: the pipeline must see this
                                 // one finished, else it waits it out and reports a timeout.
-                                var retry = new UeRoundTrip(trix.Request) { TimeoutDely = 1000, BreakIfFailure = true };
+                                var retry = new UeRoundTrip(trip.Request) { TimeoutDely = 1000, BreakIfFailure = true };
                                 retry.OnFinished += _passwordTrip_OnFinished;
                                 this._context.Enqueue(retry);
                                 return;
