@@ -31,15 +31,15 @@ namespace Ralmevik.TELDAREL.Cps.Helpers
             var s = r.ReadString();
             return s;
         }
-        public static void WriteStringEx(this BinaryWriter r, string txt)
+        public static void WriteStringEx(this BinaryWriter w, string txt)
         {
             if (String.IsNullOrEmpty(txt))
             {
-                r.Write(false);
+                w.Write(false);
                 return;
             }
-            r.Write(true);
-            r.Write(txt);
+            w.Write(true);
+            w.Write(txt);
         }
 
         /// <summary>
@@ -47,8 +47,8 @@ namespace Ralmevik.TELDAREL.Cps.Helpers
         /// </summary>
         public static string ReadASCIIStringEx(this BinaryReader r, int cnt, bool trim = true)
         {
-            var txt = r.ReadBytes(cnt);
-            var s = Encoding.ASCII.GetString(txt);
+            var bytes = r.ReadBytes(cnt);
+            var s = Encoding.ASCII.GetString(bytes);
             if (trim)
             {
                 return s.Trim(new char[] { '\0' }).Trim();
@@ -101,19 +101,19 @@ namespace Ralmevik.TELDAREL.Cps.Helpers
             {
                 return 0;
             }
-            var len = Encoding.ASCII.GetBytes(txt);
-            if(len.Length >= maxLen)
+            var bytes = Encoding.ASCII.GetBytes(txt);
+            if(bytes.Length >= maxLen)
             {
                 return maxLen;
             }
-            return len.Length;
+            return bytes.Length;
         }
 
         public static string ReadStringGBK(this BinaryReader r, int cnt, bool trim = true)
         {
 
-            var txt = r.ReadBytes(cnt);
-            var s = Encoding.GetEncoding("GBK").GetString(txt);
+            var bytes = r.ReadBytes(cnt);
+            var s = Encoding.GetEncoding("GBK").GetString(bytes);
             if (trim)
             {
                 return s.Trim(new char[] { '\0' }).Trim();

@@ -10,6 +10,6 @@ namespace Ralmevik.TELDAREL.Cps.Interfaces
     {
         void R(BinaryReader r);
 
-        void W(BinaryWriter r);
+        void W(BinaryWriter w);
     }
 }
