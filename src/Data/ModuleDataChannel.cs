@@ -113,8 +113,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 cd.Polite = r.ReadByte();
                 cd.EnhanceEncryption = r.ReadByte();
                 cd.SecretIndex = r.ReadByte();
-                byte bValues1 = r.ReadByte();
-                cd.BValues1.Read(bValues1);
+                cd.BValues1.Read(r.ReadByte());
 
                 cd.SignalType = r.ReadByte();
                 cd.Roaming = r.ReadByte();
@@ -138,8 +137,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 cd.RxGroupListIndex = r.ReadUInt16();
                 cd.OffsetDir = r.ReadByte();
                 cd.Step = r.ReadByte();
-                byte bValues3 = r.ReadByte();
-                cd.BitEncrypt.Read(bValues3);
+                cd.BitEncrypt.Read(r.ReadByte());
                 cd.LoneWork = r.ReadByte();
                 cd.OffsetFrequenry = r.ReadUInt32();
 

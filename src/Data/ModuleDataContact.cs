@@ -142,8 +142,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 var names = Encoding.GetEncoding("GBK").GetBytes(contact.Name);
                 // This byte holds the GBK byte length of the name, not the character count.
                 w.Write((byte)names.Length);//u8 nameLen;
-                var flagByte = contact.GetFlagsByte();
-                w.Write(flagByte);//u8 flags;
+                w.Write(contact.GetFlagsByte());//u8 flags;
                 var codeBuff = BitConverter.GetBytes(contact.Code);
                 // Only the low three bytes of Code are written, matching the 24-bit field; higher
                 // bits are dropped.
@@ -180,7 +179,6 @@ namespace Ralmevik.TELDAREL.Cps.Data
             ushort idx = (ushort)(i + 1);
             // New contacts default to their own slot index as the code, or to the all-call code.
             var c = new PCallInfo(idx) { Type = type, Code = type == PCallInfoType.AllCall ? AllCallCode : (uint)idx };
-            var newc = c;
             PCallInfo last = null;
             if (L.Count > 0)
             {
@@ -194,9 +192,9 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 last.NextNode = idx;
             }
 
-            _array[i] = newc;
-            L.Add(newc);
-            return newc;
+            _array[i] = c;
+            L.Add(c);
+            return c;
         }
 
         public void Delete(int idx)

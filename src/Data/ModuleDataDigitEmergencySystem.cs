@@ -64,7 +64,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
 		public override void R(BinaryReader r)
 		{
 			this.AvailableSysNumber = r.ReadUInt16();
-			var r2 = r.ReadUInt16(); //r1
+			r.ReadUInt16(); //r1
 
 			for (int i = 0; i < this.AvailableSysNumber; i++)
 			{

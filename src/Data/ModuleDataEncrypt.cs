@@ -44,7 +44,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
             // The first table has 10 fixed entries with an ENC_INFO_LEN-byte ASCII key. The second
             // has 10 entries, each with eight 32-bit words.
             this.EncryptInfo.EncryptAlgID = r.ReadByte();
-            var o1 = r.ReadByte();//R1
+            r.ReadByte();//R1
 
             for (int i = 0; i < 10; i++)
             {
@@ -57,7 +57,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 this.EncryptInfo.EncList.Add(c);
             }
 
-            var o2 = r.ReadInt16();//pad
+            r.ReadInt16();//pad
 
             for (int i = 0; i < 10; i++)
             {

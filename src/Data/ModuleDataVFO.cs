@@ -75,8 +75,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 vI.EnhanceEncryption = r.ReadByte();
                 vI.SecretIndex = r.ReadByte();
                 // One byte carries eight boolean flags, unpacked by BitValues1.Read.
-                var flag = r.ReadByte();
-                vI.BValues1.Read(flag);                
+                vI.BValues1.Read(r.ReadByte());                
                 vI.SignalType = r.ReadByte();
                 vI.Roaming = r.ReadByte();
                 vI.EmergencySys = r.ReadByte();
@@ -96,8 +95,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 vI.RxGroupListIndex = r.ReadUInt16();
                 vI.OffsetDir = r.ReadByte();
                 vI.Step = r.ReadByte();
-                var flagEncrypt = r.ReadByte();
-                vI.BitEncrypt.Read(flagEncrypt);                
+                vI.BitEncrypt.Read(r.ReadByte());                
                 vI.LoneWork = r.ReadByte();
                 vI.OffsetFrequenry = r.ReadUInt32();
 
