@@ -87,8 +87,7 @@ namespace Ralmevik.TELDAREL.Cps.Core
                 // stays open and CurrentFile stays as a new, empty file.
                 if (e.Succes)
                 {
-                    var _memory = dataReadTask.DataReaded.ToArray();
-                    CurrentFile.BuildByData(new DataLayout(_memory));
+                    CurrentFile.BuildByData(new DataLayout(dataReadTask.DataReaded.ToArray()));
                     this.ThrowFileLoaded();
                     this._pipeLine.Close();
                 }

@@ -143,8 +143,7 @@ namespace Ralmevik.TELDAREL.Cps.DTO
         public void Remove(ChannelInfo ci)
         {
             // Count only drops when the channel was actually in the list.
-            var b = ChannelList.Remove(ci);
-            if (b)
+            if (ChannelList.Remove(ci))
                 Count--;
         }
         /// <summary>

@@ -17,8 +17,7 @@ namespace Ralmevik.TELDAREL.Cps.DTO
         {
             this.RadioName = name;
             var nameBytes = Encoding.ASCII.GetBytes(name);
-            var nLen = nameBytes.Length;
-            this.NameLen = (byte)nLen;
+            this.NameLen = (byte)nameBytes.Length;
         }
     }
 }

@@ -8,13 +8,11 @@ namespace Ralmevik.TELDAREL.Cps.Helpers
     {
         public static bool ReadBool(this BinaryReader r)
         {
-            var v = r.ReadByte();
-            return v != 0;
+            return r.ReadByte() != 0;
         }
         public static void WriteBoolEx(this BinaryWriter w, bool v)
         {
-            byte b = (Byte)(v ? 1 : 0);
-            w.Write(b);
+            w.Write((Byte)(v ? 1 : 0));
         }
 
         /// <summary>
@@ -28,8 +26,7 @@ namespace Ralmevik.TELDAREL.Cps.Helpers
             {
                 return null;
             }
-            var s = r.ReadString();
-            return s;
+            return r.ReadString();
         }
         public static void WriteStringEx(this BinaryWriter w, string txt)
         {

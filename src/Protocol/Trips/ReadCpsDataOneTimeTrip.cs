@@ -60,10 +60,9 @@ namespace Ralmevik.TELDAREL.Cps.Protocol.Trips
 
             var readReply = (reply as ReadCpsDataReply);
             _rcvData.AddRange(readReply.DataBytes);
-            var dataReadedCount = readReply.DataBytes.Length;
             // Progress is raised for each chunk before the completion check, so the last chunk is
             // reported before OnFinished.
-            ThrowDataRead(dataReadedCount);
+            ThrowDataRead(readReply.DataBytes.Length);
 
             //如果终端已经发送数据完毕
             if (_rcvData.Count >= CountToRead)

@@ -47,14 +47,12 @@ namespace Ralmevik.TELDAREL.Cps.Protocol.Trips
             // The callback's second argument is added to Writed, and each call counts one frame in
             // SN. Neither counter is reset, so calling GetBytesData again continues from the
             // earlier totals.
-            var hostBytes =new BytesDataDefault(data, (a, b) =>
+            return new BytesDataDefault(data, (a, b) =>
             {
                 Writed += b;
                 SN++;
                 ThrowOnDataHandled();
             });
-            
-            return hostBytes;
         }
 
         /// <summary>
