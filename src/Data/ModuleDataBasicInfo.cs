@@ -10,10 +10,6 @@ namespace Ralmevik.TELDAREL.Cps.Data
     //设备概要信息数据
     public sealed class ModuleDataBasicInfo : ModuleData
     {
-        /// <summary>
-        /// 264: The six field lengths come from the module's parameter bytes, so R and W depend on
-        /// this method having run first.
-        /// </summary>
         static readonly DateTime _zTime = new DateTime(2018, 1, 1);
 
         public const int LengthOfLastWriteTimeStampBytes = 24;
@@ -70,6 +66,10 @@ namespace Ralmevik.TELDAREL.Cps.Data
             BasicInfo = new UeDeviceBasicInfo();
         }
 
+        /// <summary>
+        /// The six field lengths come from the module's parameter bytes, so R and W depend on this
+        /// method having run first.
+        /// </summary>
         protected override void ParserParamBytes(BinaryReader r)
         {
             MAX_SERIAL_NUM_LEN = r.ReadByte();
