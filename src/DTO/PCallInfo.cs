@@ -61,7 +61,7 @@ namespace Ralmevik.TELDAREL.Cps.DTO
         {
             // The low 24 bits come from Code and the top byte from Type. Code 0x123456 with Type 2
             // gives 0x02123456.
-            return (Code & 0x00ffffff) | ((uint)(Byte)Type << 24);
+            return (Code & Data.ModuleDataContact.AllCallCode) | ((uint)(Byte)Type << 24);
         }
 
         public Byte[] GetNameBytes()
