@@ -228,10 +228,10 @@ namespace Ralmevik.TELDAREL.Cps.Data
                     code.ContentString = sb.Replace('E', '*').Replace('F', '#').ToString();
                 }
 
-                var d = 16 - l;
-                if (d > 0)
+                var unusedLength = 16 - l;
+                if (unusedLength > 0)
                 {
-                    r.BaseStream.Seek(d, SeekOrigin.Current);
+                    r.BaseStream.Seek(unusedLength, SeekOrigin.Current);
                 }
 
                 this.DtmfEncList.Add(code);
@@ -319,12 +319,12 @@ namespace Ralmevik.TELDAREL.Cps.Data
                     if (l > 0)
                     {
                         w.Write(c.Content);
-                        int tl = 16 - l;
-                        if (tl > 0)
+                        int unusedLength = 16 - l;
+                        if (unusedLength > 0)
                         {
                             // Seeking leaves the remaining bytes of the area as they already were
                             // in the stream, rather than writing zeros.
-                            w.Seek(tl, SeekOrigin.Current);
+                            w.Seek(unusedLength, SeekOrigin.Current);
                         }
                     }
                     else

@@ -95,11 +95,11 @@ namespace Ralmevik.TELDAREL.Cps.Data
 
 			// Skips the unused slots so the reader ends after the whole fixed-size block. This
 			// relies on each entry being SINGLE_SIZE bytes long.
-			var d = this.MAX_SYS_NUM - this.SystemInfoList.Count;
+			var unusedSlotCount = this.MAX_SYS_NUM - this.SystemInfoList.Count;
 
-			if (d > 0)
+			if (unusedSlotCount > 0)
 			{
-				r.BaseStream.Seek((this.SINGLE_SIZE * d), System.IO.SeekOrigin.Current);
+				r.BaseStream.Seek((this.SINGLE_SIZE * unusedSlotCount), System.IO.SeekOrigin.Current);
 			}
 		}
 
@@ -121,13 +121,13 @@ namespace Ralmevik.TELDAREL.Cps.Data
 				w.WriteStringGBKWithMaxLength(dinfo.Name, this.SYS_NAME_LEN);
 			}
 
-			var d = this.MAX_SYS_NUM - this.SystemInfoList.Count;
+			var unusedSlotCount = this.MAX_SYS_NUM - this.SystemInfoList.Count;
 
-			if (d > 0)
+			if (unusedSlotCount > 0)
 			{
 				// Zero-fill for unused slots, e.g. 2 missing entries of 16 bytes each write 32
 				// zero bytes.
-				w.Write(new byte[this.SINGLE_SIZE * d]);
+				w.Write(new byte[this.SINGLE_SIZE * unusedSlotCount]);
 			}
 		}
 

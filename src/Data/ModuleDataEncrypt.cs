@@ -99,12 +99,12 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 w.Write(c.Reserved1);
                 w.Write(c.Reserved2);
                 var len = w.WriteASCIIStringEx(c.Content, this.ENC_INFO_LEN);
-                var d = this.ENC_INFO_LEN - len;
-                if (d > 0)
+                var unusedLength = this.ENC_INFO_LEN - len;
+                if (unusedLength > 0)
                 {
                     // Any unused tail of the key field is skipped, not zeroed, which keeps each
                     // entry's length fixed.
-                    w.Seek(d, SeekOrigin.Current);
+                    w.Seek(unusedLength, SeekOrigin.Current);
                 }
             }
 
