@@ -87,12 +87,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             // first eight characters (16 bytes) and written back into the box.
             if (buff.Length > _m.Data.SYS_NAME_LEN)
             {
-                int cut = ControlValue.Length;
-                while (cut > 0 && _gbk.GetByteCount(ControlValue.Substring(0, cut)) > _m.Data.SYS_NAME_LEN)
-                {
-                    cut--;
-                }
-                ControlValue = ControlValue.Substring(0, cut);
+                ControlValue = _gbk.CutToByteCount(ControlValue, _m.Data.SYS_NAME_LEN);
                 txt_Name.Value = ControlValue;
                 // Rewriting the value moves the caret, so put it back at the end of the shortened
                 // text.

@@ -343,12 +343,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
             if (bs.Length > _m.Data.MAX_SCAN_LISTNAME_LEN)
             {
-                int cut = listname.Length;
-                while (cut > 0 && _gbk.GetByteCount(listname.Substring(0, cut)) > _m.Data.MAX_SCAN_LISTNAME_LEN)
-                {
-                    cut--;
-                }
-                listname = listname.Substring(0, cut);
+                listname = _gbk.CutToByteCount(listname, _m.Data.MAX_SCAN_LISTNAME_LEN);
                 // Assigning Text raises this handler again, so the shortened name is checked a
                 // second time. The caret is moved to the end so typing continues after the cut.
                 txt_Name.Text = listname;

@@ -485,12 +485,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             byte[] bname = _gbk.GetBytes(name);
             if (bname.Length > _m.Data.ZONE_NAME_LEN)
             {
-                int cut = name.Length;
-                while (cut > 0 && _gbk.GetByteCount(name.Substring(0, cut)) > _m.Data.ZONE_NAME_LEN)
-                {
-                    cut--;
-                }
-                name = name.Substring(0, cut);
+                name = _gbk.CutToByteCount(name, _m.Data.ZONE_NAME_LEN);
                 // Assigning Text raises TextChanged again. The second pass is already within the
                 // byte limit, so it falls through to update the zone without truncating again.
                 txt_Name.Text = name;

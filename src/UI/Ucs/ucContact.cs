@@ -1,4 +1,5 @@
 using Ralmevik.TELDAREL.Cps.DTO;
+using Ralmevik.TELDAREL.Cps.Helpers;
 using Ralmevik.TELDAREL.Cps.Properties;
 
 using System;
@@ -130,12 +131,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             var txt = this.txt_Name.Text.Trim();
             if (this._gbk.GetBytes(txt).Length > MaxNameBytes)
             {
-                int cut = txt.Length;
-                while (cut > 0 && this._gbk.GetByteCount(txt.Substring(0, cut)) > MaxNameBytes)
-                {
-                    cut--;
-                }
-                txt = txt.Substring(0, cut);
+                txt = this._gbk.CutToByteCount(txt, MaxNameBytes);
                 this.txt_Name.Text = txt;
                 this.txt_Name.SelectionStart = this.txt_Name.Text.Length;
             }
