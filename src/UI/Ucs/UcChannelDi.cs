@@ -336,20 +336,10 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             uc_AutoRoaming.ValueOn = ci.BValues1.AutoRoaming;
             uc_AESMode.ValueOn = _ci.BValues1.AESMode;//AES加密模式
             uc_TalkCtrl.ValueOn = _ci.BValues1.TalkCtrl;//脱网控制
-            // This repeats the AES-mode dependency from uc_AESMode_CheckStateChanged, so the
-            // loaded state is consistent whether or not setting ValueOn raises that event. With
-            // AES mode off, the three dependent boxes are cleared, so the next save writes false
-            // for them.
-            bool aesModeOn = this.uc_AESMode.ValueOn;
-            uc_AESAuthenticateEnable.Enabled = aesModeOn;
-            uc_MicConfirmed.Enabled = aesModeOn;
-            uc_AutoRoaming.Enabled = aesModeOn;
-            if (!aesModeOn)
-            {
-                uc_AESAuthenticateEnable.ValueOn = aesModeOn;
-                uc_MicConfirmed.ValueOn = aesModeOn;
-                uc_AutoRoaming.ValueOn = aesModeOn;
-            }
+            // The AES-mode dependency is applied here too, so the loaded state is consistent whether
+            // or not setting ValueOn raises CheckStateChanged. With AES mode off, the three
+            // dependent boxes are cleared, so the next save writes false for them.
+            uc_AESMode_CheckStateChanged(this, EventArgs.Empty);
             // The help text holds {0} and {1} placeholders. With ValueMaxLen 32, it reads 16 and
             // 32. Once replaced, later calls find nothing to replace until ChangeLanguage reloads
             // the text.

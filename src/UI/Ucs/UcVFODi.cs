@@ -154,19 +154,10 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             uc_MicConfirmed.ValueOn = _vi.BValues1.MicConfirmed;
             uc_AutoRoaming.ValueOn = vi.BValues1.AutoRoaming;
             uc_AESMode.ValueOn = _vi.BValues1.AESMode;
-            // Same rule as uc_AESMode_CheckStateChanged. AES authentication, mic confirmation and
+            // The rule of uc_AESMode_CheckStateChanged: AES authentication, mic confirmation and
             // auto roaming are usable only with AES mode on, and are forced off otherwise, so
-            // BindValues then writes false for them. Keep both places in step.
-            bool enable = uc_AESMode.ValueOn;
-            uc_AESAuthenticateEnable.Enabled = enable;
-            uc_MicConfirmed.Enabled = enable;
-            uc_AutoRoaming.Enabled = enable;
-            if (!enable)
-            {
-                uc_AESAuthenticateEnable.ValueOn=enable;
-                uc_MicConfirmed.ValueOn=enable;
-                uc_AutoRoaming.ValueOn=enable;
-            }
+            // BindValues then writes false for them.
+            uc_AESMode_CheckStateChanged(this, EventArgs.Empty);
             uc_EncGrp.SetDDLValue((o) =>
             {
                 if (!(o is LangchangeAbleText<byte> l)) return false;
