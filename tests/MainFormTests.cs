@@ -33,6 +33,21 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         }
 
         [Fact]
+        public void PagesClosedWithTheirFileStopListeningForDataChanges()
+        {
+            int Listeners() => ((Delegate)typeof(App).GetField("DataChangeToUI", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(App.Instance))?.GetInvocationList().Length ?? 0;
+            var before = Listeners();
+            Show<Modules.FrmZoneModule>("ZoneModule");
+            Show<Modules.FrmScanListModule>("ScanListModule");
+            Show<Modules.frm_RoamingModule>("RoamingModule");
+            Assert.Equal(before + 3, Listeners());
+
+            Ui.Run(() => Form.OpenFile(Template));
+
+            Assert.Equal(before, Listeners());
+        }
+
+        [Fact]
         public void SavingOverTheTemplateIsRefused()
         {
             var before = File.ReadAllBytes(Template);

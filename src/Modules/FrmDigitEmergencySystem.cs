@@ -54,13 +54,15 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             uc_RevertChannel.SelectIndexChanged += (s, e) => { GetCurrentItemValue(); };
             uc_ImpoliteRetries.ValueChanged += (s, e) => { GetCurrentItemValue(); };
 
-            // Any application-wide data change rebuilds the list of systems; a page closed with its
-            // file stays subscribed, and does nothing.
-            App.Instance.DataChangeToUI += (s, e) =>
+            // Any application-wide data change rebuilds the list of systems, until the page is
+            // disposed.
+            EventHandler rebind = (s, e) =>
             {
                 if (!IsDisposed)
                     BindData();
             };
+            App.Instance.DataChangeToUI += rebind;
+            Disposed += (s, e) => App.Instance.DataChangeToUI -= rebind;
 
             txt_Name.OnTextBoxTextChanged += Txt_Name_OnTextBoxTextChanged;
 

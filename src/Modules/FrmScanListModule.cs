@@ -42,13 +42,15 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 BindData();
             }
 
-            // Rebinds whenever application data changes, not only on activation. A page closed
-            // with its file stays subscribed, and does nothing.
-            App.Instance.DataChangeToUI += delegate
+            // Rebinds whenever application data changes, not only on activation, until the page
+            // is disposed.
+            EventHandler rebind = delegate
             {
                 if (!IsDisposed)
                     BindData();
             };
+            App.Instance.DataChangeToUI += rebind;
+            Disposed += delegate { App.Instance.DataChangeToUI -= rebind; };
         }
 
         protected override void OnActivated(EventArgs e)

@@ -42,8 +42,10 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             InitToken();
             flowLayoutPanel3.FlowDirection = FlowDirection.LeftToRight;
 
-            // Rebinds whenever the application reports changed data, unless closed with its file.
-            App.Instance.DataChangeToUI += (s, e) => { if (!IsDisposed) BindUi(); };
+            // Rebinds whenever the application reports changed data, until the page is disposed.
+            EventHandler rebind = (s, e) => { if (!IsDisposed) BindUi(); };
+            App.Instance.DataChangeToUI += rebind;
+            Disposed += (s, e) => App.Instance.DataChangeToUI -= rebind;
 
             // MData can be null here; BindUi also returns early on null, so binding later through
             // DataChangeToUI still works.

@@ -138,13 +138,14 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             dgv_Channel2.UseDoubleBuffer();
             _m = m;
 
-            // Any data change pushed by App rebinds the page. A page closed with its file stays
-            // subscribed, and does nothing.
-            App.Instance.DataChangeToUI += delegate
+            // Any data change pushed by App rebinds the page, until the page is disposed.
+            EventHandler rebind = delegate
             {
                 if (!IsDisposed)
                     BindData();
             };
+            App.Instance.DataChangeToUI += rebind;
+            Disposed += delegate { App.Instance.DataChangeToUI -= rebind; };
             BindData();
         }
 

@@ -29,12 +29,14 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             if (_m.MData != null)
                 BindData();
 
-            // A page closed with its file stays subscribed, and does nothing.
-            App.Instance.DataChangeToUI += (s, e) =>
+            // Rebinds on every data change, until the page is disposed.
+            EventHandler rebind = (s, e) =>
             {
                 if (!IsDisposed)
                     BindData();
             };
+            App.Instance.DataChangeToUI += rebind;
+            Disposed += (s, e) => App.Instance.DataChangeToUI -= rebind;
         }
 
         private System.ComponentModel.IContainer components = null;
