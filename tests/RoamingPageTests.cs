@@ -35,6 +35,18 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         }
 
         [Fact]
+        public void APageWithNoRoamingDataInItsFileOpensEmpty()
+        {
+            // A file whose image holds no roaming block leaves the module without data.
+            var module = new RoamingModule(Core.App.Instance.ModuleService, Core.App.Instance.CurrentFile);
+            Ui.Run(() =>
+            {
+                module.Show((WeifenLuo.WinFormsUI.Docking.DockPanel)Form.Controls.Find("dockPanel", true)[0]);
+                Assert.Equal(0, Find<ListView>(Mouse.Field<frm_RoamingModule>(module, "_panel"), "lv_Scanlists").Items.Count);
+            });
+        }
+
+        [Fact]
         public void TheFirstListStaysSelectedAndEditableAfterALanguageSwitch()
         {
             var page = Show<frm_RoamingModule>("RoamingModule");

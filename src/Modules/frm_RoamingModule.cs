@@ -159,15 +159,16 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             var result = si.Channels.Exists(a => a == chn.Index);
             if (e.Item.Checked)
             {
-                // A list holds at most 8 channels, and the same channel only once. Resetting
-                // Checked re-enters this handler on the uncheck path. For a rejected ninth pick
-                // that path finds no entry and only refreshes the count.
+                // A list holds at most 8 channels, and the same channel only once; a channel
+                // already in the list keeps its tick. Resetting Checked re-enters this handler on
+                // the uncheck path. For a rejected ninth pick that path finds no entry and only
+                // refreshes the count.
                 if (!result && si.Channels.Count < 8)
                 {
                     si.Channels.Add((short)chn.Index);
                     _RoamingListChannels.Add(chn);
                 }
-                else
+                else if (!result)
                     e.Item.Checked = false;
             }
             else
@@ -238,7 +239,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             this.RoamingName.Text = lang.GetString("RoamingModule.RoamingName");            
             // Every list name is rebuilt from the localized prefix plus its 1-based position, so
             // the third list ends in "3". Names edited by hand are overwritten.
-            for (int i = 0; i < _m.MData.List.Count; i++)
+            for (int i = 0; i < (_m.MData?.List?.Count ?? 0); i++)
             {
                 _m.MData.List[i].Name = lang.GetString("RoamingListInfo.Name") + $"{i + 1}";
             }
