@@ -33,6 +33,28 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         }
 
         [Fact]
+        public void ZonesOfTheSameNameShowTheirOwnChannelsAndAListEditRenames()
+        {
+            var page = Show<FrmZoneModule>("ZoneModule");
+            Ui.Run(() =>
+            {
+                var zones = Find<ListView>(page, "lv_main");
+                Tool(page, "btn_Create");
+                zones.Items[1].Selected = true;
+                Find<TextBox>(page, "txt_Name").Text = "UHF Zone";
+                zones.Items[0].Selected = true;
+                // The new zone holds channel 0 alone, the first zone more.
+                Assert.Equal(Data.Zn.ZoneInfoList[0].ChannelList.Count, Find<DataGridView>(page, "dgv_Channel2").Rows.Count);
+                zones.Items[1].Selected = true;
+                Assert.Equal(1, Find<DataGridView>(page, "dgv_Channel2").Rows.Count);
+                typeof(ListView).GetMethod("OnAfterLabelEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(zones, new object[] { new LabelEditEventArgs(1, "Site Zone") });
+            });
+
+            Assert.Equal(new[] { "UHF Zone", "Site Zone" }, SaveAndReopen().Zn.ZoneInfoList.Select(z => z.Name));
+        }
+
+        [Fact]
         public void ChannelsAreAddedReorderedAndRemoved()
         {
             var page = Show<FrmZoneModule>("ZoneModule");

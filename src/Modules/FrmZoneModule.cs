@@ -50,6 +50,11 @@ namespace Ralmevik.TELDAREL.Cps.Modules
         private List<ChannelData> dgv2_chs = new List<ChannelData>();
 
         /// <summary>
+        /// The zone whose channels the grids show.
+        /// </summary>
+        private ZoneInfo _boundZone;
+
+        /// <summary>
         /// 表示被选择的Channel列表中行坐标
         /// </summary>
         private int dgv1_rowindex;
@@ -279,6 +284,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
         private void BindDgvData()
         {
             ZoneInfo z = lv_main.GetSelectedTag<ZoneInfo>();
+            _boundZone = z;
 
             dgv_Channel1.DataSource = null;
             dgv_Channel2.DataSource = null;
@@ -365,10 +371,9 @@ namespace Ralmevik.TELDAREL.Cps.Modules
                 return;
             }
 
-            // The comparison is by trimmed name, not by object. Selecting a zone whose name
-            // matches the text box (including the reselect done by BindData) keeps the pending
-            // ticks and skips the grid rebind.
-            if (lv_main.GetSelectedTag<ZoneInfo>()?.Name.TrimEnd() == txt_Name.Text.Trim())
+            // Selecting the zone the grids already show (including the reselect done by BindData)
+            // keeps the pending ticks and skips the grid rebind.
+            if (lv_main.GetSelectedTag<ZoneInfo>() == _boundZone)
             {
                 return;
             }
@@ -477,6 +482,17 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             _m.Data.Clear();
             BindData();
             txt_Name.Text = "";
+        }
+
+        /// <summary>
+        /// A name typed into the list is stored through the name box, which cuts it to its byte
+        /// limit and shows it in the list.
+        /// </summary>
+        private void lv_main_AfterLabelEdit(object sender, LabelEditEventArgs e)
+        {
+            e.CancelEdit = true;
+            if (e.Label != null)
+                txt_Name.Text = e.Label;
         }
 
         private void txt_Name_TextChanged(object sender, EventArgs e)
@@ -1154,6 +1170,7 @@ namespace Ralmevik.TELDAREL.Cps.Modules
             this.lv_main.TabIndex = 12;
             this.lv_main.UseCompatibleStateImageBehavior = false;
             this.lv_main.View = View.Details;
+            this.lv_main.AfterLabelEdit += new LabelEditEventHandler(this.lv_main_AfterLabelEdit);
             this.lv_main.SelectedIndexChanged += new EventHandler(this.lv_Scanlists_SelectedIndexChanged);
             // 
             // colName
