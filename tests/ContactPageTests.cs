@@ -40,9 +40,13 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         public void NameAndNumberAreEditedInTheGridWithinTheLimitAndInThePopupEditor()
         {
             Click("mm_C1");
+            Click("mm_C1");
             Ui.Run(() =>
             {
                 Edit(1, "colName", "Base");
+                // The name slot holds 16 bytes: a Chinese character, two bytes, no longer fits
+                // after fifteen letters.
+                Edit(2, "colName", "ABCDEFGHIJKLMNO中P");
                 // The number may not pass 16776415: the key that would pass it gives the limit.
                 Edit(1, "colNum", "1677641x9");
                 // A click on the second row's Edit button opens the popup editor.
@@ -57,6 +61,7 @@ namespace Ralmevik.TELDAREL.Cps.Tests
             var contacts = SaveAndReopen().Ct.L;
             Assert.Equal(("Field", 4321u, PCallInfoType.GroupCall), (contacts[0].Name, contacts[0].Code, contacts[0].Type));
             Assert.Equal(("Base", 16776415u), (contacts[1].Name, contacts[1].Code));
+            Assert.Equal("ABCDEFGHIJKLMNOP", contacts[2].Name);
         }
 
         [Fact]

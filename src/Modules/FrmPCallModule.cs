@@ -318,17 +318,18 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 
         private void Cells_KeyPress(object sender, KeyPressEventArgs e)
         {
-            string text = (sender as DataGridViewTextBoxEditingControl).Text;
+            var box = (DataGridViewTextBoxEditingControl)sender;
+            // The check runs on the text as it would be with this key typed over the selection.
+            string text = box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, e.KeyChar.ToString());
             if (string.IsNullOrEmpty(text))
             {
                 return;
             }
 
-            // Typing is blocked once the name's GBK byte count exceeds PHONE_NAME_LEN - 1;
-            // backspace still passes. The check runs on the text before the pressed key is added.
-            // Example: with PHONE_NAME_LEN 16, a name of eight Chinese characters is 16 bytes, so
-            // further keys are rejected.
-            if (_gbk.GetBytes(text).Length > _m.Data.PHONE_NAME_LEN - 1 && e.KeyChar != '\b')
+            // A key is blocked when it would take the name's GBK byte count past PHONE_NAME_LEN;
+            // backspace still passes. Example: with PHONE_NAME_LEN 16, a name of fifteen ASCII
+            // characters takes one more ASCII key but no Chinese character.
+            if (_gbk.GetBytes(text).Length > _m.Data.PHONE_NAME_LEN && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
