@@ -103,11 +103,19 @@ namespace Ralmevik.TELDAREL.Cps.Tests
                     an = Mouse.Field<UcChannelAn>(page, "_ucAn");
                     Find<ucTextPresentation>(an, "txt_Name").Value = name;
                     Find<Button>(an, "btn_OK").PerformClick();
+                    // The editor stays open with the refused name, for it to be mended.
+                    Assert.True(Mouse.Field<PopupControl.Popup>(page, "_popup1").Visible);
+                    Assert.Equal(name, Find<ucTextPresentation>(an, "txt_Name").Value);
                 });
                 Assert.Equal(new[] { Text("ChannelModule.Editor.NameLenError") }, boxes);
             }
             Ui.Run(() =>
             {
+                Mouse.Click(grid, 0, 3);
+                var di = Mouse.Field<UcChannelDi>(page, "_ucDi");
+                Find<ucTextPresentation>(di, "txt_Name").Value = "";
+                Find<Button>(di, "btn_OK").PerformClick();
+                Assert.True(Mouse.Field<PopupControl.Popup>(page, "_popup1").Visible);
                 Mouse.Click(grid, 0, 0);
                 Find<ucNumberPresentation>(an, "uc_Rx").Value = 520m;
                 Assert.Equal(400m, Find<ucNumberPresentation>(an, "uc_Rx").Value);

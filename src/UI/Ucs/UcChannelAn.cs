@@ -370,13 +370,13 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         private void btn_OK_Click(object sender, EventArgs e)
         {
             uc_RxCtcssCdcss.GetValue();
-            BindValues();
+            if (!BindValues()) return;
             // Rebinding after the save redisplays what was actually stored. For example, the scan
             // checkbox turns off when no list was chosen.
             BindChannel(Channels[CurrentIndex], CurrentIndex);
             OnOk?.Invoke(this, EventArgs.Empty);
         }
-        private void BindValues()
+        private bool BindValues()
         {
             var name = txt_Name.Value.Trim();
             if (name.Length == 0)
@@ -384,7 +384,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
                 MessageBoxEx.Warn("ChannelModule.Editor.NameLenError", "ChannelModule.Editor.Warn");
                 // A rejected name returns before any field is written, so the other edits on the
                 // panel are not stored for this channel.
-                return;
+                return false;
             }
 
             //note:要判断汉字或非汉字情况
@@ -392,7 +392,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             if (Encoding.GetEncoding("GBK").GetBytes(name).Length > txt_Name.ValueMaxLen)
             {
                 MessageBoxEx.Warn("ChannelModule.Editor.NameLenError", "ChannelModule.Editor.Warn");
-                return;
+                return false;
             }
             _ci.Name = name;
 
@@ -573,6 +573,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             {
                 MessageBoxEx.Error("G.Error", ex.Message);
             }
+            return true;
         }
         /// <summary>
         /// 紧急报警系统
@@ -618,8 +619,9 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 
         private void btn_Next_Click(object sender, EventArgs e)
         {
-            // The current panel is written back before moving, so edits carry over when stepping.
-            BindValues();
+            // The current panel is written back before moving, so edits carry over when stepping;
+            // a refused name keeps the editor on the current channel.
+            if (!BindValues()) return;
             int idx = CurrentIndex + 1;
             if (idx >= Channels.Count)
             {
@@ -631,7 +633,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 
         private void btn_Prev_Click(object sender, EventArgs e)
         {
-            BindValues();
+            if (!BindValues()) return;
             var idx = CurrentIndex - 1;
             if (idx < 0)
             {

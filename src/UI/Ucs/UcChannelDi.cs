@@ -559,21 +559,22 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         /// <param name="e">参数</param>
         private void btn_OK_Click(object sender, EventArgs e)
         {
-            // Values are written to the channel before OnOk lets the host close the window.
-            BindValues();
+            // Values are written to the channel before OnOk lets the host close the window. A refused
+            // name keeps the editor open with its edits.
+            if (!BindValues()) return;
             OnOk?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
         /// 将编辑界面的值回填到信道类
         /// </summary>
-        private void BindValues()
+        private bool BindValues()
         {
             string name = txt_Name.Value.Trim();
             if (name.Length == 0)
             {
                 MessageBoxEx.Warn("ChannelModule.Editor.NameLenError", "ChannelModule.Editor.Warn");
-                return;
+                return false;
             }
 
             // The limit is the file's name field (ValueMaxLen, CHAN_NAME_LEN) counted in GBK bytes,
@@ -584,7 +585,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             if (Encoding.GetEncoding("GBK").GetBytes(name).Length > txt_Name.ValueMaxLen)
             {
                 MessageBoxEx.Warn("ChannelModule.Editor.NameLenError", "ChannelModule.Editor.Warn");
-                return;
+                return false;
             }
             _ci.Name = name;
             // The control shows MHz and the channel stores Hz. For example, 438.5 becomes
@@ -720,12 +721,12 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
 
             if (App.Instance.CurrentFile == null)
             {
-                return;
+                return true;
             }
 
             if (App.Instance.CurrentFile.Data.Get<ModuleDataDigitEmergencySystem>((byte)ModuleType.DigitEmergencySystem) == null)
             {
-                return;
+                return true;
             }
 
 
@@ -787,6 +788,7 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
             _ci.BitEncrypt.DataEncrypt = this.uc_MsgEncrypt.ValueOn;
             _ci.BitEncrypt.EnhancedEncrypt = ((this.uc_EncrptyType.Value as EncrptyTypeInfo)?.Value ?? 0) == 1 ? true : false;
             txt_Name.ValueHelpeText = txt_Name.ValueHelpeText.Replace("{0}", string.Format("{0}", txt_Name.ValueMaxLen / 2)).Replace("{1}", string.Format("{0}", txt_Name.ValueMaxLen));
+            return true;
         }
 
         /// <summary>
@@ -809,8 +811,9 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         private void btn_Next_Click(object sender, EventArgs e)
         {
             // The current channel is written back before moving, so edits are kept when stepping.
-            // Past the last channel, nothing is rebound and OnRefresh is not raised.
-            BindValues();
+            // Past the last channel, nothing is rebound and OnRefresh is not raised. A refused name
+            // keeps the editor on the current channel.
+            if (!BindValues()) return;
 
             int index = CurrentIndex + 1;
             if (index >= Channels.Count)
@@ -831,8 +834,8 @@ namespace Ralmevik.TELDAREL.Cps.UI.Ucs
         private void btn_Prev_Click(object sender, EventArgs e)
         {
             // The current channel is written back before moving. At index 0, nothing is rebound
-            // and OnRefresh is not raised.
-            BindValues();
+            // and OnRefresh is not raised. A refused name keeps the editor on the current channel.
+            if (!BindValues()) return;
             int index = CurrentIndex - 1;
 
             if (index < 0)
