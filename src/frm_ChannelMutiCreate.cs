@@ -77,6 +77,10 @@ namespace Ralmevik.TELDAREL.Cps
             txt_Name.Value = GetNamePrex();
 
             originalType = channelInfo.Type;
+            // Changing the type combo writes straight into the caller's template (see
+            // uc_ChannelType_SelectIndexChanged), so however the dialog closes the template gets its
+            // own type back.
+            FormClosed += (s, e) => _channelInfo.Type = originalType;
 
             var lAvList = _m.ChannelList.FindAll(a => a.Available);
 
@@ -249,10 +253,11 @@ namespace Ralmevik.TELDAREL.Cps
             }
             int nStartIndex = (int)num_StartIndex.Value;
             decimal startTxFreq = num_TxFreq.Value * 1000000;
-            decimal stepTxFreq = num_TxStep.Value;
+            // With "use same" checked every channel keeps the start frequencies.
+            decimal stepTxFreq = cb_UseSame.Checked ? 0 : num_TxStep.Value;
 
             decimal startRxFreq = num_RxFreq.Value * 1000000;
-            decimal stepRxFreq = num_RxStep.Value;
+            decimal stepRxFreq = cb_UseSame.Checked ? 0 : num_RxStep.Value;
 
             if (_m == null)
             {
@@ -328,9 +333,7 @@ namespace Ralmevik.TELDAREL.Cps
                 MessageBoxEx.Info("G.Info", "ChannelModule.CreateMutiChannelsSuccess");
                 DialogResult = DialogResult.OK;
 
-                // Changing the type combo writes straight into the caller's template (see
-                // uc_ChannelType_SelectIndexChanged). This restores its original type, but only on
-                // the success path.
+                // The clones are made, so the template gets its original type back.
                 _channelInfo.Type = originalType;
 
                 // 如果是成功了就关闭窗口

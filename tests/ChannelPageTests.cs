@@ -256,6 +256,38 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         }
 
         [Fact]
+        public void BatchCreateWithTheSameFrequencyStepsNothingAndAClosedDialogLeavesTheTemplateAlone()
+        {
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            var type = Data.Ch.ChannelList[5].Type;
+            foreach (var ok in new[] { false, true })
+            {
+                Ui.Run(() =>
+                {
+                    page.BeginInvoke((Action)(() =>
+                    {
+                        var f = Application.OpenForms.OfType<frm_ChannelMutiCreate>().Single();
+                        Find<ucComboBoxPresentation>(f, "uc_ChannelType").SetDDLIndex(0);
+                        Find<ucComboBoxPresentation>(f, "uc_ChannelType").SetDDLIndex(1);
+                        Find<Button>(f, "btn_Tx125").PerformClick();
+                        Find<Button>(f, "btn_Rx25").PerformClick();
+                        Find<CheckBox>(f, "cb_UseSame").Checked = true;
+                        Find<ucNumberPresentation>(f, "num_Count").Value = 2;
+                        if (ok)
+                            Find<Button>(f, "btn_OK").PerformClick();
+                        else
+                            f.Close();
+                    }));
+                    Tool(page, "btn_BatchAdd").PerformClick();
+                });
+                Assert.Equal(type, Data.Ch.ChannelList[5].Type);
+            }
+
+            var ch = SaveAndReopen().Ch.ChannelList;
+            Assert.All(ch.Skip(6).Take(2), c => Assert.Equal((ch[5].TxFreq, ch[5].RxFreq, (byte)3), (c.TxFreq, c.RxFreq, c.Type)));
+        }
+
+        [Fact]
         public void UntickedPoliteCallIsSaved()
         {
             var page = Show<frm_ChannelModule>("ChannelModule");
