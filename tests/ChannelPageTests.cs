@@ -188,15 +188,51 @@ namespace Ralmevik.TELDAREL.Cps.Tests
         }
 
         [Fact]
-        public void DeleteAllKeepsTheFirstChannel()
+        public void DeleteAllKeepsTheFirstChannelAndCleansScanAndRoamingLists()
         {
             var page = Show<frm_ChannelModule>("ChannelModule");
+            Data.Roaming.List[0].Channels.AddRange(new short[] { 3, 4 });
+            Data.Sl.List[0].PriorMode1 = 1;
+            Data.Sl.List[0].PriorMode1ChannelIndex = 3;
             Ui.Run(() => Tool(page, "btn_DelAll").PerformClick(), DialogResult.Yes);
 
             var data = SaveAndReopen();
             Assert.Equal(new[] { "UHF ANA 1" }, data.Ch.ChannelList.Where(c => c.Available).Select(c => c.Name));
             Assert.Equal(new ushort[] { 0 }, data.Zn.ZoneInfoList[0].ChannelList);
             Assert.Equal(new ushort[] { 0 }, data.Sl.List[0].Channels);
+            Assert.Equal(new[] { 0, 0 }, new[] { data.Sl.List[0].PriorMode1, data.Sl.List[0].PriorMode1ChannelIndex }.Select(v => (int)v));
+            Assert.Empty(data.Roaming.List[0].Channels);
+        }
+
+        [Fact]
+        public void DeleteAllOnAnImageWhoseFirstSlotIsEmptyLeavesNoChannel()
+        {
+            Data.Ch.ChannelList[0].Available = false;
+            SaveAndReopen();
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            Ui.Run(() => Tool(page, "btn_DelAll").PerformClick(), DialogResult.Yes);
+
+            Assert.Empty(SaveAndReopen().Ch.ChannelList.Where(c => c.Available));
+        }
+
+        [Fact]
+        public void TicksDroppedByATreeDeleteAreNotDeletedLater()
+        {
+            var page = Show<frm_ChannelModule>("ChannelModule");
+            var grid = Find<DataGridView>(page, "dgv_Channels");
+            Ui.Run(() =>
+            {
+                Mouse.Click(grid, 1, 5);
+                var tree = Find<TreeView>(page, "treeView1");
+                tree.SelectedNode = tree.Nodes.Find("n_1", true).Single();
+                Mouse.Field<ContextMenuStrip>(page, "ctx_Menu").Items["ctx_Del"].PerformClick();
+                // No tick is shown now: the rows selected are the ones deleted.
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                Tool(page, "btnDel").PerformClick();
+            }, DialogResult.Yes);
+
+            Assert.Equal(new[] { "VHF ANA 1", "DMR TS1", "DMR TS2", "PDT 1" }, SaveAndReopen().Ch.ChannelList.Where(c => c.Available).Select(c => c.Name));
         }
 
         [Fact]

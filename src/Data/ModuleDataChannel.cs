@@ -325,7 +325,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
 
         public void Clear()
         {
-            // Slot 0 is kept across Clear; if no channel has index 0, slot 0 becomes null.
+            // Slot 0 is kept across Clear; if no channel has index 0, slot 0 is cleared as well.
             var vfo = (from p in ChannelList where p.Index == 0 select p).FirstOrDefault();
 
             ChannelList.Clear();
@@ -336,7 +336,7 @@ namespace Ralmevik.TELDAREL.Cps.Data
                 ChannelList.Add(cd);
             }
 
-            ChannelList[0] = vfo;
+            ChannelList[0] = vfo ?? ChannelList[0];
         }
     }
 }

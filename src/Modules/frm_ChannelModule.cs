@@ -164,8 +164,10 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 				Invoke(new MethodInvoker(BindData));
 				return;
 			}
-			// Clearing DataSource first leaves the grid empty when no data object is loaded.
+			// Clearing DataSource first leaves the grid empty when no data object is loaded. It also
+			// drops the ticks of colBox, which is not data-bound, so listDel is emptied with them.
 			dgv_Channels.DataSource = null;
+			listDel.Clear();
 			if (_m.MData == null) return;
             mm_CreateChannel.Enabled = true;
             // Group nodes for channel types the header disables are removed from the tree. Their
@@ -293,6 +295,18 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 				// ChannelNum must follow ChannelList.Count after every change, and here it becomes
 				// 0.
 				_m.CpsFile.Data.Zn.ZoneInfoList[i].ChannelNum = (ushort)_m.CpsFile.Data.Zn.ZoneInfoList[i].ChannelList.Count;
+			}
+			// Scan and roaming lists let go of every channel that Clear did not keep, as a single
+			// delete does.
+			foreach (var c in list.Where(a => !_m.MData.ChannelList.Contains(a)))
+			{
+				foreach (var s in _m.CpsFile.Data.Sl.List)
+				{
+					s.Channels.Remove(c.Index);
+					MoveScanChannels(s, c.Index, null);
+				}
+				foreach (var r in _m.CpsFile.Data.Roaming.List)
+					r.Channels.Remove((short)c.Index);
 			}
 			listDel.Clear();
 			BindData();
@@ -693,8 +707,6 @@ namespace Ralmevik.TELDAREL.Cps.Modules
 							_popup1 = new Popup(_ucAn);
 							_popup1.Opened += _popup1Opening;
 						}
-						else
-							_popup1.Opened -= _popup1Opening;
 
             _popup1.Show(popupLocation);
 					}
